@@ -1,0 +1,86 @@
+#pragma warning disable 1591, 0612, 3021, 8981
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace ZalmeNo.Internal.Proto.Cylarel {
+
+  #region Messages
+
+  #region Enums
+  /// <summary>
+  /// перечисление статусов ставки
+  /// </summary>
+  public enum PPlinkoBetStatus {
+    [pbr::OriginalName("P_PLINKO_BET_STATUS_UNSPECIFIED")] Unspecified = 0,
+    [pbr::OriginalName("P_PLINKO_BET_STATUS_ACCEPT")] Accept = 1,
+    [pbr::OriginalName("P_PLINKO_BET_STATUS_CANCEL")] Cancel = 2,
+    [pbr::OriginalName("P_PLINKO_BET_STATUS_WIN")] Win = 3,
+    [pbr::OriginalName("P_PLINKO_BET_STATUS_LOSE")] Lose = 4,
+    [pbr::OriginalName("P_PLINKO_BET_STATUS_BILLING")] Billing = 5,
+    [pbr::OriginalName("P_PLINKO_BET_STATUS_REJECT")] Reject = 6,
+    [pbr::OriginalName("P_PLINKO_BET_STATUS_ERROR")] Error = 500,
+  }
+
+  /// <summary>
+  /// перечисление статусов
+  /// </summary>
+  public enum PPlinkoGameStatus {
+    /// <summary>
+    /// неопределенный статус
+    /// </summary>
+    [pbr::OriginalName("P_PLINKO_STATUS_UNSPECIFIED")] PPlinkoStatusUnspecified = 0,
+    /// <summary>
+    /// статус операции = ОК
+    /// </summary>
+    [pbr::OriginalName("P_PLINKO_STATUS_OK")] PPlinkoStatusOk = 1,
+    /// <summary>
+    /// статус операции = ОШИБКА
+    /// </summary>
+    [pbr::OriginalName("P_PLINKO_STATUS_ERROR")] PPlinkoStatusError = 2,
+    /// <summary>
+    /// ошибка - недостаточно средств на счете
+    /// </summary>
+    [pbr::OriginalName("P_PLINKO_STATUS_INSUFFICIENT_BALANCE")] PPlinkoStatusInsufficientBalance = 3,
+    /// <summary>
+    /// ошибка - больше одной ставки в игре
+    /// </summary>
+    [pbr::OriginalName("P_PLINKO_STATUS_MORE_ONE_BET")] PPlinkoStatusMoreOneBet = 4,
+    /// <summary>
+    /// ошибка - текущее состояние игры не позволяет выполнить действие
+    /// </summary>
+    [pbr::OriginalName("P_PLINKO_STATUS_WRONG_STATE")] PPlinkoStatusWrongState = 5,
+    /// <summary>
+    /// ошибка - текущее состояние ставки не позволяет выполнить действие
+    /// </summary>
+    [pbr::OriginalName("P_PLINKO_STATUS_WRONG_BET_STATE")] PPlinkoStatusWrongBetState = 6,
+    /// <summary>
+    /// ошибка аутентификации пользователя.
+    /// </summary>
+    [pbr::OriginalName("P_PLINKO_STATUS_AUTH_ERROR")] PPlinkoStatusAuthError = 50,
+    /// <summary>
+    /// Сообщение тип EVENT
+    /// </summary>
+    [pbr::OriginalName("P_PLINKO_STATUS_EVENT")] PPlinkoStatusEvent = 199,
+  }
+
+  /// <summary>
+  /// перечисление состояний раунда
+  /// </summary>
+  public enum PPlinkoStateStatus {
+    [pbr::OriginalName("P_Plinko_STATE_STATUS_UNSPECIFIED")] Unspecified = 0,
+    [pbr::OriginalName("P_Plinko_STATE_STATUS_IN_PLAY")] InPlay = 1,
+    [pbr::OriginalName("P_Plinko_STATE_STATUS_LOSE")] Lose = 2,
+    [pbr::OriginalName("P_Plinko_STATE_STATUS_WIN")] Win = 3,
+    [pbr::OriginalName("P_Plinko_STATE_STATUS_BONUS")] Bonus = 4,
+  }
+
+  #endregion
+
+  #endregion
+
+}
+
+#endregion Designer generated code

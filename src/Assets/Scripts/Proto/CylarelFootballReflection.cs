@@ -1,0 +1,156 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace ZalmeNo.Internal.Proto.Cylarel {
+
+  public static class CylarelFootballReflection {
+
+    #region Descriptor
+    private static pbr::FileDescriptor descriptor;
+    public static pbr::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+
+    static CylarelFootballReflection() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "ChZTdGVsbGFyX2Zvb3RiYWxsLnByb3RvEhdjb20uU3RlbGxhckFwcHMuU3Rl",
+            "bGxhchoUU3RlbGxhcl9ldmVudHMucHJvdG8aFFN0ZWxsYXJfY29tbW9uLnBy",
+            "b3RvIt8DChRQRm9vdGJhbGxHYW1lUmVxdWVzdBINCgV0b2tlbhgBIAEoDBIL",
+            "CgN0cngYAiABKAwSNAoEcGluZxgUIAEoCzImLmNvbS5TdGVsbGFyQXBwcy5T",
+            "dGVsbGFyLlBGb290YmFsbFBpbmcSMgoDYmV0GBYgASgLMiUuY29tLlN0ZWxs",
+            "YXJBcHBzLlN0ZWxsYXIuUEZvb3RiYWxsQmV0EjcKBnVuX2JldBgXIAEoCzIn",
+            "LmNvbS5TdGVsbGFyQXBwcy5TdGVsbGFyLlBGb290YmFsbFVuQmV0EjQKBHRh",
+            "a2UYGCABKAsyJi5jb20uU3RlbGxhckFwcHMuU3RlbGxhci5QRm9vdGJhbGxU",
+            "YWtlEjQKBGluZm8YGSABKAsyJi5jb20uU3RlbGxhckFwcHMuU3RlbGxhci5Q",
+            "Rm9vdGJhbGxJbmZvEhcKD25laWdoYm9yc19jb3VudBgyIAEoDRISCgpzdGF0",
+            "ZV9pbmZvGGUgASgIEhEKCWdhbWVfaW5mbxhmIAEoCBIVCg1qYWNrcG90c19p",
+            "bmZvGGcgASgIEhQKDHBsYXllcnNfaW5mbxhoIAEoCBIZChFjdXJyZW50X2Jl",
+            "dHNfaW5mbxhpIAEoCBIUCgxoaXN0b3J5X2luZm8YaiABKAgivwYKFVBGb290",
+            "YmFsbEdhbWVSZXNwb25zZRIQCghjdXJyZW5jeRgBIAEoCRILCgN0cngYAiAB",
+            "KAwSOAoGc3RhdHVzGAMgASgOMiguY29tLlN0ZWxsYXJBcHBzLlN0ZWxsYXIu",
+            "UEZvb3RiYWxsU3RhdHVzEhoKEnN0YXR1c19kZXNjcmlwdGlvbhgEIAEoCRIR",
+            "CglkZXZpY2VfaWQYBSABKAQSNgoFc3RhdGUYBiABKAsyJy5jb20uU3RlbGxh",
+            "ckFwcHMuU3RlbGxhci5QRm9vdGJhbGxTdGF0ZRIPCgdoaXN0b3J5GAkgAygD",
+            "EjMKBGJvdHMYCiADKAsyJS5jb20uU3RlbGxhckFwcHMuU3RlbGxhci5QRm9v",
+            "dGJhbGxCb3QSDAoEbmFtZRgMIAEoCRI5CghqYWNrcG90cxgNIAEoCzInLmNv",
+            "bS5TdGVsbGFyQXBwcy5TdGVsbGFyLlBFdmVudEphY2twb3RzEjQKBHBpbmcY",
+            "FCABKAsyJi5jb20uU3RlbGxhckFwcHMuU3RlbGxhci5QRm9vdGJhbGxQaW5n",
+            "EjIKA2JldBgWIAEoCzIlLmNvbS5TdGVsbGFyQXBwcy5TdGVsbGFyLlBGb290",
+            "YmFsbEJldBI3CgZ1bl9iZXQYFyABKAsyJy5jb20uU3RlbGxhckFwcHMuU3Rl",
+            "bGxhci5QRm9vdGJhbGxVbkJldBI0CgR0YWtlGBggASgLMiYuY29tLlN0ZWxs",
+            "YXJBcHBzLlN0ZWxsYXIuUEZvb3RiYWxsVGFrZRI0CgRpbmZvGBkgASgLMiYu",
+            "Y29tLlN0ZWxsYXJBcHBzLlN0ZWxsYXIuUEZvb3RiYWxsSW5mbxJLCg1wbGF5",
+            "ZXJzX2NvdW50GBogASgLMjQuY29tLlN0ZWxsYXJBcHBzLlN0ZWxsYXIuUEZv",
+            "b3RiYWxsVXBkYXRlUGxheWVyc0NvdW50EkMKDGN1cnJlbnRfYmV0cxgeIAEo",
+            "CzItLmNvbS5TdGVsbGFyQXBwcy5TdGVsbGFyLlBGb290YmFsbEN1cnJlbnRC",
+            "ZXRzEjYKBWV2ZW50GCggASgLMicuY29tLlN0ZWxsYXJBcHBzLlN0ZWxsYXIu",
+            "UEZvb3RiYWxsRXZlbnQiWwoRUEZvb3RiYWxsRGV2aWNlSWQSEQoJZGV2aWNl",
+            "X2lkGAEgASgEEjMKCWNsaWVudF9pZBgCIAEoDjIgLmNvbS5TdGVsbGFyQXBw",
+            "cy5TdGVsbGFyLlBDbGllbnQi5wEKDFBGb290YmFsbEJvdBIKCgJpZBgBIAEo",
+            "BBINCgV0b2tlbhgCIAEoDBINCgVwbGFjZRgDIAEoDRIMCgRuYW1lGAQgASgJ",
+            "EgsKA2JldBgFIAEoBBILCgN3aW4YBiABKAQSCgoCa2YYByABKAQSDQoFcm91",
+            "bmQYCCABKAQSEgoKY3JlYXRlZF9hdBgJIAEoAxIOCgZ3aW5fYXQYCiABKAMS",
+            "EQoJaXNfcGxheWVyGAsgASgIEjMKCWNsaWVudF9pZBgMIAEoDjIgLmNvbS5T",
+            "dGVsbGFyQXBwcy5TdGVsbGFyLlBDbGllbnQiMwobUEZvb3RiYWxsVXBkYXRl",
+            "UGxheWVyc0NvdW50EhQKDHBsYXllcl9jb3VudBgBIAEoDSK/AgoOUEZvb3Ri",
+            "YWxsU3RhdGUSCgoCaWQYASABKAQSPAoKZ2FtZV9zdGF0ZRgCIAEoDjIoLmNv",
+            "bS5TdGVsbGFyQXBwcy5TdGVsbGFyLlBFdmVudEdhbWVTdGF0ZRIMCgR0aWNr",
+            "GAMgASgEEg0KBXZhbHVlGAQgASgEEhUKDXRpY2tfaW50ZXJ2YWwYBiABKAQS",
+            "EgoKc3RhcnRfdGltZRgKIAEoAxIQCghlbmRfdGltZRgLIAEoAxIUCgxjdXJy",
+            "ZW50X3RpbWUYDCABKAMSDAoEbmFtZRgNIAEoCRIRCgl1bmlxdWVfaWQYDiAB",
+            "KAQSEgoKbXVsdF9hY2NlbBgPIAEoAhI+CglmcmVlc3R5bGUYECABKAsyKy5j",
+            "b20uU3RlbGxhckFwcHMuU3RlbGxhci5QRm9vdGJhbGxGcmVlc3R5bGUiYgoS",
+            "UEZvb3RiYWxsRnJlZXN0eWxlEhIKCnN0YXJ0X3RpbWUYCiABKAMSEAoIZW5k",
+            "X3RpbWUYCyABKAMSFAoMY3VycmVudF90aW1lGAwgASgDEhAKCGZpbmFsX2tm",
+            "GA0gASgEIsIBCgxQRm9vdGJhbGxCZXQSDQoFcGxhY2UYASABKA0SCwoDYmV0",
+            "GAIgASgEEgoKAmlkGAMgASgEEgsKA3dpbhgEIAEoBBIKCgJrZhgFIAEoBBI7",
+            "CgZzdGF0dXMYBiABKA4yKy5jb20uU3RlbGxhckFwcHMuU3RlbGxhci5QRm9v",
+            "dGJhbGxCZXRTdGF0dXMSEAoIY3VycmVuY3kYByABKAkSEAoIc3RhdGVfaWQY",
+            "CCABKAQSEAoIaXNfbHVja3kYCSABKAgiSwoUUEZvb3RiYWxsQ3VycmVudEJl",
+            "dHMSMwoEYmV0cxgBIAMoCzIlLmNvbS5TdGVsbGFyQXBwcy5TdGVsbGFyLlBG",
+            "b290YmFsbEJldCIrCg5QRm9vdGJhbGxVbkJldBINCgVwbGFjZRgBIAEoDRIK",
+            "CgJpZBgDIAEoBCJ4Cg1QRm9vdGJhbGxUYWtlEg0KBXBsYWNlGAEgASgNEgwK",
+            "BHRpY2sYAiABKAQSCgoCaWQYAyABKAQSDQoFdmFsdWUYBCABKAQSCgoCa2YY",
+            "BSABKAQSEAoIc3RhdGVfa2YYBiABKAQSEQoJYXV0b190YWtlGAcgASgIIv4C",
+            "Cg1QRm9vdGJhbGxJbmZvEgwKBGJldHMYASADKA0SDwoHdmVyc2lvbhgCIAEo",
+            "BBIOCgZvbmxpbmUYAyABKA0SEwoLdmFsdWVGb3JtYXQYBCABKAkSDwoHbWVz",
+            "c2FnZRgGIAMoCRISCgpzdGF0ZV9uYW1lGAggASgJEhAKCGxvZ29fdXJsGAkg",
+            "ASgJEhAKCGxhbmd1YWdlGAogASgJEhQKDGRpc2FibGVfbG9nbxgLIAEoCBIS",
+            "CgpiYW5uZXJfdXJsGA4gASgJEhAKCHJlZmVycmVyGA8gASgEEhcKD3Nob3df",
+            "ZGlzY2xhaW1lchgQIAEoCBIzCgVmbGFncxgRIAMoCzIkLmNvbS5TdGVsbGFy",
+            "QXBwcy5TdGVsbGFyLlBDbGllbnRGbGFnEiAKGGlzX2xpZ2h0X2Jsb2NrX2hv",
+            "bWVfcGxheRgSIAEoCBIfChdpc19oYXJkX2Jsb2NrX2hvbWVfcGxheRgTIAEo",
+            "CBITCgtkZWZhdWx0X2JldBgUIAEoDSIpCg1QRm9vdGJhbGxQaW5nEgwKBHRp",
+            "bWUYASABKAQSCgoCaWQYAiABKAQiwgMKDlBGb290YmFsbEV2ZW50EgoKAmlk",
+            "GAEgASgEEkUKDWJhbGFuY2VfZXZlbnQYAiABKAsyLi5jb20uU3RlbGxhckFw",
+            "cHMuU3RlbGxhci5QRm9vdGJhbGxFdmVudEJhbGFuY2USRQoNamFja3BvdF9l",
+            "dmVudBgDIAEoCzIuLmNvbS5TdGVsbGFyQXBwcy5TdGVsbGFyLlBGb290YmFs",
+            "bEV2ZW50SmFja3BvdBJGCgtmaW5hbF9ib251cxgEIAEoCzIxLmNvbS5TdGVs",
+            "bGFyQXBwcy5TdGVsbGFyLlBGb290YmFsbEV2ZW50RmluYWxCb251cxI5CgR0",
+            "YWtlGAUgASgLMisuY29tLlN0ZWxsYXJBcHBzLlN0ZWxsYXIuUEZvb3RiYWxs",
+            "RXZlbnRUYWtlEj8KB3Jlc3RhcnQYBiABKAsyLi5jb20uU3RlbGxhckFwcHMu",
+            "U3RlbGxhci5QRm9vdGJhbGxFdmVudFJlc3RhcnQSUgoRY29tbXVuaXR5X2ph",
+            "Y2twb3QYByABKAsyNy5jb20uU3RlbGxhckFwcHMuU3RlbGxhci5QRm9vdGJh",
+            "bGxFdmVudENvbW11bml0eUphY2twb3QiiAEKHlBGb290YmFsbEV2ZW50Q29t",
+            "bXVuaXR5SmFja3BvdBIRCgl0b3RhbF93aW4YASABKAMSEAoIY3VycmVuY3kY",
+            "AiABKAkSQQoIamFja3BvdHMYAyADKAsyLy5jb20uU3RlbGxhckFwcHMuU3Rl",
+            "bGxhci5QRXZlbnRDb21tdW5pdHlKYWNrcG90IjYKFVBGb290YmFsbEV2ZW50",
+            "QmFsYW5jZRINCgVwbGFjZRgBIAEoDRIOCgZhbW91bnQYAyABKAMibwoVUEZv",
+            "b3RiYWxsRXZlbnRKYWNrcG90EjcKB2phY2twb3QYASABKAsyJi5jb20uU3Rl",
+            "bGxhckFwcHMuU3RlbGxhci5QRXZlbnRKYWNrcG90Eg4KBmFtb3VudBgCIAEo",
+            "AxINCgVwbGFjZRgDIAEoDSI5ChhQRm9vdGJhbGxFdmVudEZpbmFsQm9udXMS",
+            "DQoFcGxhY2UYASABKA0SDgoGYW1vdW50GAMgASgDIkgKElBGb290YmFsbEV2",
+            "ZW50VGFrZRIyCgNib3QYASABKAsyJS5jb20uU3RlbGxhckFwcHMuU3RlbGxh",
+            "ci5QRm9vdGJhbGxCb3QiIwoVUEZvb3RiYWxsRXZlbnRSZXN0YXJ0EgoKAm9r",
+            "GAEgASgIKuwCCg9QRm9vdGJhbGxTdGF0dXMSIQodUF9GT09UQkFMTF9TVEFU",
+            "VVNfVU5TUEVDSUZJRUQQABIYChRQX0ZPT1RCQUxMX1NUQVRVU19PSxABEhsK",
+            "F1BfRk9PVEJBTExfU1RBVFVTX0VSUk9SEAISKgomUF9GT09UQkFMTF9TVEFU",
+            "VVNfSU5TVUZGSUNJRU5UX0JBTEFOQ0UQAxIiCh5QX0ZPT1RCQUxMX1NUQVRV",
+            "U19NT1JFX09ORV9CRVQQBBIhCh1QX0ZPT1RCQUxMX1NUQVRVU19XUk9OR19T",
+            "VEFURRAFEiUKIVBfRk9PVEJBTExfU1RBVFVTX1dST05HX0JFVF9TVEFURRAG",
+            "EiUKIVBfRk9PVEJBTExfU1RBVFVTX1NUQVRFX05PVF9SRUFEWRAHEiAKHFBf",
+            "Rk9PVEJBTExfU1RBVFVTX0FVVEhfRVJST1IQMhIcChdQX0ZPT1RCQUxMX1NU",
+            "QVRVU19FVkVOVBDHASqlAgoSUEZvb3RiYWxsQmV0U3RhdHVzEiUKIVBfRk9P",
+            "VEJBTExfQkVUX1NUQVRVU19VTlNQRUNJRklFRBAAEiAKHFBfRk9PVEJBTExf",
+            "QkVUX1NUQVRVU19BQ0NFUFQQARIgChxQX0ZPT1RCQUxMX0JFVF9TVEFUVVNf",
+            "Q0FOQ0VMEAISHQoZUF9GT09UQkFMTF9CRVRfU1RBVFVTX1dJThADEh4KGlBf",
+            "Rk9PVEJBTExfQkVUX1NUQVRVU19MT1NFEAQSIQodUF9GT09UQkFMTF9CRVRf",
+            "U1RBVFVTX0JJTExJTkcQBRIgChxQX0ZPT1RCQUxMX0JFVF9TVEFUVVNfUkVK",
+            "RUNUEAYSIAobUF9GT09UQkFMTF9CRVRfU1RBVFVTX0VSUk9SEPQDQkAKF2Nv",
+            "bS5TdGVsbGFyQXBwcy5TdGVsbGFyUAGqAiJTdGVsbGFyQmV0cy5JbnRlcm5h",
+            "bC5Qcm90by5TdGVsbGFyYgZwcm90bzM="));
+      descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
+          new pbr::FileDescriptor[] { global::ZalmeNo.Internal.Proto.Cylarel.CylarelEventsReflection.Descriptor, global::ZalmeNo.Internal.Proto.Cylarel.CylarelCommonReflection.Descriptor, },
+          new pbr::GeneratedClrTypeInfo(new[] {typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballStatus), typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballBetStatus), }, null, new pbr::GeneratedClrTypeInfo[] {
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballGameRequest), global::ZalmeNo.Internal.Proto.Cylarel.PFootballGameRequest.Parser, new[]{ "Token", "Trx", "Ping", "Bet", "UnBet", "Take", "Info", "NeighborsCount", "StateInfo", "GameInfo", "JackpotsInfo", "PlayersInfo", "CurrentBetsInfo", "HistoryInfo" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballGameResponse), global::ZalmeNo.Internal.Proto.Cylarel.PFootballGameResponse.Parser, new[]{ "Currency", "Trx", "Status", "StatusDescription", "DeviceId", "State", "History", "Bots", "Name", "Jackpots", "Ping", "Bet", "UnBet", "Take", "Info", "PlayersCount", "CurrentBets", "Event" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballDeviceId), global::ZalmeNo.Internal.Proto.Cylarel.PFootballDeviceId.Parser, new[]{ "DeviceId", "ClientId" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballBot), global::ZalmeNo.Internal.Proto.Cylarel.PFootballBot.Parser, new[]{ "Id", "Token", "Place", "Name", "Bet", "Win", "Kf", "Round", "CreatedAt", "WinAt", "IsPlayer", "ClientId" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballUpdatePlayersCount), global::ZalmeNo.Internal.Proto.Cylarel.PFootballUpdatePlayersCount.Parser, new[]{ "PlayerCount" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballState), global::ZalmeNo.Internal.Proto.Cylarel.PFootballState.Parser, new[]{ "Id", "GameState", "Tick", "Value", "TickInterval", "StartTime", "EndTime", "CurrentTime", "Name", "UniqueId", "MultAccel", "Freestyle" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballFreestyle), global::ZalmeNo.Internal.Proto.Cylarel.PFootballFreestyle.Parser, new[]{ "StartTime", "EndTime", "CurrentTime", "FinalKf" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballBet), global::ZalmeNo.Internal.Proto.Cylarel.PFootballBet.Parser, new[]{ "Place", "Bet", "Id", "Win", "Kf", "Status", "Currency", "StateId", "IsLucky" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballCurrentBets), global::ZalmeNo.Internal.Proto.Cylarel.PFootballCurrentBets.Parser, new[]{ "Bets" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballUnBet), global::ZalmeNo.Internal.Proto.Cylarel.PFootballUnBet.Parser, new[]{ "Place", "Id" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballTake), global::ZalmeNo.Internal.Proto.Cylarel.PFootballTake.Parser, new[]{ "Place", "Tick", "Id", "Value", "Kf", "StateKf", "AutoTake" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballInfo), global::ZalmeNo.Internal.Proto.Cylarel.PFootballInfo.Parser, new[]{ "Bets", "Version", "Online", "ValueFormat", "Message", "StateName", "LogoUrl", "Language", "DisableLogo", "BannerUrl", "Referrer", "ShowDisclaimer", "Flags", "IsLightBlockHomePlay", "IsHardBlockHomePlay", "DefaultBet" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballPing), global::ZalmeNo.Internal.Proto.Cylarel.PFootballPing.Parser, new[]{ "Time", "Id" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballEvent), global::ZalmeNo.Internal.Proto.Cylarel.PFootballEvent.Parser, new[]{ "Id", "BalanceEvent", "JackpotEvent", "FinalBonus", "Take", "Restart", "CommunityJackpot" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventCommunityJackpot), global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventCommunityJackpot.Parser, new[]{ "TotalWin", "Currency", "Jackpots" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventBalance), global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventBalance.Parser, new[]{ "Place", "Amount" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventJackpot), global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventJackpot.Parser, new[]{ "Jackpot", "Amount", "Place" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventFinalBonus), global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventFinalBonus.Parser, new[]{ "Place", "Amount" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventTake), global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventTake.Parser, new[]{ "Bot" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventRestart), global::ZalmeNo.Internal.Proto.Cylarel.PFootballEventRestart.Parser, new[]{ "Ok" }, null, null, null, null)
+          }));
+    }
+    #endregion
+  }
+}
+
+#endregion Designer generated code

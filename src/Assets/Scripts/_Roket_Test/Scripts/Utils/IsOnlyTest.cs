@@ -1,0 +1,16 @@
+using SolreTec.Common;
+using UnityEngine;
+
+namespace RocketGame.Tests
+{
+    public class IsOnlyTest : MonoBehaviour
+    {
+        void Start()
+        {
+            if (!Cfg.TestMode)
+            {
+                gameObject.SetActive(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using org.ElvoMex.Core;
+using org.ElvoMex.Core.Settings;
+using org.ElvoMex.Tools.DateTimes;
+using UnityEngine;
+
+namespace RocketGame.Tests
+{
+    public class RocketTest : MonoBehaviourTool
+    {
+        
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telepathy
+{
+    public enum EventType
+    {
+        Connected,
+        Data,
+        Disconnected
+    }
+}

@@ -1,0 +1,6 @@
+namespace RocketGame
+{
+	public class UFOVFXPool : ObjectPool<UFODropVFX>
+	{
+	}
+}

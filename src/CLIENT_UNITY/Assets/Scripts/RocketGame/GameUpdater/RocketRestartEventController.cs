@@ -1,0 +1,9 @@
+using SolreTec.Common.GameComponents;
+
+namespace RocketGame
+{
+	public class RocketRestartEventController : RestartEventController
+	{
+		
+	}
+}

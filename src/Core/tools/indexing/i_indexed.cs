@@ -1,0 +1,7 @@
+namespace SolreTec.Common.Tools.Indexing
+{
+	public interface IIndexed
+	{
+		int Index { get; set; }
+	}
+}

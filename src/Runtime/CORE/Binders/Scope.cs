@@ -1,0 +1,9 @@
+namespace org.ElvoMex.Core
+{
+    public enum Scope
+    {
+        Model,
+        Global,
+        Scope,
+    }
+}

@@ -1,0 +1,7 @@
+namespace org.ElvoMex.Tools
+{
+    internal interface ISerializableDictionaryReader
+    {
+        object GetUntypedDictionary();
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace SolreTec.Common.GameComponents.Logo
+{
+    public abstract class ALogoItem : MonoBehaviour
+    {
+		public abstract void SetSprite(Sprite sprite);
+	}
+}

@@ -1,0 +1,10 @@
+namespace RocketGame.Bg
+{
+    public interface IObjectProgress
+    {
+        void SetProgress(float globalProgress);
+        void Run();
+        void Stop();
+        void ResetThis();
+    }
+}

@@ -1,0 +1,10 @@
+namespace RocketGame.UI.Jp
+{
+    public enum EJackpotItemState
+    {
+        Off,
+        Ready,
+        MinBetLock,
+        Win
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace org.ElvoMex.Tools.Tests
+{
+    public class TestTimeScaler : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace UnityLibrary
+{
+    public class WindowAlwaysOnTop : MonoBehaviour
+    {
+    }
+}
