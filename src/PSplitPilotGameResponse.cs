@@ -71,7 +71,7 @@ public sealed class PSplitPilotGameResponse : pb::IMessage<PSplitPilotGameRespon
 
   /// <summary>Field number for the "status" field.</summary>
   public const int StatusFieldNumber = 3;
-  private global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus status_ = global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.PSplit_PILOT_IDLE;
+  private global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus status_ = global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.Unspecified;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
   public global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus Status {
@@ -183,7 +183,7 @@ public sealed class PSplitPilotGameResponse : pb::IMessage<PSplitPilotGameRespon
   public override int GetHashCode() {
     int hash = 1;
     if (Trx.Length != 0) hash ^= Trx.GetHashCode();
-    if (Status != global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.PSplit_PILOT_IDLE) hash ^= Status.GetHashCode();
+    if (Status != global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.Unspecified) hash ^= Status.GetHashCode();
     if (state_ != null) hash ^= State.GetHashCode();
     hash ^= history_.GetHashCode();
     if (StatusDescription.Length != 0) hash ^= StatusDescription.GetHashCode();
@@ -215,7 +215,7 @@ public sealed class PSplitPilotGameResponse : pb::IMessage<PSplitPilotGameRespon
       output.WriteRawTag(18);
       output.WriteBytes(Trx);
     }
-    if (Status != global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.PSplit_PILOT_IDLE) {
+    if (Status != global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.Unspecified) {
       output.WriteRawTag(24);
       output.WriteEnum((int) Status);
     }
@@ -252,7 +252,7 @@ public sealed class PSplitPilotGameResponse : pb::IMessage<PSplitPilotGameRespon
     if (Trx.Length != 0) {
       size += 1 + pb::CodedOutputStream.ComputeBytesSize(Trx);
     }
-    if (Status != global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.PSplit_PILOT_IDLE) {
+    if (Status != global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.Unspecified) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Status);
     }
     if (state_ != null) {
@@ -286,7 +286,7 @@ public sealed class PSplitPilotGameResponse : pb::IMessage<PSplitPilotGameRespon
     if (other.Trx.Length != 0) {
       Trx = other.Trx;
     }
-    if (other.Status != global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.PSplit_PILOT_IDLE) {
+    if (other.Status != global::SolreTec.Internal.Proto.Cylarel.PSplitPilotStatus.Unspecified) {
       Status = other.Status;
     }
     if (other.state_ != null) {

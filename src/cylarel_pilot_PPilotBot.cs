@@ -201,7 +201,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
 
     /// <summary>Field number for the "client_id" field.</summary>
     public const int ClientIdFieldNumber = 12;
-    private global::ZalmeNo.Internal.Proto.Cylarel.PClient clientId_ = global::ZalmeNo.Internal.Proto.Cylarel.PClient.Vip;
+    private global::ZalmeNo.Internal.Proto.Cylarel.PClient clientId_ = global::ZalmeNo.Internal.Proto.Cylarel.PClient.Unknown;
     /// <summary>
     ///  Client id
     /// </summary>
@@ -255,7 +255,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
       if (CreatedAt != 0L) hash ^= CreatedAt.GetHashCode();
       if (WinAt != 0L) hash ^= WinAt.GetHashCode();
       if (IsPlayer != false) hash ^= IsPlayer.GetHashCode();
-      if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Vip) hash ^= ClientId.GetHashCode();
+      if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Unknown) hash ^= ClientId.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -313,7 +313,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
         output.WriteRawTag(88);
         output.WriteBool(IsPlayer);
       }
-      if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Vip) {
+      if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Unknown) {
         output.WriteRawTag(96);
         output.WriteEnum((int) ClientId);
       }
@@ -353,7 +353,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
       if (IsPlayer != false) {
         size += 1 + 1;
       }
-      if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Vip) {
+      if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Unknown) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ClientId);
       }
       if (_unknownFields != null) {
@@ -395,7 +395,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
       if (other.IsPlayer != false) {
         IsPlayer = other.IsPlayer;
       }
-      if (other.ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Vip) {
+      if (other.ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Unknown) {
         ClientId = other.ClientId;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);

@@ -124,7 +124,7 @@ public sealed partial class PSplitPilotState : pb::IMessage<PSplitPilotState>
 
   /// <summary>Field number for the "game_state" field.</summary>
   public const int GameStateFieldNumber = 8;
-  private global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState gameState_ = global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.DONT_USE;
+  private global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState gameState_ = global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.Unknown;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
   public global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState GameState {
@@ -258,7 +258,7 @@ public sealed partial class PSplitPilotState : pb::IMessage<PSplitPilotState>
     if (Value != 0UL) hash ^= Value.GetHashCode();
     if (TickInterval != 0UL) hash ^= TickInterval.GetHashCode();
     if (PlaceId != 0) hash ^= PlaceId.GetHashCode();
-    if (GameState != global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.DONT_USE) hash ^= GameState.GetHashCode();
+    if (GameState != global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.Unknown) hash ^= GameState.GetHashCode();
     if (Name.Length != 0) hash ^= Name.GetHashCode();
     if (StartTime != 0L) hash ^= StartTime.GetHashCode();
     if (EndTime != 0L) hash ^= EndTime.GetHashCode();
@@ -307,7 +307,7 @@ public sealed partial class PSplitPilotState : pb::IMessage<PSplitPilotState>
       output.WriteRawTag(56);
       output.WriteUInt32(PlaceId);
     }
-    if (GameState != global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.DONT_USE) {
+    if (GameState != global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.Unknown) {
       output.WriteRawTag(64);
       output.WriteEnum((int) GameState);
     }
@@ -363,7 +363,7 @@ public sealed partial class PSplitPilotState : pb::IMessage<PSplitPilotState>
     if (PlaceId != 0) {
       size += 1 + pb::CodedOutputStream.ComputeUInt32Size(PlaceId);
     }
-    if (GameState != global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.DONT_USE) {
+    if (GameState != global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.Unknown) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) GameState);
     }
     if (Name.Length != 0) {
@@ -414,7 +414,7 @@ public sealed partial class PSplitPilotState : pb::IMessage<PSplitPilotState>
     if (other.PlaceId != 0) {
       PlaceId = other.PlaceId;
     }
-    if (other.GameState != global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.DONT_USE) {
+    if (other.GameState != global::ZalmeNo.Internal.Proto.Cylarel.PEventGameState.Unknown) {
       GameState = other.GameState;
     }
     if (other.Name.Length != 0) {

@@ -105,7 +105,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
 
     /// <summary>Field number for the "module" field.</summary>
     public const int ModuleFieldNumber = 4;
-    private global::ZalmeNo.Internal.Proto.Cylarel.PModule module_ = global::ZalmeNo.Internal.Proto.Cylarel.PModule.Lobby;
+    private global::ZalmeNo.Internal.Proto.Cylarel.PModule module_ = global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll;
     public global::ZalmeNo.Internal.Proto.Cylarel.PModule Module {
       get { return module_; }
       set {
@@ -436,7 +436,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
       if (Token.Length != 0) hash ^= Token.GetHashCode();
       if (DeviceId != 0UL) hash ^= DeviceId.GetHashCode();
       if (PlaceId != 0) hash ^= PlaceId.GetHashCode();
-      if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.Lobby) hash ^= Module.GetHashCode();
+      if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) hash ^= Module.GetHashCode();
       if (Trx.Length != 0) hash ^= Trx.GetHashCode();
       if (connection_ != null) hash ^= Connection.GetHashCode();
       if (dummy_ != null) hash ^= Dummy.GetHashCode();
@@ -496,7 +496,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
         output.WriteRawTag(24);
         output.WriteUInt32(PlaceId);
       }
-      if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.Lobby) {
+      if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) {
         output.WriteRawTag(32);
         output.WriteEnum((int) Module);
       }
@@ -625,7 +625,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
       if (PlaceId != 0) {
         size += 1 + pb::CodedOutputStream.ComputeUInt32Size(PlaceId);
       }
-      if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.Lobby) {
+      if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Module);
       }
       if (Trx.Length != 0) {
@@ -729,7 +729,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
       if (other.PlaceId != 0) {
         PlaceId = other.PlaceId;
       }
-      if (other.Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.Lobby) {
+      if (other.Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) {
         Module = other.Module;
       }
       if (other.Trx.Length != 0) {

@@ -100,7 +100,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
 
     /// <summary>Field number for the "rtp" field.</summary>
     public const int RtpFieldNumber = 4;
-    private global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP rtp_ = global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Invalid;
+    private global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP rtp_ = global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Default;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP Rtp {
@@ -304,7 +304,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
       if (IsActive != false) hash ^= IsActive.GetHashCode();
       hash ^= bets_.GetHashCode();
       if (MaxWin != 0UL) hash ^= MaxWin.GetHashCode();
-      if (Rtp != global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Invalid) hash ^= Rtp.GetHashCode();
+      if (Rtp != global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Default) hash ^= Rtp.GetHashCode();
       if (Generator.Length != 0) hash ^= Generator.GetHashCode();
       if (Skin != 0) hash ^= Skin.GetHashCode();
       if (Logo != 0) hash ^= Logo.GetHashCode();
@@ -347,7 +347,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
         output.WriteRawTag(24);
         output.WriteUInt64(MaxWin);
       }
-      if (Rtp != global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Invalid) {
+      if (Rtp != global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Default) {
         output.WriteRawTag(32);
         output.WriteEnum((int) Rtp);
       }
@@ -410,7 +410,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
       if (MaxWin != 0UL) {
         size += 1 + pb::CodedOutputStream.ComputeUInt64Size(MaxWin);
       }
-      if (Rtp != global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Invalid) {
+      if (Rtp != global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Default) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Rtp);
       }
       if (Generator.Length != 0) {
@@ -465,7 +465,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
       if (other.MaxWin != 0UL) {
         MaxWin = other.MaxWin;
       }
-      if (other.Rtp != global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Invalid) {
+      if (other.Rtp != global::ZalmeNo.Internal.Proto.Cylarel.PBillingRTP.Default) {
         Rtp = other.Rtp;
       }
       if (other.Generator.Length != 0) {

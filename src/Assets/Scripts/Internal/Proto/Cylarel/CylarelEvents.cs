@@ -100,7 +100,7 @@ public sealed class PEventConfigurationJackpot : pb::IMessage<PEventConfiguratio
 
   /// <summary>Field number for the "module" field.</summary>
   public const int ModuleFieldNumber = 6;
-  private global::ZalmeNo.Internal.Proto.Cylarel.PModule module_ = global::ZalmeNo.Internal.Proto.Cylarel.PModule.MAIN;
+  private global::ZalmeNo.Internal.Proto.Cylarel.PModule module_ = global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
   public global::ZalmeNo.Internal.Proto.Cylarel.PModule Module {
     get { return module_; }
@@ -139,7 +139,7 @@ public sealed class PEventConfigurationJackpot : pb::IMessage<PEventConfiguratio
     if (JpKey.Length != 0) hash ^= JpKey.GetHashCode();
     if (RemoteKey.Length != 0) hash ^= RemoteKey.GetHashCode();
     if (Timeframe != 0UL) hash ^= Timeframe.GetHashCode();
-    if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.MAIN) hash ^= Module.GetHashCode();
+    if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) hash ^= Module.GetHashCode();
     if (_unknownFields != null) {
       hash ^= _unknownFields.GetHashCode();
     }
@@ -174,7 +174,7 @@ public sealed class PEventConfigurationJackpot : pb::IMessage<PEventConfiguratio
       output.WriteRawTag(40);
       output.WriteUInt64(Timeframe);
     }
-    if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.MAIN) {
+    if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) {
       output.WriteRawTag(48);
       output.WriteEnum((int) Module);
     }
@@ -199,7 +199,7 @@ public sealed class PEventConfigurationJackpot : pb::IMessage<PEventConfiguratio
     if (Timeframe != 0UL) {
       size += 1 + pb::CodedOutputStream.ComputeUInt64Size(Timeframe);
     }
-    if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.MAIN) {
+    if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Module);
     }
     if (_unknownFields != null) {
@@ -226,7 +226,7 @@ public sealed class PEventConfigurationJackpot : pb::IMessage<PEventConfiguratio
     if (other.Timeframe != 0UL) {
       Timeframe = other.Timeframe;
     }
-    if (other.Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.MAIN) {
+    if (other.Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) {
       Module = other.Module;
     }
     _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);

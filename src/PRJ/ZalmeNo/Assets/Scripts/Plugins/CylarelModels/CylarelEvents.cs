@@ -638,9 +638,9 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
           if (Place != 0) hash ^= Place.GetHashCode();
           if (ShopName.Length != 0) hash ^= ShopName.GetHashCode();
           if (Token.Length != 0) hash ^= Token.GetHashCode();
-          if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.None) hash ^= ClientId.GetHashCode();
+          if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Unknown) hash ^= ClientId.GetHashCode();
           if (DeviceId != 0UL) hash ^= DeviceId.GetHashCode();
-          if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.Unknown) hash ^= Module.GetHashCode();
+          if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) hash ^= Module.GetHashCode();
           if (_unknownFields != null) {
             hash ^= _unknownFields.GetHashCode();
           }
@@ -684,7 +684,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
             output.WriteRawTag(42);
             output.WriteBytes(Token);
           }
-          if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.None) {
+          if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Unknown) {
             output.WriteRawTag(48);
             output.WriteEnum((int) ClientId);
           }
@@ -692,7 +692,7 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
             output.WriteRawTag(56);
             output.WriteUInt64(DeviceId);
           }
-          if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.Unknown) {
+          if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) {
             output.WriteRawTag(64);
             output.WriteEnum((int) Module);
           }
@@ -721,13 +721,13 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
           if (Token.Length != 0) {
             size += 1 + pb::CodedOutputStream.ComputeBytesSize(Token);
           }
-          if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.None) {
+          if (ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Unknown) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ClientId);
           }
           if (DeviceId != 0UL) {
             size += 1 + pb::CodedOutputStream.ComputeUInt64Size(DeviceId);
           }
-          if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.Unknown) {
+          if (Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Module);
           }
           if (_unknownFields != null) {
@@ -761,13 +761,13 @@ namespace ZalmeNo.Internal.Proto.Cylarel {
           if (other.Token.Length != 0) {
             Token = other.Token;
           }
-          if (other.ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.None) {
+          if (other.ClientId != global::ZalmeNo.Internal.Proto.Cylarel.PClient.Unknown) {
             ClientId = other.ClientId;
           }
           if (other.DeviceId != 0UL) {
             DeviceId = other.DeviceId;
           }
-          if (other.Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.Unknown) {
+          if (other.Module != global::ZalmeNo.Internal.Proto.Cylarel.PModule.PGamesUnknownOrAll) {
             Module = other.Module;
           }
           _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
