@@ -39,6 +39,7 @@ namespace Tests.Proto
             Assert.Equal("Stellar_game.proto", game.Name);
             Assert.Equal(16, game.Dependencies.Count);
             var all = game.Dependencies.SelectMany(d => d.Dependencies).Concat(game.Dependencies).Append(game)
+                .Append(CylarelWebReflection.Descriptor)
                 .Select(d => d.Name).Distinct().ToList();
             Assert.Equal(19, all.Count);
             Assert.Same(PClientResponse.Descriptor, game.MessageTypes[1]);
