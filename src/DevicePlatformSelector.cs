@@ -117,7 +117,7 @@ namespace SolreTec.Common.Device
     {
         public static Dictionary<int, EPlayerColor> PlayerColors { get; set; }
 
-        public static EPlayerColor GetPlayerColorAtIndex(int playerIndex)
+        public static EPlayerColor GetPlayerColorAtIndex(this int playerIndex)
         {
             PlayerColors.TryGetValue(playerIndex, out var color);
             return color;

@@ -1,7 +1,7 @@
 using System;
 using org.ElvoMex.Core.Translation;
 using org.ElvoMex.Core;
-using static SolreTec.Common.GameUtils;
+using static SolreTec.GameUtils;
 
 namespace SolreTec.Common.SystemSrc
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using org.ElvoMex.Core;
 using org.ElvoMex.Core.FiniteStateMachine;
 using org.ElvoMex.Core.Path;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 
 using RocketGame.FsmPlayer;
 using RocketGame.Game;

@@ -5,7 +5,7 @@ using org.ElvoMex.Core.Translation;
 using SolreTec.Common.Internal.Middleware;
 using ZalmeNo.Internal.Proto.Cylarel;
 using UniRx;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using SolreTec.Common.Internal.Client;
 using org.ElvoMex.Tools;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System.Linq;
 using org.ElvoMex.Core;
 using org.ElvoMex.Core.Path;
 using SolreTec.Common.Internal.Middleware;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using org.ElvoMex.Tools;
 using SolreTec.Common.Internal.Client;
 using UnityEngine;

@@ -6,7 +6,7 @@ using org.ElvoMex.Core.DEvent;
 using org.ElvoMex.Core.Dspn;
 using org.ElvoMex.Core.FiniteStateMachine;
 using org.ElvoMex.Core.Model;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using org.ElvoMex.Core.Utils;
 using org.ElvoMex.Plugin.Gameclient.Internal.RgpScripts;
 using SolreTec.Common.Internal.Client;

@@ -6,7 +6,7 @@ using org.ElvoMex.Core;
 using org.ElvoMex.Core.DEvent;
 using org.ElvoMex.Core.FiniteStateMachine;
 using org.ElvoMex.Core.Model;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using org.ElvoMex.Core.Translation;
 using org.ElvoMex.Core.Utils;
 using SolreTec.Common.Device;

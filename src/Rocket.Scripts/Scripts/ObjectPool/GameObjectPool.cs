@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace RocketFootball.ObjectPool
 {
-    public class GameObjectPool<T> : ObjectPool<T> where T : Component
+    public class GameObjectPool<T> : UniRx.Toolkit.ObjectPool<T> where T : Component
     {
         protected Transform _parent;
         protected T _prefab;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using org.ElvoMex.Core;
 using org.ElvoMex.Core.Games.Common;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using org.ElvoMex.Core.Translation;
 using RocketGame.FsmMain;
 using ZalmeNo.Internal.Proto.Cylarel;

@@ -4,6 +4,7 @@ using YamlDotNet.Serialization;
 using log4net;
 using UnityEngine;
 using org.ElvoMex.Core;
+using Settings = org.ElvoMex.Core.Settings;
 
 namespace SolreTec.Common.Device
 {

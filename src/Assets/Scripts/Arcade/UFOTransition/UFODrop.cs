@@ -15,7 +15,7 @@ using org.ElvoMex.Core;
 using org.ElvoMex.Core.Path;
 using org.ElvoMex.Core.Utils;
 using org.ElvoMex.Core.Path.Easings;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 
 using org.ElvoMex.Tools.Anims.AnimCore;
 

@@ -6,6 +6,7 @@ using SolreTec.Common.GameComponents.Colors;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = org.ElvoMex.Core.Translation.Text;
 using Image = UnityEngine.UI.Image;
 
 namespace RocketGame.UI

@@ -3,6 +3,7 @@ using org.ElvoMex.Tools.Anims.AnimCore;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = org.ElvoMex.Core.Translation.Text;
 
 namespace RocketGame.UI
 {

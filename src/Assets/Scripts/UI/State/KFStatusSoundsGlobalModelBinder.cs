@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using org.ElvoMex.Core;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using RocketGame.Model;
 using UnityEngine;
 using Event = RocketGame.Model.Event;

@@ -5,7 +5,7 @@ using log4net;
 using MikeSchweitzer.WebSocket;
 using org.ElvoMex.Core;
 using org.ElvoMex.Core.Model;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using org.ElvoMex.Tools;
 using org.ElvoMex.Tools.Internal;
 using SolreTec.Common.Internal;

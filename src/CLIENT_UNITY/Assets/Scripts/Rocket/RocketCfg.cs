@@ -1,4 +1,3 @@
-using SolreTec.Common.GameComponents.GameUtils.StateMachine;
 
 namespace RocketGame
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using org.ElvoMex.Core;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using RocketGame.UI.State;
 using SolreTec.Common.Internal.Middleware;
 using ZalmeNo.Internal.Proto.Cylarel;

@@ -1,4 +1,4 @@
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using SolreTec.Common.Tools.Indexing;
 using UnityEngine;
 
@@ -11,7 +11,7 @@ namespace RocketGame.UI.Players
             get => _index;
             set {
                 _index = value;
-                Model.Set($"P{_index}Anchor", transform);
+                org.ElvoMex.Core.Settings.Model.Set($"P{_index}Anchor", transform);
             }
         }
     }

@@ -2,7 +2,7 @@ namespace RocketGame.UI.Jp
 {
     public enum EJackpotItemState
     {
-        Off,
+        None,
         Ready,
         MinBetLock,
         Win

@@ -17,7 +17,7 @@ using UnityEngine.EventSystems;
 using System;
 using System.Linq;
 using UniRx;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using org.ElvoMex.Core.Translation;
 using org.ElvoMex.Plugin.Language;
 

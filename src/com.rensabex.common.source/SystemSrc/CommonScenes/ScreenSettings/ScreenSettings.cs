@@ -3,7 +3,7 @@ using org.ElvoMex.Core;
 using org.ElvoMex.Tools;
 using org.ElvoMex.Tools.Commands;
 using UnityEngine;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using org.ElvoMex.Core.Translation;
 using SolreTec.Common.Displays;
 

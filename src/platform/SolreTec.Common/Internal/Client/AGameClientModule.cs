@@ -6,7 +6,7 @@ using SolreTec.Common.SystemSrc;
 using SolreTec.Utils;
 using org.ElvoMex.Core;
 using org.ElvoMex.Core.Model;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using ZalmeNo.Internal.Proto.Cylarel;
 
 namespace SolreTec.Common.Internal.Client {

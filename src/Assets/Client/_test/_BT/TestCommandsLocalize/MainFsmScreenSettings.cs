@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Rendering.Universal;
-using Path = org.ElvoMex.Core.Path.Path;
+using Path = org.ElvoMex.Core.Path.CPath;
 using Time = UnityEngine.Time;
 
 

@@ -11,6 +11,7 @@ using ZalmeNo.Internal.Proto.Cylarel;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = org.ElvoMex.Core.Translation.Text;
 
 namespace RocketGame.UI.Jp
 {

@@ -3,7 +3,7 @@ using UniRx.Toolkit;
 
 namespace RocketGame.ObjectPool
 {
-    public class GameObjectPool<T> : ObjectPool<T> where T : Component
+    public class GameObjectPool<T> : UniRx.Toolkit.ObjectPool<T> where T : Component
     {
         protected Transform _parent;
         protected T _prefab;

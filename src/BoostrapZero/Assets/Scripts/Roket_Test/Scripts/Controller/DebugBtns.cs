@@ -1,4 +1,4 @@
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using SolreTec.Common;
 using SolreTec.Common.Device;
 using SolreTec.Common.Tools.Indexing;
@@ -53,7 +53,7 @@ namespace RocketGame.Tests
         {
            
             org.ElvoMex.Core.Log.Debug($"DEBUG click {btn}, {down}");
-            Model.EventManager.Invoke($"OnP{Index}DeviceBtn", (ECustomInputCode)btn, down);
+            org.ElvoMex.Core.Settings.Model.EventManager.Invoke($"OnP{Index}DeviceBtn", (ECustomInputCode)btn, down);
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using RocketFootball.Animations;
 using org.ElvoMex.Core.Path;
-using org.ElvoMex.Core.Settings;
+using static org.ElvoMex.Core.Settings;
 using org.ElvoMex.Core.Utils;
 using org.ElvoMex.Tools.Anims;
 using org.ElvoMex.Tools.Anims.AnimCore;

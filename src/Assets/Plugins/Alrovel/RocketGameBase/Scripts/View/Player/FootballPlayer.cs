@@ -1,7 +1,7 @@
 using org.ElvoMex.Core;
 using org.ElvoMex.Core.Path;
-using org.ElvoMex.Core.Settings;
-using org.ElvoMex.Tools.Constants;
+using static org.ElvoMex.Core.Settings;
+using org.ElvoMex.Tools;
 using org.ElvoMex.Tools.Lists;
 using RocketFootball.Animations;
 using RocketGame;

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using org.ElvoMex.Core.Path;
-using org.ElvoMex.Core.Settings;
-using org.ElvoMex.Tools.Constants;
+using static org.ElvoMex.Core.Settings;
+using org.ElvoMex.Tools;
 using RocketGame;
 using RocketGame.Game;
 using SolreTec.Common.Tools.Indexing;

@@ -1,0 +1,225 @@
+// Stand-in for UnityEngine coroutines and yield instructions (Unity is not available here).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class YieldInstruction
+    {
+    }
+
+    // A running coroutine: a stack of nested enumerators and what the top one waits for.
+    public sealed class Coroutine : YieldInstruction
+    {
+        private readonly MonoBehaviour _owner;
+        private readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
+        private object _wait;
+        internal readonly IEnumerator Root;
+        internal string MethodName;
+        internal bool Done;
+
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
+        {
+            _owner = owner;
+            Root = routine;
+            _stack.Push(routine);
+        }
+
+        internal void Stop()
+        {
+            Done = true;
+            _owner._coroutines.Remove(this);
+        }
+
+        internal bool WaitsForEndOfFrame
+        {
+            get { return _wait is WaitForEndOfFrame; }
+        }
+
+        // Resumes the coroutine when what it waits for is over; endOfFrame selects the WaitForEndOfFrame phase.
+        internal void Tick(bool endOfFrame)
+        {
+            if (Done)
+            {
+                return;
+            }
+            if (endOfFrame != (_wait is WaitForEndOfFrame))
+            {
+                return;
+            }
+            switch (_wait)
+            {
+                case WaitForSeconds w when Time.time < w.Until:
+                    return;
+                case Coroutine c when !c.Done:
+                    return;
+                case AsyncOperation op when !op.isDone:
+                    return;
+            }
+            Advance();
+        }
+
+        internal void Advance()
+        {
+            _wait = null;
+            while (!Done && _stack.Count > 0)
+            {
+                IEnumerator top = _stack.Peek();
+                bool more;
+                try
+                {
+                    more = top.MoveNext();
+                }
+                catch (Exception e)
+                {
+                    Debug.LogException(e);
+                    Stop();
+                    return;
+                }
+                if (Done)
+                {
+                    return;
+                }
+                if (!more)
+                {
+                    _stack.Pop();
+                    continue;
+                }
+                object cur = top.Current;
+                if (cur is IEnumerator nested)
+                {
+                    _stack.Push(nested);
+                    continue;
+                }
+                if (cur is WaitForSeconds w)
+                {
+                    w.Until = Time.time + w.Seconds;
+                }
+                _wait = cur;
+                return;
+            }
+            if (_stack.Count == 0)
+            {
+                Stop();
+            }
+        }
+    }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float Seconds;
+        internal float Until;
+
+        public WaitForSeconds(float seconds)
+        {
+            Seconds = seconds;
+        }
+    }
+
+    public sealed class WaitForEndOfFrame : YieldInstruction
+    {
+    }
+
+    public sealed class WaitForFixedUpdate : YieldInstruction
+    {
+    }
+
+    // Like Unity's: an IEnumerator whose MoveNext returns keepWaiting.
+    public abstract class CustomYieldInstruction : IEnumerator
+    {
+        public abstract bool keepWaiting { get; }
+
+        public object Current
+        {
+            get { return null; }
+        }
+
+        public bool MoveNext()
+        {
+            return keepWaiting;
+        }
+
+        public virtual void Reset()
+        {
+        }
+    }
+
+    public class WaitForSecondsRealtime : CustomYieldInstruction
+    {
+        private float _until = -1f;
+
+        public float waitTime { get; set; }
+
+        public WaitForSecondsRealtime(float time)
+        {
+            waitTime = time;
+        }
+
+        public override bool keepWaiting
+        {
+            get
+            {
+                if (_until < 0f)
+                {
+                    _until = Time.realtimeSinceStartup + waitTime;
+                }
+                if (Time.realtimeSinceStartup < _until)
+                {
+                    return true;
+                }
+                _until = -1f;
+                return false;
+            }
+        }
+    }
+
+    public sealed class WaitUntil : CustomYieldInstruction
+    {
+        private readonly Func<bool> _predicate;
+
+        public WaitUntil(Func<bool> predicate)
+        {
+            _predicate = predicate;
+        }
+
+        public override bool keepWaiting
+        {
+            get { return !_predicate(); }
+        }
+    }
+
+    public sealed class WaitWhile : CustomYieldInstruction
+    {
+        private readonly Func<bool> _predicate;
+
+        public WaitWhile(Func<bool> predicate)
+        {
+            _predicate = predicate;
+        }
+
+        public override bool keepWaiting
+        {
+            get { return _predicate(); }
+        }
+    }
+
+    public class AsyncOperation : YieldInstruction
+    {
+        internal Action Complete;
+
+        public bool isDone { get; internal set; }
+        public float progress { get; internal set; }
+        public bool allowSceneActivation { get; set; } = true;
+        public int priority { get; set; }
+
+        public event Action<AsyncOperation> completed;
+
+        internal void Finish()
+        {
+            isDone = true;
+            progress = 1f;
+            completed?.Invoke(this);
+        }
+    }
+}

@@ -1,0 +1,146 @@
+// Stand-in for UnityEngine.Time and UnityEngine.Debug (Unity is not available here); Debug writes to the console.
+using System;
+
+namespace UnityEngine
+{
+    public enum LogType { Error, Assert, Warning, Log, Exception }
+
+    // Time advances only through EngineHost.Step; realtimeSinceStartup is the summed unscaled step time.
+    public static class Time
+    {
+        public static float deltaTime { get; private set; }
+        public static float unscaledDeltaTime { get; private set; }
+        public static float smoothDeltaTime => deltaTime;
+        public static float time { get; private set; }
+        public static double timeAsDouble => time;
+        public static float unscaledTime { get; private set; }
+        public static float realtimeSinceStartup { get; private set; }
+        public static double realtimeSinceStartupAsDouble => realtimeSinceStartup;
+        public static float timeSinceLevelLoad => time - _levelLoadTime;
+        public static int frameCount { get; private set; }
+        public static float timeScale { get; set; } = 1f;
+        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float fixedTime => time;
+        public static float fixedUnscaledDeltaTime => fixedDeltaTime;
+        public static float maximumDeltaTime { get; set; } = 0.3333333f;
+        public static bool inFixedTimeStep => false;
+
+        private static float _levelLoadTime;
+
+        internal static void Advance(float dt)
+        {
+            frameCount++;
+            unscaledDeltaTime = dt;
+            deltaTime = MathF.Min(dt, maximumDeltaTime) * timeScale;
+            time += deltaTime;
+            unscaledTime += dt;
+            realtimeSinceStartup += dt;
+        }
+
+        internal static void LevelLoaded()
+        {
+            _levelLoadTime = time;
+        }
+
+        internal static void Reset()
+        {
+            deltaTime = unscaledDeltaTime = time = unscaledTime = realtimeSinceStartup = _levelLoadTime = 0f;
+            frameCount = 0;
+            timeScale = 1f;
+        }
+    }
+
+    public interface ILogHandler
+    {
+        void LogFormat(LogType logType, Object context, string format, params object[] args);
+        void LogException(Exception exception, Object context);
+    }
+
+    public class Logger : ILogHandler
+    {
+        public bool logEnabled { get; set; } = true;
+        public LogType filterLogType { get; set; } = LogType.Log;
+        public ILogHandler logHandler { get; set; }
+
+        public void LogFormat(LogType logType, Object context, string format, params object[] args)
+        {
+            if (logEnabled)
+            {
+                Debug.Write(logType, args == null || args.Length == 0 ? format : string.Format(format, args));
+            }
+        }
+
+        public void LogException(Exception exception, Object context)
+        {
+            if (logEnabled)
+            {
+                Debug.Write(LogType.Exception, exception.ToString());
+            }
+        }
+
+        public void Log(object message)
+        {
+            LogFormat(LogType.Log, null, "{0}", message);
+        }
+    }
+
+    public static class Debug
+    {
+        public static readonly Logger unityLogger = new Logger();
+        public static bool isDebugBuild => true;
+
+        internal static void Write(LogType type, string text)
+        {
+            string prefix = type == LogType.Log ? "" : "[" + type + "] ";
+            if (type == LogType.Log || type == LogType.Warning)
+            {
+                Console.Out.WriteLine(prefix + text);
+            }
+            else
+            {
+                Console.Error.WriteLine(prefix + text);
+            }
+            Application.RaiseLog(text, type == LogType.Exception ? Environment.StackTrace : "", type);
+        }
+
+        public static void Log(object message) { Write(LogType.Log, message?.ToString() ?? "Null"); }
+        public static void Log(object message, Object context) { Log(message); }
+        public static void LogWarning(object message) { Write(LogType.Warning, message?.ToString() ?? "Null"); }
+        public static void LogWarning(object message, Object context) { LogWarning(message); }
+        public static void LogError(object message) { Write(LogType.Error, message?.ToString() ?? "Null"); }
+        public static void LogError(object message, Object context) { LogError(message); }
+        public static void LogException(Exception exception) { Write(LogType.Exception, exception?.ToString()); }
+        public static void LogException(Exception exception, Object context) { LogException(exception); }
+        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
+        public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
+        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
+
+        public static void Assert(bool condition)
+        {
+            if (!condition)
+            {
+                Write(LogType.Assert, "Assertion failed");
+            }
+        }
+
+        public static void Assert(bool condition, object message)
+        {
+            if (!condition)
+            {
+                Write(LogType.Assert, message?.ToString());
+            }
+        }
+
+        public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f)
+        {
+        }
+
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f)
+        {
+        }
+
+        public static void Break()
+        {
+        }
+    }
+}
