@@ -16,6 +16,7 @@ namespace org.ElvoMex.Tools.Commons { }
 namespace org.ElvoMex.Tools.DateTimes { }
 namespace org.ElvoMex.UI.Interfaces { }
 namespace RavingBots.WebGLCommunication { }
+namespace Rewired.ComponentControls.Effects { }
 namespace RocketGame.Game.Base.Animation { }
 namespace RocketGame.Game.Base.Binders.Components { }
 namespace RocketGame.WebSocket.Requests { }

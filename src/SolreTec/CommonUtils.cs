@@ -1,4 +1,5 @@
 using org.ElvoMex.Core;
+using org.ElvoMex.Core.FiniteStateMachine;
 
 namespace SolreTec
 {
@@ -22,5 +23,15 @@ namespace SolreTec
         public static string Field(int playerIndex, string name) => $"P{playerIndex}{name}";
 
         public static string Event(int playerIndex, string name) => $"OnP{playerIndex}{name}";
+
+        // The states every game's main FSM holds besides its round states.
+        public static void AddServiceStates(FSM fsm)
+        {
+            fsm.Add(new SGameBlocked());
+            fsm.Add(new SDisconnectState());
+        }
+
+        // The state a (re)loaded game goes to instead of "Ready", or null.
+        public static string GetReloadStateName() => Settings.GlobalModel.GetString("ReloadStateName");
     }
 }

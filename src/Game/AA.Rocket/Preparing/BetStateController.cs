@@ -89,8 +89,7 @@ namespace RocketGame.Preparing
         {
             if (!rocket) return;
 
-            Path = CPath.Create()
-                .EasingCircEaseIn(CPath.Create().Wait(Mathf.Max(0, timeToPlay - timeFlyOutStart))
+            Path = EasingPath.EasingCircEaseIn(CPath.Create().Wait(Mathf.Max(0, timeToPlay - timeFlyOutStart))
                     .Action(() =>
                     {
                         if (startFire != null)

@@ -53,7 +53,7 @@ namespace RocketGame
 				if (item.Win > 0 && !_history[item.Name].Win)
 				{
 					_history[item.Name].Win = true;
-					if (StateModel?.Status != MwGameState.Types.Status.StatusFlying) continue; // only catch flying events, not win after lose
+					if (StateModel?.Status != ZalmeNo.Internal.Proto.Cylarel.PEventGameState.Play) continue; // only catch flying events, not win after lose
 					Settings.Invoke("OnManDropEvent", item.Win, "", item.Name);
 				}
 			}

@@ -176,7 +176,6 @@ namespace RocketGame.FsmMain
         {
 	        switch (State.Status)
 	        {
-		        case PEventGameState.Countdown:
 		        case PEventGameState.Play:
 			        Parent.Change("Play");
 			        break;
