@@ -1,11 +1,47 @@
-// The start: does the Unity player's part (loads the scenes and runs the frame loop). See README.
+// The start: does the Unity player's part. It registers one builder per scene (host/Scenes), passes the command
+// line to the program as Unity would, loads the first scene and runs the frame loop in real time until quit.
+// Host-only flags (values that the scenes and prefabs would hold): --frames N stops after N frames.
+using System;
+using System.Linq;
+using log4net;
+using log4net.Appender;
+using log4net.Config;
+using log4net.Layout;
+using org.ElvoMex.Tools;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
 namespace Host
 {
     public static class Start
     {
         public static int Main(string[] args)
         {
+            var console = new ConsoleAppender { Layout = new PatternLayout("%-5level %logger - %message%newline") };
+            console.ActivateOptions();
+            BasicConfigurator.Configure(LogManager.GetRepository(typeof(Start).Assembly), console);
+            Boot(args);
+            EngineHost.StartConsoleInput();
+            var frames = FlagInt(args, "--frames");
+            EngineHost.RunRealTime(frames > 0 ? () => Time.frameCount >= frames : null);
             return 0;
         }
+
+        // Registers the scenes and loads the first one; the caller steps the frames.
+        public static void Boot(string[] args)
+        {
+            CommandLineArgs.SetArgs(args);
+            Scenes.Args = args;
+            Scenes.RegisterAll();
+            SceneManager.LoadScene(Scenes.First);
+        }
+
+        public static int FlagInt(string[] args, string flag)
+        {
+            var i = Array.IndexOf(args, flag);
+            return i >= 0 && i + 1 < args.Length && int.TryParse(args[i + 1], out var value) ? value : 0;
+        }
+
+        public static bool Flag(string[] args, string flag) => args.Contains(flag);
     }
 }
