@@ -96,7 +96,10 @@ namespace UnityEngine.UI
     public abstract class Graphic : UIBehaviour
     {
         public virtual Color color { get; set; } = Color.white;
-        public virtual Material material { get; set; }
+        private Material _material;
+
+        // Unity gives a graphic without its own material the default UI material.
+        public virtual Material material { get => _material ??= new Material(); set => _material = value; }
         public virtual Material materialForRendering => material;
         public virtual Texture mainTexture => null;
         public bool raycastTarget { get; set; } = true;

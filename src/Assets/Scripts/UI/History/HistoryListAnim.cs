@@ -61,7 +61,7 @@ namespace RocketGame.UI
         {
             var history = Model.GetList<long>("History", new List<long>());
 
-            var values = history.Count > targetCount ? history.Take(targetCount).ToList() : history;
+            var values = history.Take(targetCount).ToList();
             var itemCount = values.Count == targetCount ? targetCount + 1 : values.Count;
 
             while (items.Count < itemCount)
@@ -86,8 +86,7 @@ namespace RocketGame.UI
 
             if (_last.Count == targetCount && values.Count == targetCount && !_last.SequenceEqual(values))
             {
-                values.Add(_last.Last());
-                Anim(values);
+                Anim(values.Append(_last.Last()).ToList());
             }
             else
             {

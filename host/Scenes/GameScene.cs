@@ -1,0 +1,98 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using org.ElvoMex.Tools.Anims.AnimCore;
+using org.ElvoMex.Tools;
+using org.ElvoMex.Tools.Anims.AnimCore.Group;
+using RocketGame;
+using RocketGame.Bg;
+using RocketGame.FsmMain;
+using RocketGame.HyperSpeed;
+using RocketGame.KfLine;
+using RocketGame.PilotCommon.UI;
+using RocketGame.Preparing;
+using RocketGame.Trajectory;
+using RocketGame.UI;
+using RocketGame.UI.State;
+using SolreTec.Common;
+using UnityEngine;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        // The game scene (CommonUtils.SceneSelectGameLoad): the round's main FSM and the round display.
+        private static void BuildGame()
+        {
+            var root = Obj("Game").transform;
+            Add<RocketGameMain>("RocketGameMain", root);
+            Add<RocketRestartEventController>("RestartEventController", root);
+            Add<ClientGameLogger>("ClientGameLogger", root);
+            Add<BotsEvents>("BotsEvents", root);
+            BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
+        }
+
+        private static void BuildRoundDisplay(Transform root)
+        {
+            Ui<RocketBackground>("Background", root);
+            Ui<SnowParticlesBgController>("Snow", root);
+            Ui<HyperSpeedEffect>("HyperSpeed", root);
+            Ui<RocketTrajectory>("Trajectory", root);
+            Ui<RocketTrajectoryExplosionController>("Explosion", root);
+            Set(Ui<KfLineController>("KfLine", root), "_proto", Ui<KfLineItem>("KfLineItem", root));
+            Ui<MainKf>("MainKf", root);
+            Ui<KfStatus>("KfStatus", root);
+            Ui<StateViewBinder>("StateView", root);
+            Ui<KFStatusBackgrounds>("KfStatusBackgrounds", root);
+            Ui<KFStatusBackgroundMaterialFloat>("KfStatusMaterial", root);
+            Ui<KFStatusSoundsGlobalModelBinder>("KfStatusSounds", root);
+
+            var bet = Ui<RectTransform>("BetState", root).transform;
+            Ui<RocketBetState>("RocketOnPad", bet);
+            Set(Ui<RocketBetStateTimer>("BetCountdown", bet), "timer", Ui<SimpleTimer>("BetTimer", bet));
+
+            var messages = Ui<GameMessages>("Messages", root);
+            Set(messages, "_tMessage", Ui<TextAutoSizer>("MessageText", messages.transform));
+
+            var history = Ui<HistoryListAnim>("History", root);
+            history.proto = Ui<HistoryItemTmp>("HistoryItem", history.transform);
+            Set(history.proto, "datas", Stages(typeof(HistoryItemTmp), 4));
+            history.rtMask = Ui<RectTransform>("HistoryMask", root);
+            history.rtMask.sizeDelta = new Vector2(1000, 50);
+        }
+
+        // n blank entries of a list of the component's private [Serializable] class (the four kf stages' art).
+        private static IList Stages(Type owner, int n)
+        {
+            var type = owner.GetNestedType("RocketHistoryData", BindingFlags.NonPublic);
+            var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(type));
+            for (var i = 0; i < n; i++)
+            {
+                list.Add(Activator.CreateInstance(type, true));
+            }
+            return list;
+        }
+
+        // A UI object (RectTransform) with T. Animation references that the art would fill get an empty
+        // animation group, as the prefabs' animations are not here.
+        private static T Ui<T>(string name, Transform parent) where T : Component
+        {
+            var go = new GameObject(name, typeof(RectTransform));
+            go.transform.SetParent(parent, false);
+            var component = go.GetComponent<T>() ?? go.AddComponent<T>();
+            for (var type = component.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
+            {
+                foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    var anim = field.FieldType == typeof(AxAnimBlend) ? typeof(AxAnimBlendCanvasGroup) : typeof(AxAnimGroup);
+                    if (field.FieldType.IsAssignableFrom(anim) && field.FieldType != typeof(Component) && field.GetValue(component) == null)
+                    {
+                        field.SetValue(component, Obj(field.Name, go.transform, anim).GetComponent(anim));
+                    }
+                }
+            }
+            return component;
+        }
+    }
+}
