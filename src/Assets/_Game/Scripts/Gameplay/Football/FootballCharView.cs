@@ -68,6 +68,7 @@ namespace RocketFootball.Gameplay
 
             _isRunning = true;
             _charAnimator.SetTrigger(START_TRIGGER);
+            Model.EventManager.Invoke("OnRocketFootballCharStartMoving");
             StartDiversityAnimCheck();
         }
 
@@ -93,6 +94,7 @@ namespace RocketFootball.Gameplay
             RefreshProgress();
             _charAnimator.SetBool(TRICK_TIME_BOOL, false);
             _charAnimator.SetTrigger(LOSE_TRIGGER);
+            Model.EventManager.Invoke("OnRocketFootballCharStopMoving");
             StopDiversityAnimCheck();
         }
 

@@ -1,0 +1,9 @@
+namespace RocketFootball.UI.Jp
+{
+    public enum EJackpotItemStateFootball
+    {
+        Non,
+        Ready,
+        Win
+    }
+}

@@ -1,0 +1,7 @@
+namespace RocketGame.Bg
+{
+    public interface IObjectProgressOnly
+    {
+        void SetProgress(float globalProgress);
+    }
+}
