@@ -17,20 +17,14 @@ namespace Sirenix.Serialization
     }
 
     [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)]
-    public sealed class OdinSerializeAttribute : Attribute
-    {
-    }
+    public sealed class OdinSerializeAttribute : Attribute { }
 
     // Nothing is stored in SerializationData here: the builders set values directly.
     public static class UnitySerializationUtility
     {
-        public static void DeserializeUnityObject(UnityEngine.Object unityObject, ref SerializationData data)
-        {
-        }
+        public static void DeserializeUnityObject(UnityEngine.Object unityObject, ref SerializationData data) { }
 
-        public static void SerializeUnityObject(UnityEngine.Object unityObject, ref SerializationData data)
-        {
-        }
+        public static void SerializeUnityObject(UnityEngine.Object unityObject, ref SerializationData data) { }
     }
 }
 
@@ -48,11 +42,7 @@ namespace Sirenix.Utilities
 
 namespace Sirenix.OdinInspector
 {
-    public class SerializedMonoBehaviour : MonoBehaviour
-    {
-    }
+    public class SerializedMonoBehaviour : MonoBehaviour { }
 
-    public class SerializedScriptableObject : ScriptableObject
-    {
-    }
+    public class SerializedScriptableObject : ScriptableObject { }
 }

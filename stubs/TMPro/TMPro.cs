@@ -22,9 +22,7 @@ namespace TMPro
         public Color bottomLeft;
         public Color bottomRight;
 
-        public VertexGradient(Color color) : this(color, color, color, color)
-        {
-        }
+        public VertexGradient(Color color) : this(color, color, color, color) { }
 
         public VertexGradient(Color color0, Color color1, Color color2, Color color3)
         {
@@ -38,14 +36,6 @@ namespace TMPro
     public class TMP_FontAsset : ScriptableObject
     {
         public Material material { get; set; }
-    }
-
-    public class TMP_ColorGradient : ScriptableObject
-    {
-        public Color topLeft = Color.white;
-        public Color topRight = Color.white;
-        public Color bottomLeft = Color.white;
-        public Color bottomRight = Color.white;
     }
 
     public abstract class TMP_Text : MaskableGraphic, ILayoutElement
@@ -62,8 +52,6 @@ namespace TMPro
 
         public TMP_FontAsset font { get; set; }
         public float fontSize { get; set; } = 36f;
-        public float fontSizeMin { get; set; } = 18f;
-        public float fontSizeMax { get; set; } = 72f;
         public bool enableAutoSizing { get; set; }
         public FontStyles fontStyle { get; set; }
         public TextAlignmentOptions alignment { get; set; } = TextAlignmentOptions.TopLeft;
@@ -73,17 +61,9 @@ namespace TMPro
         public bool richText { get; set; } = true;
         public bool enableVertexGradient { get; set; }
         public VertexGradient colorGradient { get; set; } = new VertexGradient(Color.white);
-        public TMP_ColorGradient colorGradientPreset { get; set; }
-        public float characterSpacing { get; set; }
-        public float lineSpacing { get; set; }
-        public float wordSpacing { get; set; }
         public Vector4 margin { get; set; }
-        public int maxVisibleCharacters { get; set; } = 99999;
         public Color32 faceColor { get; set; } = new Color32(255, 255, 255, 255);
         public Color outlineColor { get; set; } = Color.black;
-        public float outlineWidth { get; set; }
-        public bool havePropertiesChanged { get; set; }
-        public bool isTextOverflowing => false;
 
         public float alpha
         {
@@ -109,12 +89,8 @@ namespace TMPro
         }
 
         // Length-based size estimate: no glyphs here. Rich-text tags are not counted.
-        public string GetParsedText() => _tags.Replace(_text, "");
         public float preferredWidth => GetPreferredValues(_text).x;
         public float preferredHeight => GetPreferredValues(_text).y;
-        public float renderedWidth => preferredWidth;
-        public float renderedHeight => preferredHeight;
-        public Bounds textBounds => new Bounds(Vector3.zero, GetPreferredValues(_text));
 
         public Vector2 GetPreferredValues() => GetPreferredValues(_text);
         public Vector2 GetPreferredValues(float width, float height) => GetPreferredValues(_text);
@@ -138,8 +114,6 @@ namespace TMPro
         public void SetText(string format, float arg0, float arg1, float arg2) => text = FormatArgs(format, arg0, arg1, arg2);
         public void SetText(System.Text.StringBuilder sb) => text = sb.ToString();
         public void ForceMeshUpdate(bool ignoreActiveState = false, bool forceTextReparsing = false) { }
-        public void UpdateMeshPadding() { }
-        public void SetVerticesDirtyNow() { }
 
         // TMP's SetText format: {0}, {0:2} (two decimals).
         private static string FormatArgs(string format, params float[] args)
@@ -152,9 +126,7 @@ namespace TMPro
         }
     }
 
-    public class TextMeshProUGUI : TMP_Text
-    {
-    }
+    public class TextMeshProUGUI : TMP_Text { }
 
     public class TextMeshPro : TMP_Text
     {
@@ -169,9 +141,7 @@ namespace TMPro
             public string text;
             public Sprite image;
 
-            public OptionData()
-            {
-            }
+            public OptionData() { }
 
             public OptionData(string text)
             {
@@ -186,9 +156,7 @@ namespace TMPro
         }
 
         [Serializable]
-        public class DropdownEvent : UnityEvent<int>
-        {
-        }
+        public class DropdownEvent : UnityEvent<int> { }
 
         private int _value;
 
@@ -231,40 +199,5 @@ namespace TMPro
                 captionText.text = _value < options.Count ? options[_value].text : "";
             }
         }
-    }
-
-    public class TMP_InputField : Selectable
-    {
-        [Serializable]
-        public class SubmitEvent : UnityEvent<string>
-        {
-        }
-
-        [Serializable]
-        public class OnChangeEvent : UnityEvent<string>
-        {
-        }
-
-        private string _text = "";
-
-        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
-        public SubmitEvent onSubmit { get; set; } = new SubmitEvent();
-        public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
-        public TMP_Text textComponent { get; set; }
-        public int characterLimit { get; set; }
-
-        public string text
-        {
-            get => _text;
-            set
-            {
-                _text = value ?? "";
-                onValueChanged.Invoke(_text);
-            }
-        }
-
-        public void SetTextWithoutNotify(string s) => _text = s ?? "";
-        public void ActivateInputField() { }
-        public void DeactivateInputField() { }
     }
 }

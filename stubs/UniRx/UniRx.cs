@@ -22,9 +22,7 @@ namespace UniRx
 
     public class WWWErrorException : Exception
     {
-        public WWWErrorException(string message) : base(message)
-        {
-        }
+        public WWWErrorException(string message) : base(message) { }
     }
 
     // Runs scheduled work inside EngineHost.Step; due times follow Time.time (scaled, like UniRx's MainThread scheduler).
@@ -106,12 +104,9 @@ namespace UniRx
     {
         private static Host _host;
 
-        private sealed class Host : MonoBehaviour
-        {
-        }
+        private sealed class Host : MonoBehaviour { }
 
         public static void Post(Action<object> action, object state) => EngineHost.Post(() => action(state));
-        public static void Send(Action<object> action, object state) => Post(action, state);
 
         public static Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -124,7 +119,6 @@ namespace UniRx
             return _host.StartCoroutine(routine);
         }
 
-        public static void SendStartCoroutine(IEnumerator routine) => EngineHost.Post(() => StartCoroutine(routine));
     }
 
     public static class Disposable
@@ -137,9 +131,7 @@ namespace UniRx
     {
         private readonly System.Reactive.Disposables.CompositeDisposable _inner = new System.Reactive.Disposables.CompositeDisposable();
 
-        public CompositeDisposable()
-        {
-        }
+        public CompositeDisposable() { }
 
         public CompositeDisposable(params IDisposable[] disposables)
         {
@@ -162,11 +154,7 @@ namespace UniRx
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public interface ISubject<T> : IObserver<T>, IObservable<T>
-    {
-    }
-
-    public sealed class Subject<T> : ISubject<T>, IDisposable
+    public sealed class Subject<T> : IObserver<T>, IObservable<T>, IDisposable
     {
         private readonly System.Reactive.Subjects.Subject<T> _inner = new System.Reactive.Subjects.Subject<T>();
 
@@ -178,53 +166,12 @@ namespace UniRx
         public void Dispose() => _inner.Dispose();
     }
 
-    public interface IReadOnlyReactiveProperty<T> : IObservable<T>
-    {
-        T Value { get; }
-    }
-
-    // Emits the current value on subscribe, then each change.
-    [Serializable]
-    public class ReactiveProperty<T> : IReadOnlyReactiveProperty<T>, IDisposable
-    {
-        private readonly System.Reactive.Subjects.BehaviorSubject<T> _inner;
-
-        public ReactiveProperty() : this(default)
-        {
-        }
-
-        public ReactiveProperty(T initialValue)
-        {
-            _inner = new System.Reactive.Subjects.BehaviorSubject<T>(initialValue);
-        }
-
-        public T Value
-        {
-            get => _inner.Value;
-            set
-            {
-                if (!EqualityComparer<T>.Default.Equals(_inner.Value, value))
-                {
-                    _inner.OnNext(value);
-                }
-            }
-        }
-
-        public void SetValueAndForceNotify(T value) => _inner.OnNext(value);
-        public IDisposable Subscribe(IObserver<T> observer) => _inner.Subscribe(observer);
-        public void Dispose() => _inner.OnCompleted();
-        public override string ToString() => Value?.ToString() ?? "null";
-    }
-
     public static class Observable
     {
         // ---- factories ----
         public static IObservable<T> Create<T>(Func<IObserver<T>, IDisposable> subscribe) => Rx.Create(subscribe);
         public static IObservable<T> Return<T>(T value) => Rx.Return(value, Scheduler.Immediate);
-        public static IObservable<Unit> ReturnUnit() => Return(Unit.Default);
         public static IObservable<T> Throw<T>(Exception error) => Rx.Throw<T>(error, Scheduler.Immediate);
-        public static IObservable<T> Empty<T>() => Rx.Empty<T>(Scheduler.Immediate);
-        public static IObservable<T> Never<T>() => Rx.Never<T>();
         public static IObservable<T> Start<T>(Func<T> function) => Rx.Start(function, Scheduler.ThreadPool);
         public static IObservable<T> Start<T>(Func<T> function, IScheduler scheduler) => Rx.Start(function, scheduler);
         public static IObservable<Unit> Start(Action action) => Rx.Start(() => { action(); return Unit.Default; }, Scheduler.ThreadPool);
@@ -233,7 +180,6 @@ namespace UniRx
         public static IObservable<long> Timer(TimeSpan dueTime, IScheduler scheduler) => Rx.Timer(dueTime, scheduler);
         public static IObservable<long> Interval(TimeSpan period) => Rx.Interval(period, Scheduler.MainThread);
         public static IObservable<long> Interval(TimeSpan period, IScheduler scheduler) => Rx.Interval(period, scheduler);
-        public static IObservable<T> Defer<T>(Func<IObservable<T>> factory) => Rx.Defer(factory);
 
         // One value per frame (the frame count), from the main-thread queue.
         public static IObservable<long> EveryUpdate()
@@ -315,32 +261,18 @@ namespace UniRx
 
         // ---- operators ----
         public static IObservable<TR> Select<T, TR>(this IObservable<T> source, Func<T, TR> selector) => Rx.Select(source, selector);
-        public static IObservable<TR> Select<T, TR>(this IObservable<T> source, Func<T, int, TR> selector) => Rx.Select(source, selector);
         public static IObservable<TR> SelectMany<T, TR>(this IObservable<T> source, Func<T, IObservable<TR>> selector) => Rx.SelectMany(source, selector);
-        public static IObservable<TR> SelectMany<T, TR>(this IObservable<T> source, IObservable<TR> other) => Rx.SelectMany(source, other);
         public static IObservable<T> Where<T>(this IObservable<T> source, Func<T, bool> predicate) => Rx.Where(source, predicate);
         public static IObservable<T> Take<T>(this IObservable<T> source, int count) => Rx.Take(source, count);
-        public static IObservable<T> Skip<T>(this IObservable<T> source, int count) => Rx.Skip(source, count);
         public static IObservable<T> First<T>(this IObservable<T> source) => Rx.Take(source, 1);
         public static IObservable<T> Do<T>(this IObservable<T> source, Action<T> onNext) => Rx.Do(source, onNext);
-        public static IObservable<T> DoOnError<T>(this IObservable<T> source, Action<Exception> onError) => Rx.Do(source, _ => { }, onError);
-        public static IObservable<T> Finally<T>(this IObservable<T> source, Action finallyAction) => Rx.Finally(source, finallyAction);
         public static IObservable<T> TakeUntil<T, TOther>(this IObservable<T> source, IObservable<TOther> other) => Rx.TakeUntil(source, other);
         public static IObservable<T> Timeout<T>(this IObservable<T> source, TimeSpan dueTime) => Rx.Timeout(source, dueTime, Scheduler.MainThread);
         public static IObservable<T> Timeout<T>(this IObservable<T> source, TimeSpan dueTime, IScheduler scheduler) => Rx.Timeout(source, dueTime, scheduler);
-        public static IObservable<T> Delay<T>(this IObservable<T> source, TimeSpan dueTime) => Rx.Delay(source, dueTime, Scheduler.MainThread);
         public static IObservable<T> ObserveOn<T>(this IObservable<T> source, IScheduler scheduler) => Rx.ObserveOn(source, scheduler);
         public static IObservable<T> SubscribeOn<T>(this IObservable<T> source, IScheduler scheduler) => Rx.SubscribeOn(source, scheduler);
         public static IObservable<T> ObserveOnMainThread<T>(this IObservable<T> source) => Rx.ObserveOn(source, Scheduler.MainThread);
-        public static IObservable<T> SubscribeOnMainThread<T>(this IObservable<T> source) => Rx.SubscribeOn(source, Scheduler.MainThread);
-        public static IObservable<T> Catch<T, TException>(this IObservable<T> source, Func<TException, IObservable<T>> handler) where TException : Exception => Rx.Catch(source, handler);
-        public static IObservable<T> Retry<T>(this IObservable<T> source, int retryCount) => Rx.Retry(source, retryCount);
-        public static IObservable<T> DistinctUntilChanged<T>(this IObservable<T> source) => Rx.DistinctUntilChanged(source);
-        public static IObservable<T> Merge<T>(this IObservable<T> first, IObservable<T> second) => Rx.Merge(first, second);
-        public static IObservable<T> Concat<T>(this IObservable<T> first, IObservable<T> second) => Rx.Concat(first, second);
-        public static IObservable<T> StartWith<T>(this IObservable<T> source, T value) => Rx.StartWith(source, value);
         public static IObservable<Unit> AsUnitObservable<T>(this IObservable<T> source) => Rx.Select(source, _ => Unit.Default);
-        public static IObservable<T> AsObservable<T>(this IObservable<T> source) => Rx.AsObservable(source);
 
         // On an error of type TException: calls onError, then resubscribes after delay, at most retryCount times.
         public static IObservable<T> OnErrorRetry<T, TException>(this IObservable<T> source, Action<TException> onError, int retryCount, TimeSpan delay)
@@ -507,24 +439,6 @@ namespace UniRx.Toolkit
             }
         }
 
-        public void Shrink(float instanceCountRatio, int minSize, bool callOnBeforeRent = false)
-        {
-            if (_q == null)
-            {
-                return;
-            }
-            int size = Math.Max(minSize, (int)(_q.Count * instanceCountRatio));
-            while (_q.Count > size)
-            {
-                T instance = _q.Dequeue();
-                if (callOnBeforeRent)
-                {
-                    OnBeforeRent(instance);
-                }
-                OnClear(instance);
-            }
-        }
-
         // Cold, like UniRx: nothing is created until subscribed. Creates up to preloadCount, threshold per frame.
         public IObservable<Unit> PreloadAsync(int preloadCount, int threshold)
         {
@@ -540,10 +454,13 @@ namespace UniRx.Toolkit
                 for (int i = 0; i < n; i++)
                 {
                     T instance = CreateInstance();
-                    if (instance != null)
+                    if (instance == null)
                     {
-                        Return(instance);
+                        observer.OnNext(Unit.Default);
+                        observer.OnCompleted();
+                        yield break;
                     }
+                    Return(instance);
                 }
                 yield return null;
             }

@@ -5,9 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class YieldInstruction
-    {
-    }
+    public class YieldInstruction { }
 
     // A running coroutine: a stack of nested enumerators and what the top one waits for.
     public sealed class Coroutine : YieldInstruction
@@ -117,13 +115,7 @@ namespace UnityEngine
         }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction
-    {
-    }
-
-    public sealed class WaitForFixedUpdate : YieldInstruction
-    {
-    }
+    public sealed class WaitForEndOfFrame : YieldInstruction { }
 
     // Like Unity's: an IEnumerator whose MoveNext returns keepWaiting.
     public abstract class CustomYieldInstruction : IEnumerator
@@ -140,9 +132,7 @@ namespace UnityEngine
             return keepWaiting;
         }
 
-        public virtual void Reset()
-        {
-        }
+        public virtual void Reset() { }
     }
 
     public class WaitForSecondsRealtime : CustomYieldInstruction
@@ -211,7 +201,6 @@ namespace UnityEngine
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }
         public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
 
         public event Action<AsyncOperation> completed;
 

@@ -19,13 +19,9 @@ namespace UnityEngine
         public float outWeight;
         public WeightedMode weightedMode;
 
-        public Keyframe(float time, float value) : this(time, value, 0f, 0f)
-        {
-        }
+        public Keyframe(float time, float value) : this(time, value, 0f, 0f) { }
 
-        public Keyframe(float time, float value, float inTangent, float outTangent) : this(time, value, inTangent, outTangent, 1f / 3f, 1f / 3f)
-        {
-        }
+        public Keyframe(float time, float value, float inTangent, float outTangent) : this(time, value, inTangent, outTangent, 1f / 3f, 1f / 3f) { }
 
         public Keyframe(float time, float value, float inTangent, float outTangent, float inWeight, float outWeight)
         {
@@ -47,17 +43,13 @@ namespace UnityEngine
     {
         private List<Keyframe> _keys = new List<Keyframe>();
 
-        public AnimationCurve()
-        {
-        }
+        public AnimationCurve() { }
 
         public AnimationCurve(params Keyframe[] keys)
         {
             this.keys = keys;
         }
 
-        public WrapMode preWrapMode { get; set; } = WrapMode.ClampForever;
-        public WrapMode postWrapMode { get; set; } = WrapMode.ClampForever;
         public int length => _keys.Count;
         public Keyframe this[int index] => _keys[index];
 
@@ -100,7 +92,6 @@ namespace UnityEngine
         }
 
         public void RemoveKey(int index) => _keys.RemoveAt(index);
-        public void ClearKeys() => _keys.Clear();
 
         public float Evaluate(float time)
         {

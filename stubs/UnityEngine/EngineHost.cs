@@ -120,7 +120,12 @@ namespace UnityEngine
 
         private static List<GameObject> Created(long mark)
         {
-            return _objects.Where(g => g._serial > mark && !g._destroyed).ToList();
+            int i = _objects.Count;
+            while (i > 0 && _objects[i - 1]._serial > mark)
+            {
+                i--;
+            }
+            return _objects.GetRange(i, _objects.Count - i).Where(g => !g._destroyed).ToList();
         }
 
         internal static void DestroyScene(bool all)

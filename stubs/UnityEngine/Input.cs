@@ -30,10 +30,6 @@ namespace UnityEngine
         public static string inputString { get; private set; } = "";
         public static bool anyKey => _held.Count > 0;
         public static bool anyKeyDown => _down.Count > 0;
-        public static bool mousePresent => true;
-        public static bool touchSupported => false;
-        public static int touchCount => 0;
-        public static bool multiTouchEnabled { get; set; }
 
         internal static void Press(KeyCode key, int frames)
         {
@@ -119,9 +115,6 @@ namespace UnityEngine
         public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
-        public static bool GetButton(string name) => GetKey(ButtonKey(name));
-        public static bool GetButtonDown(string name) => GetKeyDown(ButtonKey(name));
-        public static bool GetButtonUp(string name) => GetKeyUp(ButtonKey(name));
 
         public static float GetAxisRaw(string axis)
         {
@@ -139,12 +132,6 @@ namespace UnityEngine
         }
 
         public static float GetAxis(string axis) => GetAxisRaw(axis);
-
-        private static KeyCode ButtonKey(string name)
-        {
-            return name == "Submit" ? KeyCode.Return : name == "Cancel" ? KeyCode.Escape : name == "Jump" ? KeyCode.Space
-                : name == "Fire1" ? KeyCode.Mouse0 : KeyCode.None;
-        }
 
         // Unity's key names: "a", "1", "space", "return", "left shift", "f1", "[1]" ...
         private static KeyCode KeyOf(string name)

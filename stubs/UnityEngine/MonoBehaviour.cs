@@ -269,7 +269,14 @@ namespace UnityEngine
             {
                 throw new MissingMethodException(type.FullName + " has no parameterless constructor");
             }
-            ctor.Invoke(c, null);
+            try
+            {
+                ctor.Invoke(c, null);
+            }
+            catch (TargetInvocationException e) when (e.InnerException != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
             if (c is MonoBehaviour mb)
             {
                 EngineHost.Behaviours.Add(mb);
@@ -336,15 +343,11 @@ namespace UnityEngine
 
     public class MissingReferenceException : Exception
     {
-        public MissingReferenceException(string message) : base(message)
-        {
-        }
+        public MissingReferenceException(string message) : base(message) { }
     }
 
     public class UnityException : Exception
     {
-        public UnityException(string message) : base(message)
-        {
-        }
+        public UnityException(string message) : base(message) { }
     }
 }

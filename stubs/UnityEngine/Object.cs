@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSave = 52, HideAndDontSave = 61 }
 
     public class Object
     {
@@ -21,19 +20,12 @@ namespace UnityEngine
             set { _name = value; }
         }
 
-        public HideFlags hideFlags { get; set; }
-
-        public int GetInstanceID()
-        {
-            return RuntimeHelpers.GetHashCode(this);
-        }
-
         public override string ToString()
         {
             return name + " (" + GetType().FullName + ")";
         }
 
-        internal bool IsAlive
+        internal bool IsLive
         {
             get { return !_destroyed; }
         }
@@ -299,11 +291,6 @@ namespace UnityEngine
         public Component GetComponentInParent(Type type) { return _gameObject.GetComponentInParent(type); }
         public T[] GetComponentsInParent<T>(bool includeInactive = false) { return _gameObject.GetComponentsInParent<T>(includeInactive); }
 
-        public void SendMessage(string methodName, object value = null)
-        {
-            _gameObject.SendMessage(methodName, value);
-        }
-
         internal override void DestroyNow()
         {
             if (_destroyed)
@@ -372,9 +359,7 @@ namespace UnityEngine
             }
         }
 
-        internal virtual void OnEnabledChanged(bool on)
-        {
-        }
+        internal virtual void OnEnabledChanged(bool on) { }
     }
 
     public class GameObject : Object
@@ -387,13 +372,9 @@ namespace UnityEngine
         internal int _sceneHandle;
         private string _tag = "Untagged";
 
-        public GameObject() : this("New Game Object")
-        {
-        }
+        public GameObject() : this("New Game Object") { }
 
-        public GameObject(string name) : this(name, Type.EmptyTypes)
-        {
-        }
+        public GameObject(string name) : this(name, Type.EmptyTypes) { }
 
         public GameObject(string name, params Type[] components)
         {
@@ -430,7 +411,6 @@ namespace UnityEngine
         }
 
         public int layer { get; set; }
-        public bool isStatic { get; set; }
 
         public SceneManagement.Scene scene
         {
@@ -501,21 +481,6 @@ namespace UnityEngine
             return EngineHost.AllGameObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
 
-        public static GameObject FindWithTag(string tag)
-        {
-            return EngineHost.AllGameObjects().FirstOrDefault(g => g._tag == tag && g.activeInHierarchy);
-        }
-
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            return FindWithTag(tag);
-        }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            return EngineHost.AllGameObjects().Where(g => g._tag == tag && g.activeInHierarchy).ToArray();
-        }
-
         // ---- components ----
         public T AddComponent<T>() where T : Component
         {
@@ -531,7 +496,7 @@ namespace UnityEngine
         {
             foreach (Component c in _components)
             {
-                if (c is T t && c.IsAlive)
+                if (c is T t && c.IsLive)
                 {
                     return t;
                 }
@@ -541,12 +506,12 @@ namespace UnityEngine
 
         public Component GetComponent(Type type)
         {
-            return _components.FirstOrDefault(c => type.IsInstanceOfType(c) && c.IsAlive);
+            return _components.FirstOrDefault(c => type.IsInstanceOfType(c) && c.IsLive);
         }
 
         public Component GetComponent(string type)
         {
-            return _components.FirstOrDefault(c => c.GetType().Name == type && c.IsAlive);
+            return _components.FirstOrDefault(c => c.GetType().Name == type && c.IsLive);
         }
 
         public bool TryGetComponent<T>(out T component)
@@ -557,7 +522,7 @@ namespace UnityEngine
 
         public T[] GetComponents<T>()
         {
-            return _components.Where(c => c.IsAlive).OfType<T>().ToArray();
+            return _components.Where(c => c.IsLive).OfType<T>().ToArray();
         }
 
         public void GetComponents<T>(List<T> results)
@@ -568,7 +533,7 @@ namespace UnityEngine
 
         public Component[] GetComponents(Type type)
         {
-            return _components.Where(c => c.IsAlive && type.IsInstanceOfType(c)).ToArray();
+            return _components.Where(c => c.IsLive && type.IsInstanceOfType(c)).ToArray();
         }
 
         private IEnumerable<GameObject> Descendants(bool includeInactive)
@@ -652,18 +617,6 @@ namespace UnityEngine
         public T[] GetComponentsInParent<T>(bool includeInactive = false)
         {
             return Ancestors(includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray();
-        }
-
-        public void SendMessage(string methodName, object value = null)
-        {
-            foreach (Component c in _components.ToArray())
-            {
-                if (c is MonoBehaviour mb)
-                {
-                    MethodInfo m = Lifecycle.FindMethod(mb.GetType(), methodName);
-                    m?.Invoke(mb, m.GetParameters().Length == 0 ? null : new[] { value });
-                }
-            }
         }
 
         internal override void DestroyNow()

@@ -18,7 +18,6 @@ namespace UnityEngine
 
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
     public enum FullScreenMode { ExclusiveFullScreen, FullScreenWindow, MaximizedWindow, Windowed }
-    public enum CursorLockMode { None, Locked, Confined }
     public enum ThreadPriority { Low, BelowNormal, Normal, High = 4 }
 
     // Paths: root = $PROGRAM_DATA_DIR, else ~/.local/share/Program. persistentDataPath = <root>/persistent,
@@ -30,8 +29,6 @@ namespace UnityEngine
         public static event Action<string, string, LogType> logMessageReceived;
         public static event Action<string, string, LogType> logMessageReceivedThreaded;
         public static event Action quitting;
-        public static event Func<bool> wantsToQuit;
-        public static event Action<bool> focusChanged;
 
         public static string RootDir
         {
@@ -52,22 +49,14 @@ namespace UnityEngine
         public static string persistentDataPath => Dir(Path.Combine(RootDir, "persistent"));
         public static string dataPath => Dir(Path.Combine(RootDir, "player", "Program_Data"));
         public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
-        public static string temporaryCachePath => Dir(Path.Combine(RootDir, "cache"));
-        public static string consoleLogPath => Path.Combine(RootDir, "Player.log");
 
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
         public static bool isEditor => false;
         public static bool isPlaying => true;
-        public static bool isMobilePlatform => false;
-        public static bool isConsolePlatform => false;
         public static bool isFocused => true;
-        public static bool isBatchMode => false;
         public static string version { get; set; } = "1.0";
         public static string productName { get; set; } = "Program";
         public static string companyName { get; set; } = "Program";
-        public static string identifier => "com." + companyName + "." + productName;
-        public static string unityVersion => "6000.0.0f1";
-        public static SystemLanguage systemLanguage => SystemLanguage.English;
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; } = true;
         public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
@@ -101,7 +90,6 @@ namespace UnityEngine
         }
     }
 
-    public enum SystemLanguage { English = 10, Russian = 30, Unknown = 42 }
 
     // Kept in memory and in <persistentDataPath>/playerprefs.json (written on Save and on every Set).
     public static class PlayerPrefs
@@ -223,18 +211,13 @@ namespace UnityEngine
 
         public static int width { get; private set; } = 1920;
         public static int height { get; private set; } = 1080;
-        public static float dpi => 96f;
         public static bool fullScreen { get; set; } = true;
         public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.FullScreenWindow;
-        public static int sleepTimeout { get; set; }
-        public static Rect safeArea => new Rect(0f, 0f, width, height);
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
         public static Resolution currentResolution => new Resolution { width = width, height = height, refreshRate = 60,
             refreshRateRatio = new RefreshRate { numerator = 60, denominator = 1 } };
         public static Resolution[] resolutions => new[] { (1280, 720), (1600, 900), (1920, 1080) }
             .Select(r => new Resolution { width = r.Item1, height = r.Item2, refreshRate = 60, refreshRateRatio = new RefreshRate { numerator = 60, denominator = 1 } }).ToArray();
         public static DisplayInfo mainWindowDisplayInfo => _monitor;
-        public static Vector2Int mainWindowPosition => Vector2Int.zero;
 
         public static void SetResolution(int w, int h, bool fullscreen)
         {
@@ -254,13 +237,6 @@ namespace UnityEngine
             displayLayout.Clear();
             displayLayout.Add(_monitor);
         }
-
-        public static AsyncOperation MoveMainWindowTo(in DisplayInfo display, Vector2Int position)
-        {
-            var op = new AsyncOperation();
-            op.Finish();
-            return op;
-        }
     }
 
     public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
@@ -273,8 +249,6 @@ namespace UnityEngine
         public bool active { get; private set; }
         public int systemWidth => 1920;
         public int systemHeight => 1080;
-        public int renderingWidth => Screen.width;
-        public int renderingHeight => Screen.height;
 
         public void Activate()
         {
@@ -293,7 +267,6 @@ namespace UnityEngine
 
         public static string[] names { get; } = { "Low", "Medium", "High" };
         public static int vSyncCount { get; set; } = 1;
-        public static int antiAliasing { get; set; }
         public static event Action<int, int> activeQualityLevelChanged;
 
         public static int GetQualityLevel() => _level;
@@ -313,19 +286,13 @@ namespace UnityEngine
     public static class SystemInfo
     {
         public static string processorType => Environment.ProcessorCount + "-core " + System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture;
-        public static int processorCount => Environment.ProcessorCount;
         public static string graphicsDeviceName => "None (text stand-in)";
         public static string graphicsDeviceVendor => "None";
-        public static string deviceUniqueIdentifier => Environment.MachineName;
-        public static string deviceName => Environment.MachineName;
-        public static string operatingSystem => Environment.OSVersion.ToString();
-        public static int systemMemorySize => (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024));
     }
 
     public static class Cursor
     {
         public static bool visible { get; set; } = true;
-        public static CursorLockMode lockState { get; set; }
     }
 
     // Public fields (and properties) as JSON, like Unity's JsonUtility for the plain classes the code uses.

@@ -10,24 +10,6 @@ namespace UnityEngine
     public enum TextureWrapMode { Repeat, Clamp, Mirror, MirrorOnce }
     public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
 
-    [Serializable]
-    public struct Bounds
-    {
-        public Vector3 center;
-        public Vector3 extents;
-
-        public Bounds(Vector3 center, Vector3 size)
-        {
-            this.center = center;
-            extents = size * 0.5f;
-        }
-
-        public Vector3 size { get => extents * 2f; set => extents = value * 0.5f; }
-        public Vector3 min => center - extents;
-        public Vector3 max => center + extents;
-        public bool Contains(Vector3 p) => p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y && p.z >= min.z && p.z <= max.z;
-    }
-
     public class Shader : Object
     {
         private static readonly Dictionary<string, int> _ids = new Dictionary<string, int>();
@@ -56,9 +38,7 @@ namespace UnityEngine
         private Dictionary<int, object> _props = new Dictionary<int, object>();
         private HashSet<string> _keywords = new HashSet<string>();
 
-        internal Material()
-        {
-        }
+        internal Material() { }
 
         public Material(Shader shader)
         {
@@ -69,17 +49,14 @@ namespace UnityEngine
         {
             shader = source.shader;
             name = source.name;
-            renderQueue = source.renderQueue;
             _props = new Dictionary<int, object>(source._props);
             _keywords = new HashSet<string>(source._keywords);
         }
 
         public Shader shader { get; set; }
-        public int renderQueue { get; set; } = 3000;
         public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
-        public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
+        public Texture mainTexture { get => GetTexture("_MainTex"); set => _props[Shader.PropertyToID("_MainTex")] = value; }
         public Vector2 mainTextureOffset { get => GetTextureOffset("_MainTex"); set => SetTextureOffset("_MainTex", value); }
-        public Vector2 mainTextureScale { get => Get("_MainTex_ST_scale", Vector2.one); set => _props[Shader.PropertyToID("_MainTex_ST_scale")] = value; }
 
         private T Get<T>(int id, T def) => _props.TryGetValue(id, out object v) && v is T t ? t : def;
         private T Get<T>(string name, T def) => Get(Shader.PropertyToID(name), def);
@@ -97,20 +74,10 @@ namespace UnityEngine
         public void SetColor(int id, Color value) => _props[id] = value;
         public Color GetColor(string name) => Get(name, Color.white);
         public Color GetColor(int id) => Get(id, Color.white);
-        public void SetVector(string name, Vector4 value) => _props[Shader.PropertyToID(name)] = value;
-        public void SetVector(int id, Vector4 value) => _props[id] = value;
-        public Vector4 GetVector(string name) => Get(name, Vector4.zero);
-        public Vector4 GetVector(int id) => Get(id, Vector4.zero);
-        public void SetTexture(string name, Texture value) => _props[Shader.PropertyToID(name)] = value;
-        public void SetTexture(int id, Texture value) => _props[id] = value;
         public Texture GetTexture(string name) => Get<Texture>(name, null);
         public Texture GetTexture(int id) => Get<Texture>(id, null);
         public void SetTextureOffset(string name, Vector2 value) => _props[Shader.PropertyToID(name + "_ST_offset")] = value;
         public Vector2 GetTextureOffset(string name) => Get(name + "_ST_offset", Vector2.zero);
-        public void EnableKeyword(string keyword) => _keywords.Add(keyword);
-        public void DisableKeyword(string keyword) => _keywords.Remove(keyword);
-        public bool IsKeywordEnabled(string keyword) => _keywords.Contains(keyword);
-        public void CopyPropertiesFromMaterial(Material m) => _props = new Dictionary<int, object>(m._props);
     }
 
     public class Texture : Object
@@ -125,13 +92,9 @@ namespace UnityEngine
     {
         private Color32[] _pixels;
 
-        internal Texture2D() : this(1, 1)
-        {
-        }
+        internal Texture2D() : this(1, 1) { }
 
-        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true)
-        {
-        }
+        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
 
         public Texture2D(int width, int height, TextureFormat format, bool mipChain)
         {
@@ -142,14 +105,10 @@ namespace UnityEngine
         }
 
         public TextureFormat format { get; }
-        public static Texture2D whiteTexture => new Texture2D(4, 4);
 
         public void SetPixels32(Color32[] colors) => Array.Copy(colors, _pixels, Math.Min(colors.Length, _pixels.Length));
         public Color32[] GetPixels32() => (Color32[])_pixels.Clone();
         public void SetPixels(Color[] colors) => SetPixels32(colors.Select(c => (Color32)c).ToArray());
-        public Color[] GetPixels() => _pixels.Select(c => (Color)c).ToArray();
-        public void SetPixel(int x, int y, Color c) => _pixels[y * width + x] = c;
-        public Color GetPixel(int x, int y) => _pixels[y * width + x];
         public void Apply() { }
         public void Apply(bool updateMipmaps, bool makeNoLongerReadable = false) { }
 
@@ -160,18 +119,6 @@ namespace UnityEngine
             _pixels = new Color32[w * h];
             return true;
         }
-    }
-
-    public class RenderTexture : Texture
-    {
-        public RenderTexture(int width, int height, int depth)
-        {
-            this.width = width;
-            this.height = height;
-        }
-
-        public void Release() { }
-        public bool Create() => true;
     }
 
     public class Sprite : Object
@@ -185,19 +132,13 @@ namespace UnityEngine
 
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
-        public Rect textureRect => rect;
         public Vector2 pivot { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
-        public Bounds bounds => new Bounds(Vector3.zero, rect.size / pixelsPerUnit);
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit = 100f)
         {
             return new Sprite { texture = texture, rect = rect, pivot = pivot, pixelsPerUnit = pixelsPerUnit, name = texture?.name };
         }
-    }
-
-    public class Mesh : Object
-    {
     }
 
     public class Renderer : Component
@@ -206,30 +147,15 @@ namespace UnityEngine
         private bool _enabled = true;
 
         public bool enabled { get => _enabled; set => _enabled = value; }
-        public bool isVisible => _enabled && gameObject.activeInHierarchy;
         public Material sharedMaterial { get => _material ??= new Material((Shader)null); set => _material = value; }
         public Material material { get => sharedMaterial; set => _material = value; }
         public Material[] materials { get => new[] { material }; set => _material = value.FirstOrDefault(); }
-        public Material[] sharedMaterials { get => materials; set => materials = value; }
         public int sortingOrder { get; set; }
-        public int sortingLayerID { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
         public ShadowCastingMode shadowCastingMode { get; set; } = ShadowCastingMode.On;
-        public bool receiveShadows { get; set; } = true;
-        public Bounds bounds => new Bounds(transform.position, Vector3.zero);
     }
 
     public class MeshRenderer : Renderer { }
     public class SkinnedMeshRenderer : Renderer { }
-
-    public class SpriteRenderer : Renderer
-    {
-        public Sprite sprite { get; set; }
-        public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
-        public Vector2 size { get; set; } = Vector2.one;
-    }
 
     public class TrailRenderer : Renderer
     {
@@ -243,21 +169,6 @@ namespace UnityEngine
         public void Clear() { }
     }
 
-    public class LineRenderer : Renderer
-    {
-        private Vector3[] _positions = new Vector3[0];
-
-        public Color startColor { get; set; } = Color.white;
-        public Color endColor { get; set; } = Color.white;
-        public float startWidth { get; set; } = 1f;
-        public float endWidth { get; set; } = 1f;
-        public bool useWorldSpace { get; set; } = true;
-        public int positionCount { get => _positions.Length; set => Array.Resize(ref _positions, value); }
-        public void SetPosition(int index, Vector3 p) => _positions[index] = p;
-        public Vector3 GetPosition(int index) => _positions[index];
-        public void SetPositions(Vector3[] positions) => _positions = (Vector3[])positions.Clone();
-    }
-
     public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
 
     public class Camera : Behaviour
@@ -265,19 +176,11 @@ namespace UnityEngine
         public static Camera main => EngineHost.AllGameObjects().Where(g => g.activeInHierarchy && g.CompareTag("MainCamera"))
             .Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled);
 
-        public static Camera[] allCameras => Object.FindObjectsOfType<Camera>();
 
         public bool orthographic { get; set; } = true;
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
-        public float depth { get; set; }
         public int targetDisplay { get; set; }
-        public int cullingMask { get; set; } = -1;
-        public Color backgroundColor { get; set; } = Color.black;
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-        public RenderTexture targetTexture { get; set; }
         public int pixelWidth => Screen.width;
         public int pixelHeight => Screen.height;
         public float aspect { get => _aspect ?? (float)Screen.width / Screen.height; set => _aspect = value; }
@@ -305,19 +208,10 @@ namespace UnityEngine
             return new Vector3(local.x / k + pixelWidth * 0.5f, local.y / k + pixelHeight * 0.5f, local.z);
         }
 
-        public Vector3 ScreenToViewportPoint(Vector3 p) => new Vector3(p.x / pixelWidth, p.y / pixelHeight, p.z);
-        public Vector3 ViewportToScreenPoint(Vector3 p) => new Vector3(p.x * pixelWidth, p.y * pixelHeight, p.z);
-        public Vector3 WorldToViewportPoint(Vector3 w) => ScreenToViewportPoint(WorldToScreenPoint(w));
-        public Vector3 ViewportToWorldPoint(Vector3 p) => ScreenToWorldPoint(ViewportToScreenPoint(p));
 
         public static float HorizontalToVerticalFieldOfView(float horizontalFov, float aspectRatio)
         {
             return 2f * Mathf.Atan(Mathf.Tan(horizontalFov * Mathf.Deg2Rad * 0.5f) / aspectRatio) * Mathf.Rad2Deg;
-        }
-
-        public static float VerticalToHorizontalFieldOfView(float verticalFov, float aspectRatio)
-        {
-            return 2f * Mathf.Atan(Mathf.Tan(verticalFov * Mathf.Deg2Rad * 0.5f) * aspectRatio) * Mathf.Rad2Deg;
         }
     }
 
@@ -326,14 +220,6 @@ namespace UnityEngine
     public class AnimationClip : Object
     {
         public float length { get; set; }
-    }
-
-    public struct AnimatorStateInfo
-    {
-        public int shortNameHash;
-        public float normalizedTime;
-        public float length;
-        public bool IsName(string name) => Animator.StringToHash(name) == shortNameHash;
     }
 
     // Parameters are held by name hash; Play records the state. Nothing is animated.
@@ -345,16 +231,11 @@ namespace UnityEngine
 
         public float speed { get; set; } = 1f;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public bool applyRootMotion { get; set; }
-        public bool keepAnimatorStateOnDisable { get; set; }
-        public bool isInitialized => true;
 
         public static int StringToHash(string name) => Shader.PropertyToID("anim:" + name);
 
         public void SetTrigger(string name) => SetTrigger(StringToHash(name));
         public void SetTrigger(int id) => _params[id] = true;
-        public void ResetTrigger(string name) => ResetTrigger(StringToHash(name));
-        public void ResetTrigger(int id) => _params[id] = false;
         public void SetBool(string name, bool value) => _params[StringToHash(name)] = value;
         public void SetBool(int id, bool value) => _params[id] = value;
         public bool GetBool(string name) => GetBool(StringToHash(name));
@@ -363,9 +244,6 @@ namespace UnityEngine
         public void SetFloat(int id, float value) => _params[id] = value;
         public float GetFloat(string name) => GetFloat(StringToHash(name));
         public float GetFloat(int id) => _params.TryGetValue(id, out object v) && v is float f ? f : 0f;
-        public void SetInteger(string name, int value) => _params[StringToHash(name)] = value;
-        public void SetInteger(int id, int value) => _params[id] = value;
-        public int GetInteger(string name) => _params.TryGetValue(StringToHash(name), out object v) && v is int i ? i : 0;
 
         public void Play(string stateName, int layer = -1, float normalizedTime = 0f) => Play(StringToHash(stateName), layer, normalizedTime);
 
@@ -375,20 +253,7 @@ namespace UnityEngine
             _stateTime = normalizedTime;
         }
 
-        public void CrossFade(string stateName, float duration, int layer = -1) => Play(stateName, layer);
-        public void Rebind() => _params.Clear();
         public void Update(float deltaTime) { }
-
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) =>
-            new AnimatorStateInfo { shortNameHash = _state, normalizedTime = _stateTime, length = 1f };
-    }
-
-    public class Animation : Behaviour
-    {
-        public bool isPlaying { get; private set; }
-        public bool Play() => isPlaying = true;
-        public bool Play(string name) => isPlaying = true;
-        public void Stop() => isPlaying = false;
     }
 
     // ---- audio ----
@@ -416,10 +281,7 @@ namespace UnityEngine
         public float pitch { get; set; } = 1f;
         public bool mute { get; set; }
         public bool loop { get; set; }
-        public bool playOnAwake { get; set; } = true;
         public float time { get; set; }
-        public float spatialBlend { get; set; }
-        public int priority { get; set; } = 128;
 
         public bool isPlaying
         {
@@ -436,11 +298,9 @@ namespace UnityEngine
         public void Play() => _start = Time.time;
         public void Play(ulong delay) => PlayDelayed(delay / 44100f);
         public void PlayDelayed(float delay) => _start = Time.time + delay;
-        public void PlayScheduled(double time) => _start = (float)time;
         public void PlayOneShot(AudioClip c, float volumeScale = 1f) { }
         public void Stop() => _start = float.NaN;
         public void Pause() => _start = float.NaN;
-        public void UnPause() => _start = Time.time;
     }
 
     // ---- particles ----
@@ -502,9 +362,6 @@ namespace UnityEngine
 
         public bool isPlaying => _playing && !_paused;
         public bool isPaused => _paused;
-        public bool isStopped => !_playing;
-        public bool isEmitting => _playing && !_paused;
-        public int particleCount => 0;
         public float time { get; set; }
 
         public MainModule main => new MainModule(this);
@@ -512,7 +369,6 @@ namespace UnityEngine
         public ShapeModule shape => new ShapeModule(this);
         public NoiseModule noise => new NoiseModule(this);
         public VelocityOverLifetimeModule velocityOverLifetime => new VelocityOverLifetimeModule(this);
-        public ColorOverLifetimeModule colorOverLifetime => new ColorOverLifetimeModule(this);
 
         private IEnumerable<ParticleSystem> Systems(bool withChildren) =>
             withChildren ? GetComponentsInChildren<ParticleSystem>(true) : new[] { this };
@@ -524,7 +380,6 @@ namespace UnityEngine
         public void Pause(bool withChildren = true) { foreach (ParticleSystem p in Systems(withChildren)) { p._paused = true; } }
         public void Clear(bool withChildren = true) { foreach (ParticleSystem p in Systems(withChildren)) { p.time = 0f; } }
         public bool IsAlive(bool withChildren = true) => Systems(withChildren).Any(p => p._playing);
-        public void Emit(int count) { }
 
         public void Simulate(float t, bool withChildren = true, bool restart = true, bool fixedTimeStep = true)
         {
@@ -544,14 +399,9 @@ namespace UnityEngine
             public float startLifetimeMultiplier { get => startLifetime.constant; set => startLifetime = value; }
             public MinMaxCurve startSpeed { get => _ps.Get("main.startSpeed", new MinMaxCurve(5f)); set => _ps.Set("main.startSpeed", value); }
             public MinMaxCurve startSize { get => _ps.Get("main.startSize", new MinMaxCurve(1f)); set => _ps.Set("main.startSize", value); }
-            public MinMaxCurve startRotation { get => _ps.Get("main.startRotation", new MinMaxCurve(0f)); set => _ps.Set("main.startRotation", value); }
             public MinMaxGradient startColor { get => _ps.Get("main.startColor", new MinMaxGradient(Color.white)); set => _ps.Set("main.startColor", value); }
             public float duration { get => _ps.Get("main.duration", 5f); set => _ps.Set("main.duration", value); }
             public bool loop { get => _ps.Get("main.loop", true); set => _ps.Set("main.loop", value); }
-            public bool playOnAwake { get => _ps.Get("main.playOnAwake", true); set => _ps.Set("main.playOnAwake", value); }
-            public float simulationSpeed { get => _ps.Get("main.simulationSpeed", 1f); set => _ps.Set("main.simulationSpeed", value); }
-            public int maxParticles { get => _ps.Get("main.maxParticles", 1000); set => _ps.Set("main.maxParticles", value); }
-            public MinMaxCurve gravityModifier { get => _ps.Get("main.gravityModifier", new MinMaxCurve(0f)); set => _ps.Set("main.gravityModifier", value); }
         }
 
         public struct EmissionModule
@@ -561,7 +411,6 @@ namespace UnityEngine
             public bool enabled { get => _ps.Get("emission.enabled", true); set => _ps.Set("emission.enabled", value); }
             public MinMaxCurve rateOverTime { get => _ps.Get("emission.rateOverTime", new MinMaxCurve(10f)); set => _ps.Set("emission.rateOverTime", value); }
             public float rateOverTimeMultiplier { get => rateOverTime.constant; set => rateOverTime = value; }
-            public MinMaxCurve rateOverDistance { get => _ps.Get("emission.rateOverDistance", new MinMaxCurve(0f)); set => _ps.Set("emission.rateOverDistance", value); }
         }
 
         public struct ShapeModule
@@ -591,14 +440,6 @@ namespace UnityEngine
             public float yMultiplier { get => _ps.Get("vel.y", 1f); set => _ps.Set("vel.y", value); }
             public float zMultiplier { get => _ps.Get("vel.z", 1f); set => _ps.Set("vel.z", value); }
         }
-
-        public struct ColorOverLifetimeModule
-        {
-            private readonly ParticleSystem _ps;
-            internal ColorOverLifetimeModule(ParticleSystem ps) { _ps = ps; }
-            public bool enabled { get => _ps.Get("col.enabled", false); set => _ps.Set("col.enabled", value); }
-            public MinMaxGradient color { get => _ps.Get("col.color", new MinMaxGradient(Color.white)); set => _ps.Set("col.color", value); }
-        }
     }
 
     public class ParticleSystemRenderer : Renderer { }
@@ -625,13 +466,6 @@ namespace UnityEngine.Rendering
         public VolumeProfile sharedProfile { get => profile; set => profile = value; }
         public bool isGlobal { get; set; } = true;
         public float weight { get; set; } = 1f;
-        public float priority { get; set; }
-    }
-
-    public class SortingGroup : Behaviour
-    {
-        public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
     }
 }
 

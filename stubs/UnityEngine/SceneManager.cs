@@ -94,20 +94,6 @@ namespace UnityEngine.SceneManagement
             return op;
         }
 
-        public static AsyncOperation UnloadSceneAsync(string sceneName)
-        {
-            Scene s = GetSceneByName(sceneName);
-            foreach (GameObject g in s.GetRootGameObjects())
-            {
-                g.DestroyNow();
-            }
-            _loaded.Remove(s);
-            sceneUnloaded?.Invoke(s);
-            var op = new AsyncOperation();
-            op.Finish();
-            return op;
-        }
-
         private static string NameOf(int index)
         {
             return index >= 0 && index < EngineHost.SceneNames.Count ? EngineHost.SceneNames[index] : "#" + index;
@@ -146,7 +132,18 @@ namespace UnityEngine.SceneManagement
             int keep = _active._handle;
             _active = scene;
             Time.LevelLoaded();
-            EngineHost.RunDeferred(EngineHost.FindBuilder(name));
+            Action build = EngineHost.FindBuilder(name);
+            EngineHost.RunDeferred(() =>
+            {
+                try
+                {
+                    build();
+                }
+                catch (Exception e)
+                {
+                    Debug.LogException(e);
+                }
+            });
             _active = SceneByHandle(keep);
             sceneLoaded?.Invoke(scene, mode);
             if (mode == LoadSceneMode.Single)

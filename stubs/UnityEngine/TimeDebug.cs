@@ -10,20 +10,13 @@ namespace UnityEngine
     {
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
-        public static float smoothDeltaTime => deltaTime;
         public static float time { get; private set; }
-        public static double timeAsDouble => time;
         public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
-        public static double realtimeSinceStartupAsDouble => realtimeSinceStartup;
         public static float timeSinceLevelLoad => time - _levelLoadTime;
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedTime => time;
-        public static float fixedUnscaledDeltaTime => fixedDeltaTime;
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
-        public static bool inFixedTimeStep => false;
 
         private static float _levelLoadTime;
 
@@ -31,7 +24,7 @@ namespace UnityEngine
         {
             frameCount++;
             unscaledDeltaTime = dt;
-            deltaTime = MathF.Min(dt, maximumDeltaTime) * timeScale;
+            deltaTime = MathF.Min(dt, 0.3333333f) * timeScale;
             time += deltaTime;
             unscaledTime += dt;
             realtimeSinceStartup += dt;
@@ -50,44 +43,8 @@ namespace UnityEngine
         }
     }
 
-    public interface ILogHandler
-    {
-        void LogFormat(LogType logType, Object context, string format, params object[] args);
-        void LogException(Exception exception, Object context);
-    }
-
-    public class Logger : ILogHandler
-    {
-        public bool logEnabled { get; set; } = true;
-        public LogType filterLogType { get; set; } = LogType.Log;
-        public ILogHandler logHandler { get; set; }
-
-        public void LogFormat(LogType logType, Object context, string format, params object[] args)
-        {
-            if (logEnabled)
-            {
-                Debug.Write(logType, args == null || args.Length == 0 ? format : string.Format(format, args));
-            }
-        }
-
-        public void LogException(Exception exception, Object context)
-        {
-            if (logEnabled)
-            {
-                Debug.Write(LogType.Exception, exception.ToString());
-            }
-        }
-
-        public void Log(object message)
-        {
-            LogFormat(LogType.Log, null, "{0}", message);
-        }
-    }
-
     public static class Debug
     {
-        public static readonly Logger unityLogger = new Logger();
-        public static bool isDebugBuild => true;
 
         internal static void Write(LogType type, string text)
         {
@@ -112,8 +69,6 @@ namespace UnityEngine
         public static void LogException(Exception exception) { Write(LogType.Exception, exception?.ToString()); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
         public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
-        public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
-        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
 
         public static void Assert(bool condition)
         {
@@ -131,16 +86,10 @@ namespace UnityEngine
             }
         }
 
-        public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f)
-        {
-        }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f) { }
 
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f)
-        {
-        }
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f) { }
 
-        public static void Break()
-        {
-        }
+        public static void Break() { }
     }
 }
