@@ -36,6 +36,7 @@ namespace SolreTec.Common
             if (names == null || names.DeviceIds.Count == 0)
                 return;
 
+            _requesting = true;
             _gameClient.
                 Request(new MwRequest()
                 {
@@ -46,6 +47,7 @@ namespace SolreTec.Common
                 .Subscribe(
                     onNext: res =>
                     {
+                        _requesting = false;
                         if (res.DeviceNames != null)
                         {
                             foreach (PDeviceId pDeviceId in res.DeviceNames.DeviceIds)
@@ -55,7 +57,11 @@ namespace SolreTec.Common
 
                             _model.EventManager.Invoke("OnDeviceNamesUpdated");
                         }
-                    }, onError: Log.Error);
+                    }, onError: e =>
+                    {
+                        _requesting = false;
+                        Log.Error(e);
+                    });
         }
     }
 }

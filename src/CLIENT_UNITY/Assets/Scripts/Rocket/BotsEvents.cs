@@ -4,6 +4,7 @@ using org.ElvoMex.Core.Games.Common;
 using RocketGame.UI.State;
 using SolreTec.Common.GameComponents.GameEvent.GameStatuses;
 using SolreTec.Common.Internal.Middleware;
+using ZalmeNo.Internal.Proto.Cylarel;
 namespace RocketGame
 {
 	public class BotsEvents: ARocketStateBehaviour
@@ -53,7 +54,7 @@ namespace RocketGame
 				if (item.Win > 0 && !_history[item.Name].Win)
 				{
 					_history[item.Name].Win = true;
-					if (StateModel?.Status != MwGameState.Types.Status.StatusFlying) continue; // only catch flying events, not win after lose
+					if (StateModel?.Status != PEventGameState.Play) continue; // only catch flying events, not win after lose
 					Settings.Invoke("OnManDropEvent", item.Win, "", item.Name);
 				}
 			}

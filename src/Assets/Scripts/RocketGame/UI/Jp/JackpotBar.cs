@@ -32,9 +32,9 @@ namespace RocketGame.UI.Jp
 
         protected override void StartThis()
         {
-            base.StartThis();
-
             _lockTime = System.DateTime.Now.Subtract(System.TimeSpan.FromSeconds(10));
+
+            base.StartThis();
 
             this.AutoBind<PGameEvent>("OnGameEvent", OnGameEvent);
         }
@@ -149,7 +149,7 @@ namespace RocketGame.UI.Jp
             Settings.Invoke("OnSoundManagerStop", "jp");
             Settings.Invoke("OnSoundManagerPlay", "jp");
 
-            jackpot.SetWin(winValue, (long)jackpotId);
+            jackpot.SetWin(winValue, (long)jp.Border);
 
             if (ev.GlobalJackpot != null)
             {

@@ -68,7 +68,7 @@ namespace RocketGame.UI.Jp
 
                     if (next > -1)
                     {
-                        SetValue(next);
+                        SetValue(next, true);
                     }
                 })
                 .Wait(3)
