@@ -4,7 +4,6 @@ using org.ElvoMex.Core.Games.Common;
 using RocketGame.UI.State;
 using SolreTec.Common.GameComponents.GameEvent.GameStatuses;
 using SolreTec.Common.Internal.Middleware;
-using ZalmeNo.Internal.Proto.Cylarel;
 namespace RocketGame
 {
 	public class BotsEvents: ARocketStateBehaviour
@@ -54,7 +53,7 @@ namespace RocketGame
 				if (item.Win > 0 && !_history[item.Name].Win)
 				{
 					_history[item.Name].Win = true;
-					if (StateModel?.Status != PEventGameState.Play) continue; // only catch flying events, not win after lose
+					if (StateModel?.Status != ZalmeNo.Internal.Proto.Cylarel.PEventGameState.Play) continue; // only catch flying events, not win after lose
 					Settings.Invoke("OnManDropEvent", item.Win, "", item.Name);
 				}
 			}
