@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using org.ElvoMex.Tools.Anims;
+using RocketFootball.Effects;
+using RocketFootball.Gameplay;
+using RocketFootball.Gameplay.Crabs;
+using RocketFootball.Tools;
+using RocketFootball.UI.Jp;
+using RocketFootball.UI.State;
+using UnityEngine;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        private static readonly string[] FootballSounds =
+        {
+            "ball_1", "ball_2", "ball_3", "ball_4", "ball_5", "ball_6", "cup_gold", "cup_gold_coins", "cup_silver",
+            "you_win", "jackpot_global", "visit_cashier_ball_appears", "visit_cashier_ball_lands"
+        };
+
+        // The football skin of the game scene (CommonUtils.CurrentSelectedGame == Football): the runner on the
+        // scrolling pitch, the football kf counter and its trick-time effects, the crab, jackpots and sounds.
+        public static void BuildFootballDisplay(Transform root)
+        {
+            var gameplay = Add<FootballGameplayBehavior>("FootballGameplay", root);
+            Set(gameplay, "_speedCurve", AnimationCurve.Linear(0, 0.5f, 32, 2));
+            Set(gameplay, "_multipleCurve", AnimationCurve.Linear(0, 1, 32, 32));
+            Set(gameplay, "timeStop", 1f);
+            Set(Add<FootballCharView>("Runner", gameplay.transform), "_speedCurve", AnimationCurve.Linear(0, 1, 1, 2));
+            var pitch = Add<MovingObjectsContainerView>("Pitch", gameplay.transform);
+            Set(pitch, "_movingObjects", Children(pitch.transform, "Chunk", 4));
+            Set(pitch, "_speedCurve", AnimationCurve.Linear(0, 1, 1, 3));
+            var stands = Add<MovingGameplayObjectsView>("Stands", gameplay.transform);
+            Set(stands, "_speedCurve", AnimationCurve.Linear(0, 0.2f, 1, 0.6f));
+            Set(stands, "_endLocalPosition", new Vector3(-20, 0, 0));
+            Set(stands, "_onResetEvent", "OnCharacterPosReset");
+            var banners = Children(stands.transform, "Banner", 2);
+            Set(Add<SwapObjectsOnPosResetController>("BannersSwap", stands.transform), "_objectsToSwap",
+                Many(typeof(SwapObjectsOnPosResetController), "ObjectsToSwap", New(typeof(SwapObjectsOnPosResetController), "ObjectsToSwap",
+                    ("FirstObject", banners[0]), ("SecondObject", banners[1]))));
+            Set(Add<PositionOnLoseAnimEffect>("CameraOnLose", root), "_effectLocalPosition", new Vector3(0, -1, 2));
+
+            var kf = Add<MainKfFootball>("MainKfFootball", root);
+            Anims(kf, "_openKf", "_trickAnim", "_loseKfAnim", "_bounceAnim", "_bounceBackScaleAnim", "_bounceBackAlphaAnim",
+                "_bounceOnLoseAnim", "_bounceOnLoseBackScaleAnim", "_bounceOnLoseBackAlphaAnim", "_bounceBackTextScaleAnim",
+                "_bounceBackTextAlphaAnim");
+            var trick = Obj("TrickTime", root).transform;
+            Set(Set(Add<PositionTrickTimeEffect>("KfMove", trick), "_effectLocalPosition", new Vector3(0, 40, 0)), "_showTime", 0.5f);
+            Set(Set(Add<ScaleTrickTimeEffect>("KfScale", trick), "_defaultScaleVector", Vector3.one), "_effectScaleVector", Vector3.one * 1.3f);
+            Set(Add<RotateTrickTimeEffect>("KfRotate", trick), "_rotationMax", new Vector3(0, 0, 8));
+            Set(Add<ShakePosTrickTimeEffect>("KfShake", trick), "_maxShakePos", new Vector3(6, 6, 0));
+            Add<TMPMaterialValuesTrickTimeEffect>("KfColors", trick);
+            Set(Set(Add<TrickEffectParticleEmissionRateController>("Sparks", trick), "_animationCurve", AnimationCurve.Linear(0, 0, 1, 1)), "_maxEmission", 40f);
+            Set(Add<UIParticlesScaleOnProgressTrickTimeEffect>("Stars", trick), "_scaleCurve", AnimationCurve.Linear(0, 1, 1, 3));
+
+            var crab = Add<CrabLogicController>("Crab", root);
+            var spots = Children(crab.transform, "Spot", 2);
+            spots[0].localPosition = new Vector3(3, 0, 0);
+            Set(crab, "_logicSequence", Many(typeof(CrabLogicController), "CrabLogicElement",
+                New(typeof(CrabLogicController), "CrabLogicElement", ("_moveLocalTransform", spots[0])),
+                New(typeof(CrabLogicController), "CrabLogicElement", ("_logicType", 3)),
+                New(typeof(CrabLogicController), "CrabLogicElement", ("_moveLocalTransform", spots[1])),
+                New(typeof(CrabLogicController), "CrabLogicElement", ("_logicType", 2))));
+
+            var jackpotItem = Obj("JackpotItem", root);
+            jackpotItem.SetActive(false);
+            jackpotItem.AddComponent<JackpotItemFootball>();
+            Set(Add<JackpotBarFootball>("JackpotBar", root), "itemPrefab", jackpotItem);
+
+            var sounds = Add<BasicSoundManagerFootball>("Sounds", root);
+            Set(sounds, "clips", new List<AudioClip>(Array.ConvertAll(FootballSounds, n => new AudioClip { name = n, length = 1f })));
+            Set(Add<UIButtonDataBindTurner>("HelpButton", root), "buttonName", "Help");
+        }
+
+        private static Transform[] Children(Transform parent, string name, int count)
+        {
+            var children = new Transform[count];
+            for (var i = 0; i < count; i++)
+            {
+                children[i] = Obj(name + i, parent).transform;
+            }
+            return children;
+        }
+
+        private static void Anims(Component owner, params string[] fields)
+        {
+            foreach (var field in fields)
+            {
+                Set(owner, field, Add<AxScriptableAnim>(field, owner.transform));
+            }
+        }
+
+        // A scene-held value of a private nested [Serializable] type of owner, with the given fields set.
+        private static object New(Type owner, string type, params (string Field, object Value)[] fields)
+        {
+            var t = owner.GetNestedType(type, BindingFlags.NonPublic);
+            var value = Activator.CreateInstance(t);
+            foreach (var (field, v) in fields)
+            {
+                var info = t.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                info.SetValue(value, info.FieldType.IsEnum ? Enum.ToObject(info.FieldType, v) : v);
+            }
+            return value;
+        }
+
+        private static Array Many(Type owner, string type, params object[] items)
+        {
+            var array = Array.CreateInstance(owner.GetNestedType(type, BindingFlags.NonPublic), items.Length);
+            Array.Copy(items, array, items.Length);
+            return array;
+        }
+    }
+}

@@ -1,0 +1,137 @@
+using System.Reflection;
+using org.ElvoMex.Core;
+using RocketFootball.Effects;
+using RocketFootball.Gameplay;
+using RocketFootball.UI.State;
+using SolreTec.Common.Internal.Middleware;
+using TMPro;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+using ZalmeNo.Internal.Proto.Cylarel;
+
+namespace Tests.Football
+{
+    [Collection("Engine")]
+    public class FootballTests : System.IDisposable
+    {
+        private readonly System.Collections.Generic.List<string> _errors = new();
+
+        public FootballTests()
+        {
+            Application.logMessageReceived += OnLog;
+        }
+
+        public void Dispose()
+        {
+            Application.logMessageReceived -= OnLog;
+            Assert.Empty(_errors);
+        }
+
+        private void OnLog(string message, string stack, LogType type)
+        {
+            if (type == LogType.Exception || type == LogType.Error)
+            {
+                _errors.Add(message);
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (var t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (f != null)
+                {
+                    return (T)f.GetValue(owner);
+                }
+            }
+            return default;
+        }
+
+        private static void LoadFootball()
+        {
+            EngineHost.Reset();
+            EngineHost.RegisterScene("Football", () => global::Host.Scenes.BuildFootballDisplay(global::Host.Scenes.Obj("Game").transform));
+            SceneManager.LoadScene("Football");
+            EngineHost.Step(0.1f);
+        }
+
+        private static void State(PEventGameState status, long kf, long elapsedMs)
+        {
+            Settings.Model.Set("State", new MwGameState { Status = status, KfValue = kf, StartTime = 1000, CurrentTime = 1000 + elapsedMs, EndTime = 99000 });
+        }
+
+        private static void Run(float seconds)
+        {
+            for (var t = 0f; t < seconds; t += 0.05f)
+            {
+                EngineHost.Step(0.05f);
+            }
+        }
+
+        [Fact]
+        public void RoundMovesTheRunnerWithTheKfAndStopsItAtTheCrash()
+        {
+            LoadFootball();
+            var runner = Object.FindObjectOfType<FootballCharView>().GetComponentInChildren<Animator>();
+            var chunk = Object.FindObjectOfType<MovingObjectsContainerView>().transform.GetChild(0);
+            var kf = Object.FindObjectOfType<MainKfFootball>();
+            State(PEventGameState.Bet, 100, 0);
+            Run(0.2f);
+
+            // Joining 8 s into the flight: the runner's progress jumps to 8/32 and keeps growing with the round.
+            State(PEventGameState.Play, 180, 8000);
+            EngineHost.Step(0.05f);
+            Assert.InRange(runner.speed, 1.25f, 1.26f);
+            Assert.True(runner.GetBool("Idle_Chasing"));
+            var before = chunk.localPosition;
+            State(PEventGameState.Play, 190, 8500);
+            Run(0.5f);
+            Assert.Equal(190L, Settings.Model.GetLong("MainKfView"));
+            Assert.True(runner.speed > 1.26f);
+            Assert.NotEqual(before, chunk.localPosition);
+
+            // The crash: the runner falls, the pitch stops, the lose kf shows the last value; progress eases to 0.
+            State(PEventGameState.Win, 195, 9000);
+            EngineHost.Step(0.05f);
+            Assert.True(runner.GetBool("To_Mistake"));
+            var stopped = chunk.localPosition;
+            Run(1.5f);
+            Assert.Equal(stopped, chunk.localPosition);
+            Assert.Equal(1f, runner.speed, 3);
+            var lose = Field<TMP_Text>(kf, "_tbLoseKf");
+            Assert.True(lose.gameObject.activeSelf);
+            Assert.Contains("<mspace=", lose.text);
+        }
+
+        [Fact]
+        public void TrickTimeStartsAndStopsTheEffects()
+        {
+            LoadFootball();
+            var move = Object.FindObjectOfType<PositionTrickTimeEffect>().transform;
+            var stars = Field<Coffee.UIExtensions.UIParticle>(Object.FindObjectOfType<UIParticlesScaleOnProgressTrickTimeEffect>(), "_targetParticles");
+            var sparks = Field<ParticleSystem>(Object.FindObjectOfType<TrickEffectParticleEmissionRateController>(), "_particleSystem");
+            var trickKf = Field<TMP_Text>(Object.FindObjectOfType<MainKfFootball>(), "_tbTrickKf");
+            State(PEventGameState.Play, 150, 3000);
+            Run(0.2f);
+
+            Settings.Invoke("OnStartTrickTime");
+            Run(0.6f);
+            Assert.True(Vector3.Distance(new Vector3(0, 40, 0), move.localPosition) < 0.01f);
+            Assert.True(trickKf.gameObject.activeSelf);
+            Assert.True(Object.FindObjectOfType<FootballCharView>().GetComponentInChildren<Animator>().GetBool("Trick_Time"));
+            Settings.Invoke("OnFootballTrickProgressChanged", 0.25f);
+            Assert.Equal(10f, sparks.emission.rateOverTimeMultiplier, 3);
+            Assert.Equal(2.5f, stars.scale, 3);
+
+            // A failed trick: the effects ease back and the trick counter goes at once.
+            Settings.Invoke("OnStopTrickTime", false);
+            Run(0.4f);
+            Assert.True(move.localPosition.magnitude < 0.01f);
+            Assert.False(trickKf.gameObject.activeSelf);
+            Assert.Equal(1f, stars.scale, 3);
+            Assert.False(Object.FindObjectOfType<FootballCharView>().GetComponentInChildren<Animator>().GetBool("Trick_Time"));
+        }
+    }
+}
