@@ -1,0 +1,39 @@
+using org.ElvoMex.Tools.Anims;
+using RocketGame;
+using RocketGame._SRC.PilotCommon.Components;
+using RocketGame.PilotCommon.Game.CommunityJackpot;
+using RocketGame.UI.Jp;
+using UnityEngine;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        // The game scene's jackpots: the jackpot bar, the community-jackpot UFO and the idle UFO.
+        // Prefabs sit under an inactive holder, as prefab assets would.
+        public static void BuildJackpots(Transform root)
+        {
+            var prefabs = Obj("JackpotPrefabs", root);
+            prefabs.SetActive(false);
+
+            var bar = Add<JackpotBar>("JackpotBar", root);
+            Set(bar, "itemPrefab", Add<JackpotItem>("JackpotItem", prefabs.transform).gameObject);
+            Add<RocketJpSpaceEnabler>("JackpotSpace", root);
+
+            var ufo = Add<UFODrop>("UFO", root);
+            ufo.RayImage = Add<UnityEngine.UI.Image>("Ray", ufo.transform);
+            ufo.RayImage.material = new Material(Shader.Find("UI/UFORay"));
+            ufo.TextFlareAnim = Add<AxScriptableAnim>("TextFlare", ufo.transform);
+            foreach (var anim in new[] { "_showTextAnim", "_hideTextAnim", "_showBottomTextAnim" })
+            {
+                Set(ufo, anim, Add<AxScriptableAnim>(anim, ufo.transform));
+            }
+            ufo.VFXPool = Add<UFOVFXPool>("UFOTexts", root);
+            ufo.VFXPool.prefab = Add<UFODropVFX>("UFOText", prefabs.transform);
+            ufo.VFXPool.parent = ufo.VFXPool.transform;
+            ufo.gameObject.SetActive(false);
+            Set(Add<CommunityJackpotView>("CommunityJackpot", root), "UFO", ufo);
+            Add<IdleUFOController>("IdleUFO", root);
+        }
+    }
+}

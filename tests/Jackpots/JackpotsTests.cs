@@ -1,0 +1,122 @@
+using System.Collections.Generic;
+using System.Linq;
+using Google.Protobuf;
+using org.ElvoMex.Core;
+using RocketGame;
+using RocketGame.UI.Jp;
+using SolreTec;
+using SolreTec.Common.GameComponents;
+using TMPro;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+using ZalmeNo.Internal.Proto.Cylarel;
+
+namespace Tests.Jackpots
+{
+    [Collection("Engine")]
+    public class JackpotsTests
+    {
+        // The game scene's jackpot part, built by the start's builder.
+        private static void Load(System.Action<GameModel> before = null)
+        {
+            EngineHost.Reset();
+            var model = new GameModel(new Dictionary<string, object> { { "MaxPlayerCount", 2 } });
+            before?.Invoke(model);
+            Settings.Model = model;
+            Settings.GlobalModel = new org.ElvoMex.Core.Model.SimpleModel();
+            EngineHost.RegisterScene("Jackpots", () => global::Host.Scenes.BuildJackpots(new GameObject("Game").transform));
+            SceneManager.LoadScene("Jackpots");
+            Step(1);
+        }
+
+        private static void Step(int frames, float dt = 0.1f)
+        {
+            for (var i = 0; i < frames; i++)
+            {
+                EngineHost.Step(dt);
+            }
+        }
+
+        private static string Text(Component c, string name) =>
+            c.GetComponentsInChildren<TMP_Text>().First(t => t.name == name).text;
+
+        private static PEventJackpot Jp(ulong id, string name, ulong value, uint order, PEventJackpotType type = PEventJackpotType.Default) =>
+            new PEventJackpot { JackpotId = id, JackpotName = name, Accumulate = value, Border = 1000, Order = order, JpType = type };
+
+        [Fact]
+        public void ServerJackpotsShowSortedAndFormattedAndAWinIsMarkedThenTheResetValue()
+        {
+            // Already there when the bar starts: the first fill is not held back by the win lock.
+            Load(m => m.Set("Jackpots", new List<PEventJackpot>
+            {
+                Jp(3, "minor", 30000, 3), Jp(9, "global", 99999, 4, PEventJackpotType.Global), Jp(1, "grand", 123456, 1), Jp(2, "major", 5000, 2),
+            }));
+
+            var bar = Object.FindObjectOfType<JackpotBar>();
+            var items = bar.GetListUI.Where(i => i.gameObject.activeSelf).ToList();
+            // By Order, the global one put in the middle.
+            Assert.Equal(new[] { "GRAND", "GLOBAL", "MAJOR", "MINOR" }, items.Select(i => Text(i, "_tName")));
+            Assert.Equal(new[] { "1234.56", "999.99", "50.00", "300.00" }, items.Select(i => Text(i, "_tValue")));
+
+            var fly = new List<object[]>();
+            Settings.Model.EventManager.Bind<Vector3, PEventJackpot, string, PClient, long>("OnJackpotStarNeedFly",
+                (pos, jp, shop, client, amount) => fly.Add(new object[] { jp.JackpotId, shop, client, amount }));
+
+            Settings.Model.EventManager.Invoke("OnGameEvent", new PGameEvent { Jackpot = new PGameEventJackpot { Jackpot = Jp(2, "major", 5000, 2), Amount = 5000, Place = 1 } });
+            Step(1);
+            var major = items[2];
+            Assert.Equal("50.00", Text(major, "_tValue"));
+            Assert.Equal(EJackpotItemState.Win, major.GetComponentInChildren<JackpotItemView>().CurrentStateType);
+            Assert.Empty(fly);
+
+            // A refresh during the lock does not overwrite the win; after the win time the reset value shows.
+            Settings.Model.Set("Jackpots", new List<PEventJackpot> { Jp(1, "grand", 1, 1), Jp(2, "major", 2, 2) });
+            Step(35);
+            Assert.Equal("10.00", Text(major, "_tValue"));
+            Assert.Equal(EJackpotItemState.Ready, major.GetComponentInChildren<JackpotItemView>().CurrentStateType);
+
+            Settings.Model.EventManager.Invoke("OnGameEvent", new PGameEvent
+            {
+                GlobalJackpot = new PGameEventGlobalJackpot { Jackpot = Jp(9, "global", 99999, 4, PEventJackpotType.Global), Amount = 99999, ShopName = "Shop 7", ClientId = PClient.Mobile }
+            });
+            Assert.Equal(new object[] { 9UL, "Shop 7", PClient.Mobile, 99999L }, Assert.Single(fly));
+
+            Settings.Model.EventManager.Invoke("OnGameEvent", new PGameEvent { Jackpot = new PGameEventJackpot { Jackpot = Jp(42, "none", 1, 1), Amount = 1 } });
+            Assert.Single(fly);
+        }
+
+        [Fact]
+        public void CommunityJackpotHoldsTheWinnersShownBalanceUntilTheUfoTextReachesIt()
+        {
+            Load();
+            var model = Settings.Model;
+            GlobalModelFields.Token = ByteString.CopyFromUtf8("cabinet");
+            model.Set("ActivePlayerIndexes", new List<int> { 1, 2 });
+            model.Set("P1Anchor", new GameObject("P1Anchor").transform);
+            model.Set("P2Anchor", new GameObject("P2Anchor").transform);
+            model.SilentSet("P1BalanceReal", 1000L);
+            model.Set("P1Balance", 1000L);
+
+            var jackpots = new PGameEventCommunityJackpots();
+            jackpots.Jackpots.Add(new PEventCommunityJackpot { Token = ByteString.CopyFromUtf8("cabinet"), Place = 1, Amount = 500 });
+            jackpots.Jackpots.Add(new PEventCommunityJackpot { Token = ByteString.CopyFromUtf8("other"), Place = 2, Amount = 700 });
+            model.EventManager.Invoke("OnGameEvent", new PGameEvent { CommunityJackpots = jackpots });
+
+            var ufo = Object.FindObjectOfType<UFODrop>();
+            Assert.True(ufo.IsPlaying);
+            Assert.True(model.GetBool("IdleUfoBlockedByAnotherUfo"));
+
+            // The server's new balance (with the win) arrives: the seat still shows the old one.
+            model.SilentSet("P1BalanceReal", 1500L);
+            model.Set("P1Balance", 1500L + model.GetLong("P1BalanceOffset"));
+            Assert.Equal(1000L, model.GetLong("P1Balance"));
+            Assert.Equal(0L, model.GetLong("P2BalanceOffset"));
+
+            Step(100);
+            Assert.Equal(1500L, model.GetLong("P1Balance"));
+            Assert.Equal(0L, model.GetLong("P1BalanceOffset"));
+            Assert.False(ufo.IsPlaying);
+        }
+    }
+}
