@@ -1,4 +1,6 @@
+using Google.Protobuf;
 using org.ElvoMex.Core;
+using ZalmeNo.Internal.Proto.Cylarel;
 
 namespace SolreTec
 {
@@ -22,5 +24,9 @@ namespace SolreTec
         public static string Field(int playerIndex, string name) => $"P{playerIndex}{name}";
 
         public static string Event(int playerIndex, string name) => $"OnP{playerIndex}{name}";
+
+        public static PClient GetClientId() => CurrentSelectedGame == EGameType.Football ? PClient.Football : PClient.Pilot;
+
+        public static void UpdateTokenInfo(ByteString token) => GlobalModelFields.Token = token;
     }
 }

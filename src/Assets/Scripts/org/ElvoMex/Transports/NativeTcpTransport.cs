@@ -378,11 +378,11 @@ namespace org.ElvoMex.Internal.Transports
                     _client?.Dispose();
                     _client = null;
 
-                    if (_readerThread != null && _readerThread.IsAlive)
+                    if (_readerThread != null && _readerThread.IsAlive && _readerThread != Thread.CurrentThread)
                     {
                         _readerThread.Join(THREAD_JOIN_TIMEOUT_MS);
-                        _readerThread = null;
                     }
+                    _readerThread = null;
                 }
                 catch (Exception)
                 {

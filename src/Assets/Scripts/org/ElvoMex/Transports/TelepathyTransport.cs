@@ -8,6 +8,12 @@ namespace org.ElvoMex.Internal.Transports
     {
         private Client _telepathyClient;
         private float _transportUpdateTimer = 0;
+        public override void Init(Tools.Internal.TcpConfig config, Action connect, Action disconnect, Action<ArraySegment<byte>> receive)
+        {
+            base.Init(config, connect, disconnect, receive);
+            _telepathyClient = new Client(8192) { OnConnected = OnConnected, OnData = OnReceiveTelepathy, OnDisconnected = OnDisconnected };
+            Connect();
+        }
         public override void Connect()
         {
             Log.Info($"Connecting");

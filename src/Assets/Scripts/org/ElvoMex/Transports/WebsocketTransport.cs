@@ -28,7 +28,7 @@ namespace org.ElvoMex.Internal.Transports
         {
             if (_webSocketClient != null)
             {
-                _webSocketClient.Connect(WebHelper.GetWebSocketUrl("/ws"));
+                _webSocketClient.Connect($"ws://{Config.Host}:{Config.Port}/ws");
             }
         }
         public override void Disconnect()

@@ -10,6 +10,10 @@ using org.ElvoMex.Tools.Internal;
 namespace SolreTec.Common.Internal.Client
 {
     public class IpResolveGetter {
+	    // The resolver asked (a setting: runs and tests point it at this machine).
+	    public static string DnsServer = "8.8.8.8";
+	    public static int DnsPort = 53;
+
 	    public IObservable<List<ServerAddressData>> SelectIps(List<ServerDataConnection> connections, List<ServerAddressData> list) {
 		    return Observable.Create<List<ServerAddressData>>(observer =>
 		    {
@@ -20,7 +24,7 @@ namespace SolreTec.Common.Internal.Client
 					    foreach (ServerDataConnection connection in connections) {
 						    try {
 							    // Быстрый DNS запрос через UDP
-							    List<IPAddress> resolvedIps = ResolveDomainSync(connection.AddressTcp, "8.8.8.8");
+							    List<IPAddress> resolvedIps = ResolveDomainSync(connection.AddressTcp, DnsServer, DnsPort);
 							    if (resolvedIps.Count == 0) {
 								    resolvedIps.Add(IPAddress.Parse(connection.AddressTcp));
 							    }

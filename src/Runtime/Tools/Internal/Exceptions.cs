@@ -1,0 +1,27 @@
+using System;
+using ZalmeNo.Internal.Proto.Cylarel;
+
+namespace org.ElvoMex.Tools.Internal
+{
+    // The server refused the connection (or it is not there).
+    public class ConnectionException : Exception
+    {
+        public PResult Result { get; }
+
+        public ConnectionException(PResult result) : base("Connection: " + result)
+        {
+            Result = result;
+        }
+    }
+
+    // The server answered a request with an error status.
+    public class GameTcpException<T> : Exception
+    {
+        public T Status { get; }
+
+        public GameTcpException(T status, string description) : base($"{status}: {description}")
+        {
+            Status = status;
+        }
+    }
+}

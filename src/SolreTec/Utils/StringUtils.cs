@@ -1,0 +1,8 @@
+namespace SolreTec.Utils
+{
+    public static class StringUtils
+    {
+        public static string FirstCharToUpper(this string text) =>
+            string.IsNullOrEmpty(text) ? text : char.ToUpperInvariant(text[0]) + text.Substring(1);
+    }
+}

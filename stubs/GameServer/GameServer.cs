@@ -1,0 +1,312 @@
+// Stand-in for the game server (not available here): a small server on 127.0.0.1 that speaks the client's framing
+// of each transport - a 4-byte little-endian length before each message (NativeTcpTransport), the same inside
+// each binary WebSocket message (WebsocketTransport; a connection that starts with "GET " is a WebSocket), and a
+// 4-byte big-endian length (Telepathy, on its own port) - and answers PClientRequest with PClientResponse by
+// running rounds with the project's own LocalServerRocket. The envelope is the stand-in's own: the trx is echoed,
+// pings are echoed, a Connection request succeeds and subscribes the connection to the round's pushes, each token
+// gets a device id. gzip-compressed requests (ClientRequester) are unpacked. Work runs on the engine's frame loop.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Net.WebSockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using Google.Protobuf;
+using org.ElvoMex.Core;
+using org.ElvoMex.Tools.Internal;
+using RocketGame;
+using UnityEngine;
+using ZalmeNo.Internal.Proto.Cylarel;
+
+namespace GameServer
+{
+    public class GameServer : IDisposable
+    {
+        private readonly ConcurrentQueue<Action> _work = new ConcurrentQueue<Action>();
+        private readonly List<Connection> _connections = new List<Connection>();
+        private readonly Dictionary<ByteString, ulong> _devices = new Dictionary<ByteString, ulong>();
+        private readonly List<TcpListener> _listeners = new List<TcpListener>();
+        private LocalServerRocket _rocket;
+
+        public int Port { get; }
+        public int TelepathyPort { get; }
+        public LocalServerRocket Rocket => _rocket;
+
+        // Listens on host (127.0.0.1 unless given) at port (0 = free port) and telepathyPort; call on the engine's thread.
+        public GameServer(int port = 0, int telepathyPort = 0, string host = "127.0.0.1")
+        {
+            Port = Listen(host, port, false);
+            TelepathyPort = Listen(host, telepathyPort, true);
+
+            Settings.GlobalModel.Set("LocalServerEnable", true);
+            var go = new GameObject("GameServer");
+            go.AddComponent<ServerLoop>().Server = this;
+            _rocket = new GameObject("LocalServerRocket").AddComponent<LocalServerRocket>();
+            _rocket.OnReceiveEvent += Push;
+        }
+
+        public void Dispose()
+        {
+            _listeners.ForEach(l => l.Stop());
+            lock (_connections)
+            {
+                _connections.ForEach(c => c.Close());
+            }
+        }
+
+        // Drops every connection (as a server restart would).
+        public void DropConnections()
+        {
+            lock (_connections)
+            {
+                _connections.ForEach(c => c.Close());
+            }
+        }
+
+        internal void RunWork()
+        {
+            while (_work.TryDequeue(out var action))
+            {
+                action();
+            }
+        }
+
+        private int Listen(string host, int port, bool telepathy)
+        {
+            var listener = new TcpListener(IPAddress.Parse(host), port);
+            listener.Start();
+            _listeners.Add(listener);
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var connection = new Connection(this, listener.AcceptTcpClient(), telepathy);
+                        lock (_connections)
+                        {
+                            _connections.Add(connection);
+                        }
+                        new Thread(connection.Run) {IsBackground = true}.Start();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) {IsBackground = true}.Start();
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
+        }
+
+        private void Receive(Connection connection, byte[] data)
+        {
+            var request = PClientRequest.Parser.ParseFrom(ClientRequester<PClientRequest, PClientResponse>.IsCompressed(data)
+                ? ClientRequester<PClientRequest, PClientResponse>.Decompress(data)
+                : data);
+            _work.Enqueue(() => connection.Send(Handle(connection, request)));
+        }
+
+        private PClientResponse Handle(Connection connection, PClientRequest request)
+        {
+            PClientResponse response;
+            try
+            {
+                response = request.Pilot != null || request.PlayersCount != null || request.Otp != null
+                    ? _rocket.RequestHandle(request)
+                    : new PClientResponse {Status = PStatus.Ok};
+            }
+            catch (GameTcpException<PPilotStatus> e)
+            {
+                response = new PClientResponse
+                {
+                    Status = PStatus.Ok,
+                    Pilot = new PPilotGameResponse {Status = e.Status, StatusDescription = e.Message}
+                };
+            }
+
+            response.Trx = request.Trx;
+            response.Token = request.Token;
+            response.Module = request.Module;
+            response.Ping = request.Ping;
+            if (response.Pilot != null && request.Pilot?.Ping != null)
+            {
+                response.Pilot.Ping = request.Pilot.Ping;
+            }
+            if (!_devices.TryGetValue(request.Token, out var deviceId))
+            {
+                _devices[request.Token] = deviceId = (ulong)_devices.Count + 100;
+            }
+            response.DeviceId = deviceId;
+            if (request.Connection != null)
+            {
+                connection.Subscribed = request.Connection.Type == PRequestType.Subscribe;
+                response.Connection = new PConnection {Type = request.Connection.Type, Result = PResult.Success};
+                response.Connection.Modules.AddRange(request.Connection.Modules);
+            }
+            if (request.Names != null)
+            {
+                response.Names = new PDeviceNames();
+                foreach (var id in request.Names.DeviceIds)
+                {
+                    response.Names.DeviceIds.Add(new PDeviceId {DeviceId = id.DeviceId, ClientId = id.ClientId, Name = "Player " + id.DeviceId});
+                }
+            }
+            return response;
+        }
+
+        private void Push(PClientResponse response)
+        {
+            lock (_connections)
+            {
+                _connections.RemoveAll(c => c.Closed);
+                foreach (var connection in _connections)
+                {
+                    if (connection.Subscribed)
+                    {
+                        connection.Send(response);
+                    }
+                }
+            }
+        }
+
+        private class Connection
+        {
+            private readonly GameServer _server;
+            private readonly TcpClient _client;
+            private readonly bool _telepathy;
+            private readonly object _sendLock = new object();
+            private Stream _stream;
+            private WebSocket _webSocket;
+
+            public bool Subscribed;
+            public bool Closed;
+
+            public Connection(GameServer server, TcpClient client, bool telepathy)
+            {
+                _server = server;
+                _client = client;
+                _telepathy = telepathy;
+                _client.NoDelay = true;
+                _stream = client.GetStream();
+            }
+
+            public void Run()
+            {
+                try
+                {
+                    var header = new byte[4];
+                    _stream.ReadExactly(header, 0, 4);
+                    if (!_telepathy && Encoding.ASCII.GetString(header) == "GET ")
+                    {
+                        RunWebSocket();
+                        return;
+                    }
+                    while (true)
+                    {
+                        var size = _telepathy
+                            ? (header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3]
+                            : BitConverter.ToInt32(header, 0);
+                        var data = new byte[size];
+                        _stream.ReadExactly(data, 0, size);
+                        _server.Receive(this, data);
+                        _stream.ReadExactly(header, 0, 4);
+                    }
+                }
+                catch (Exception)
+                {
+                    Close();
+                }
+            }
+
+            public void Send(PClientResponse response)
+            {
+                var data = response.ToByteArray();
+                var frame = new byte[4 + data.Length];
+                var header = _telepathy
+                    ? new[] {(byte)(data.Length >> 24), (byte)(data.Length >> 16), (byte)(data.Length >> 8), (byte)data.Length}
+                    : BitConverter.GetBytes(data.Length);
+                Buffer.BlockCopy(header, 0, frame, 0, 4);
+                Buffer.BlockCopy(data, 0, frame, 4, data.Length);
+                try
+                {
+                    lock (_sendLock)
+                    {
+                        if (_webSocket != null)
+                        {
+                            _webSocket.SendAsync(frame, WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
+                        }
+                        else
+                        {
+                            _stream.Write(frame, 0, frame.Length);
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    Close();
+                }
+            }
+
+            public void Close()
+            {
+                Closed = true;
+                _client.Close();
+            }
+
+            // The HTTP upgrade (RFC 6455), then one request per binary message after its 4-byte header.
+            private void RunWebSocket()
+            {
+                var head = new StringBuilder("GET ");
+                while (!head.ToString().EndsWith("\r\n\r\n"))
+                {
+                    head.Append((char)_stream.ReadByte());
+                }
+                var key = "";
+                foreach (var line in head.ToString().Split("\r\n"))
+                {
+                    if (line.StartsWith("Sec-WebSocket-Key:", StringComparison.OrdinalIgnoreCase))
+                    {
+                        key = line.Substring(18).Trim();
+                    }
+                }
+                var accept = Convert.ToBase64String(SHA1.HashData(Encoding.ASCII.GetBytes(key + "258EAFA5-E914-47DA-95CA-C5AB0DC85B11")));
+                var reply = Encoding.ASCII.GetBytes("HTTP/1.1 101 Switching Protocols\r\nUpgrade: websocket\r\nConnection: Upgrade\r\n" +
+                                                    $"Sec-WebSocket-Accept: {accept}\r\n\r\n");
+                _stream.Write(reply, 0, reply.Length);
+                _webSocket = WebSocket.CreateFromStream(_stream, new WebSocketCreationOptions {IsServer = true});
+
+                var buffer = new byte[65536];
+                var message = new MemoryStream();
+                while (true)
+                {
+                    var result = _webSocket.ReceiveAsync(buffer, CancellationToken.None).Result;
+                    if (result.MessageType == WebSocketMessageType.Close)
+                    {
+                        throw new IOException("closed");
+                    }
+                    message.Write(buffer, 0, result.Count);
+                    if (result.EndOfMessage)
+                    {
+                        var bytes = message.ToArray();
+                        message.SetLength(0);
+                        _server.Receive(this, bytes[4..]);
+                    }
+                }
+            }
+        }
+    }
+
+    // Runs the server's work on the frame loop (where LocalServerRocket plays its rounds).
+    public class ServerLoop : MonoBehaviour
+    {
+        public GameServer Server;
+
+        private void Update()
+        {
+            Server?.RunWork();
+        }
+    }
+}
