@@ -1,5 +1,6 @@
 using Google.Protobuf;
 using org.ElvoMex.Core;
+using org.ElvoMex.Core.FiniteStateMachine;
 using ZalmeNo.Internal.Proto.Cylarel;
 
 namespace SolreTec
@@ -28,5 +29,15 @@ namespace SolreTec
         public static PClient GetClientId() => CurrentSelectedGame == EGameType.Football ? PClient.Football : PClient.Pilot;
 
         public static void UpdateTokenInfo(ByteString token) => GlobalModelFields.Token = token;
+
+        // The states every game's main FSM holds besides its round states.
+        public static void AddServiceStates(FSM fsm)
+        {
+            fsm.Add(new SGameBlocked());
+            fsm.Add(new SDisconnectState());
+        }
+
+        // The state a (re)loaded game goes to instead of "Ready", or null.
+        public static string GetReloadStateName() => Settings.GlobalModel.GetString("ReloadStateName");
     }
 }

@@ -13,15 +13,4 @@ namespace org.ElvoMex.Tools.Internal
             Result = result;
         }
     }
-
-    // The server answered a request with an error status.
-    public class GameTcpException<T> : Exception
-    {
-        public T Status { get; }
-
-        public GameTcpException(T status, string description) : base($"{status}: {description}")
-        {
-            Status = status;
-        }
-    }
 }
