@@ -31,6 +31,7 @@ namespace Host
             Add<ClientGameLogger>("ClientGameLogger", root);
             Add<BotsEvents>("BotsEvents", root);
             BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
+            BuildJackpots(root);
         }
 
         private static void BuildRoundDisplay(Transform root)

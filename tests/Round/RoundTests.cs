@@ -36,7 +36,7 @@ namespace Tests.Round
             public IObservable<MwResponse> Request(MwRequest req, ByteString trx = null,
                 PModule[] subscribeModules = null, bool forceSubscribe = false)
             {
-                return Silent ? Observable.Never<MwResponse>() : Observable.Return(Response(req.RequestRocket?.RequestGameInfo == true));
+                return Silent ? new Subject<MwResponse>() : Observable.Return(Response(req.RequestRocket?.RequestGameInfo == true));
             }
 
             public MwResponse Response(bool info = false) => new()
