@@ -6,6 +6,7 @@ using RocketGame;
 using RocketGame.UI.Jp;
 using SolreTec;
 using SolreTec.Common.GameComponents;
+using SolreTec.Common.Internal.Middleware;
 using TMPro;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -38,8 +39,8 @@ namespace Tests.Jackpots
             }
         }
 
-        private static string Text(Component c, string name) =>
-            c.GetComponentsInChildren<TMP_Text>().First(t => t.name == name).text;
+        private static string Text(Component c, string name, bool inactive = false) =>
+            c.GetComponentsInChildren<TMP_Text>(inactive).First(t => t.name == name).text;
 
         private static PEventJackpot Jp(ulong id, string name, ulong value, uint order, PEventJackpotType type = PEventJackpotType.Default) =>
             new PEventJackpot { JackpotId = id, JackpotName = name, Accumulate = value, Border = 1000, Order = order, JpType = type };
@@ -116,6 +117,34 @@ namespace Tests.Jackpots
             Step(100);
             Assert.Equal(1500L, model.GetLong("P1Balance"));
             Assert.Equal(0L, model.GetLong("P1BalanceOffset"));
+            Assert.False(ufo.IsPlaying);
+        }
+
+        [Fact]
+        public void IdleUfoFliesOnlyWhenTheFlagAllowsAndNoSeatHasABet()
+        {
+            Load(m => m.Set("ActivePlayerIndexes", new List<int> { 1 }));
+            var model = Settings.Model;
+            var ufo = Object.FindObjectOfType<UFODrop>(true);
+            var play = new MwGameState { Status = PEventGameState.Play, KfValue = 500 };
+
+            model.EventManager.Invoke("OnStateChanged", play);
+            Assert.False(ufo.IsPlaying);
+
+            // Server flag "idle_ufo_football": min;max mult; seconds between; min kf; chance %.
+            Settings.GlobalModel.Set("IdleUfoConfig", "0;0;0;400;100");
+            Settings.GlobalModel.Set("IdleUfoEnable", true);
+            model.Set("PilotPlayerBets", new List<MwBet> { new MwBet { Status = MwBetStatus.Accept } });
+            model.EventManager.Invoke("OnStateChanged", play);
+            Assert.False(ufo.IsPlaying);
+
+            model.Set("PilotPlayerBets", new List<MwBet>());
+            model.EventManager.Invoke("OnStateChanged", new MwGameState { Status = PEventGameState.Play, KfValue = 300 });
+            Assert.False(ufo.IsPlaying);
+            model.EventManager.Invoke("OnStateChanged", play);
+            Assert.True(ufo.IsPlaying);
+            Step(100);
+            Assert.Equal("No bets", Text(ufo, "_bottomText", true));
             Assert.False(ufo.IsPlaying);
         }
     }
