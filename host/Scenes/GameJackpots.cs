@@ -1,7 +1,9 @@
 using org.ElvoMex.Tools.Anims;
+using org.ElvoMex.Tools.Lists;
 using RocketGame;
 using RocketGame._SRC.PilotCommon.Components;
 using RocketGame.PilotCommon.Game.CommunityJackpot;
+using RocketGame.UI;
 using RocketGame.UI.Jp;
 using UnityEngine;
 
@@ -9,7 +11,8 @@ namespace Host
 {
     public static partial class Scenes
     {
-        // The game scene's jackpots: the jackpot bar, the community-jackpot UFO and the idle UFO.
+        // The game scene's jackpots: the jackpot bar, the bets list with the global-jackpot star and winner panel,
+        // the community-jackpot UFO and the idle UFO.
         // Prefabs sit under an inactive holder, as prefab assets would.
         public static void BuildJackpots(Transform root)
         {
@@ -19,6 +22,14 @@ namespace Host
             var bar = Add<JackpotBar>("JackpotBar", root);
             Set(bar, "itemPrefab", Add<JackpotItem>("JackpotItem", prefabs.transform).gameObject);
             Add<RocketJpSpaceEnabler>("JackpotSpace", root);
+
+            var bets = Add<BotListPool>("BetsList", root);
+            var row = Add<BotRocket>("BetRow", prefabs.transform);
+            row.gameObject.AddComponent<RectMoveableComponent>();
+            Set(bets, "itemPrefab", row.gameObject);
+            var star = Add<JackpotStar>("JackpotStar", prefabs.transform);
+            Set(star, "_animCurve", AnimationCurve.EaseInOut(0, 0, 1, 1));
+            Set(bets, "_starPrefab", star);
 
             var ufo = Add<UFODrop>("UFO", root);
             ufo.RayImage = Add<UnityEngine.UI.Image>("Ray", ufo.transform);

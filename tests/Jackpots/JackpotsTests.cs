@@ -1,13 +1,16 @@
 using System.Collections.Generic;
 using System.Linq;
 using Google.Protobuf;
+using Google.Protobuf.Collections;
 using org.ElvoMex.Core;
 using RocketGame;
 using RocketGame.UI.Jp;
 using SolreTec;
 using SolreTec.Common.GameComponents;
+using SolreTec.Common.Internal.Client;
 using SolreTec.Common.Internal.Middleware;
 using TMPro;
+using UniRx;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -146,6 +149,76 @@ namespace Tests.Jackpots
             Step(100);
             Assert.Equal("No bets", Text(ufo, "_bottomText", true));
             Assert.False(ufo.IsPlaying);
+        }
+
+        // The main client's part for the game scene: round bets of this cabinet (device 1) and two others, and
+        // names only when asked for.
+        private class Server : IGameClientMainRequester
+        {
+            public int NameRequests;
+            public ByteString Token => ByteString.Empty;
+            public PClient ClientId => PClient.Pilot;
+            public ulong DeviceId => 1;
+            public bool Connected => true;
+            public IGameClientHandler ClientHandler { get; set; }
+
+            public System.IObservable<MwResponse> Request(MwRequest req, ByteString trx = null, PModule[] subscribeModules = null, bool forceSubscribe = false)
+            {
+                var res = new MwResponse { Balances = new RepeatedField<PBalance>() };
+                if (req.Names != null)
+                {
+                    NameRequests++;
+                    res.DeviceNames = new PDeviceNames();
+                    res.DeviceNames.DeviceIds.AddRange(req.Names.DeviceIds.Select(d => new PDeviceId { ClientId = d.ClientId, DeviceId = d.DeviceId, Name = "Bob" + d.DeviceId }));
+                    return Observable.Return(res);
+                }
+                res.ResponseRocket = new MwRocketResponse
+                {
+                    GameState = new MwGameState { Status = PEventGameState.Play, KfValue = 150, UniqueId = 3, CurrentTime = 1000, EndTime = 9000 },
+                    History = new long[0],
+                    RoundBets = new[]
+                    {
+                        new MwRoundBet { ClientId = PClient.Pilot, DeviceId = 1, Place = 1, Bet = 100 },
+                        new MwRoundBet { ClientId = PClient.Mobile, DeviceId = 501, Place = 2, Bet = 200, CreatedTime = 1 },
+                        new MwRoundBet { ClientId = PClient.Pilot, DeviceId = 502, Place = 3, Bet = 300, Win = 600, CreatedTime = 2, WinTime = 5 },
+                    },
+                };
+                return Observable.Return(res);
+            }
+
+            public void Reconnect()
+            {
+            }
+
+            public void UpdatePings(bool loadBestData = false, bool force = false)
+            {
+            }
+
+            public PPlayersCount GetPlayerCount() => new();
+        }
+
+        [Fact]
+        public void OtherPlayersBetsShowWithoutTheOwnDeviceOnceTheirNamesAreFetched()
+        {
+            EngineHost.Reset();
+            Settings.Fsm = null;
+            var server = new Server();
+            GlobalModelFields.MainGameClient = server;
+            global::Host.Scenes.RegisterAll();
+            SceneManager.LoadScene(SolreTec.CommonUtils.SceneSelectGameLoad);
+            var list = Object.FindObjectOfType<RocketGame.UI.BotListPool>();
+            var rows = list.GetListUI;
+            for (var i = 0; i < 150 && rows.Count(r => r.gameObject.activeSelf) < 2; i++)
+            {
+                EngineHost.Step(0.05f);
+                System.Threading.Thread.Sleep(10);
+            }
+
+            var shown = rows.Where(r => r.gameObject.activeSelf).ToList();
+            Assert.Equal(new[] { "Bob502", "Bob501" }, shown.Select(r => Text(r, "_tName")));
+            Assert.Equal(new[] { "6.00", "2.00" }, shown.Select(r => Text(r, "_tValue")));
+            Assert.Equal(new[] { "Win", "Bet" }, shown.Select(r => Text(r, "_tStatus")));
+            Assert.Equal(1, server.NameRequests);
         }
     }
 }
