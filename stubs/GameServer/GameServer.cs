@@ -46,8 +46,16 @@ namespace GameServer
             var go = new GameObject("GameServer");
             go.AddComponent<ServerLoop>().Server = this;
             _rocket = new GameObject("LocalServerRocket").AddComponent<LocalServerRocket>();
+            SetTimeFromStart(_rocket);
+            UnityEngine.Object.DontDestroyOnLoad(go);
+            UnityEngine.Object.DontDestroyOnLoad(_rocket.gameObject);
             _rocket.OnReceiveEvent += Push;
         }
+
+        // The flight starts when the play phase does (LocalServerRocket's default, 50 s earlier, would end it at once).
+        public static void SetTimeFromStart(LocalServerRocket rocket) =>
+            typeof(LocalServerRocket).GetField("_timeFromStart", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(rocket, 0UL);
 
         public void Dispose()
         {

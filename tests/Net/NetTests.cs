@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -12,9 +13,12 @@ using org.ElvoMex.Tools.Internal;
 using SolreTec;
 using SolreTec.Common;
 using SolreTec.Common.Internal.Client;
+using SolreTec.Common.Internal.LocalServer;
+using SolreTec.RocketGame.InternalRocket;
 using SolreTec.Common.Internal.Middleware;
 using UniRx;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 using ZalmeNo.Internal.Proto.Cylarel;
 
@@ -47,16 +51,19 @@ namespace Tests.Net
         }
 
         // Steps frames (with a little real time for the network) until done or the bound runs out.
-        private static bool Pump(Func<bool> done, Action each = null, int ms = 8000)
+        // realTime: frames as long as the real time they take (for waits that the network must fill).
+        private static bool Pump(Func<bool> done, Action each = null, int ms = 8000, bool realTime = false)
         {
             var end = DateTime.Now.AddMilliseconds(ms);
+            var last = DateTime.Now;
             while (!done())
             {
                 if (DateTime.Now > end)
                 {
                     return false;
                 }
-                EngineHost.Step(0.05f);
+                EngineHost.Step(realTime ? (float)(DateTime.Now - last).TotalSeconds : 0.05f);
+                last = DateTime.Now;
                 each?.Invoke();
                 Thread.Sleep(5);
             }
@@ -107,6 +114,135 @@ namespace Tests.Net
                 client.Dispose();
             }
             server.Dispose();
+        }
+
+        private static GameClient LoadGameClient(Handler handler, bool demo, params (string ip, int port)[] servers)
+        {
+            Cfg.AvailableConnections = new Dictionary<UrlType, List<ServerDataConnection>>
+            {
+                [UrlType.Management] = servers.Select(s => new ServerDataConnection(s.ip, "https://{0}:8080", s.port)).ToList()
+            };
+            global::Host.Scenes.Args = demo ? new[] {"--demo"} : new string[0];
+            EngineHost.RegisterScene("LauncherPin", () => global::Host.Scenes.AddGameClient());
+            SceneManager.LoadScene("LauncherPin");
+            EngineHost.Step(0.05f);
+            var client = UnityEngine.Object.FindObjectOfType<GameClient>();
+            client.ClientHandler = handler;
+            return client;
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static MwResponse Request(GameClient client, MwRequest request, PModule[] subscribe = null)
+        {
+            MwResponse response = null;
+            client.Request(request, null, subscribe).Subscribe(r => response = r);
+            Assert.True(Pump(() => response != null));
+            return response;
+        }
+
+        [Fact]
+        public void GameClientPicksTheLiveServerOfTwoAndGetsPushesOnTheFrameLoop()
+        {
+            var server = StartServer("127.0.0.2");
+            using var dns = new GameServer.DnsStandIn();
+            IpResolveGetter.DnsServer = "127.0.0.1";
+            IpResolveGetter.DnsPort = dns.Port;
+            var handler = new Handler();
+            var client = LoadGameClient(handler, false, ("127.0.0.1", FreePort()), ("127.0.0.2", server.Port));
+
+            Assert.True(Pump(() => client.Connected, null, 8000, true));
+            Assert.Contains("127.0.0.2", File.ReadAllText(Path.Combine(Cfg.PathInfoFolder, "best_server.txt")));
+            var response = Request(client, InfoRequest(), new[] {PModule.PGamesPilot});
+            Assert.Equal(PResult.Success, response.Connection.Result);
+            Assert.True(Pump(() => handler.Pushes.Count > 0));
+            Assert.True(handler.Pushes.TrueForAll(p => p.mainThread));
+            Assert.NotNull(handler.Pushes[0].response.ResponseRocket.GameState);
+            server.Dispose();
+        }
+
+        [Fact]
+        public void DroppedConnectionReconnectsAndTheNextRequestSucceeds()
+        {
+            var server = StartServer();
+            var client = LoadGameClient(new Handler(), false, ("127.0.0.1", server.Port));
+            Assert.True(Pump(() => client.Connected));
+            Request(client, InfoRequest());
+
+            server.DropConnections();
+            Assert.True(Pump(() => !client.Connected));
+            Assert.True(Pump(() => client.Connected));
+            var response = Request(client, InfoRequest());
+            Assert.Contains(100, response.ResponseRocket.GameInfo.AvailableBets);
+            server.Dispose();
+        }
+
+        [Fact]
+        public void DemoBetIsAcceptedInTheBetPhaseAndRefusedOutsideIt()
+        {
+            StartServer().Dispose();
+            var client = LoadGameClient(new Handler(), true);
+            var rocket = client.GetComponentInChildren<RocketGame.LocalServerRocket>();
+            MwRequest Bet() => new MwRequest {RequestRocket = new MwRocketRequest {PlaceBet = new MwBet {Place = 1, Bet = 500}}};
+
+            Assert.True(Pump(() => rocket.State == PEventGameState.Bet));
+            var accepted = Request(client, Bet());
+            Assert.Equal(MwBetStatus.Accept, accepted.ResponseRocket.Bet.Status);
+            Assert.Equal(LocalBalances.StartBalance - 500, rocket.Balances.Balances.LoadData(1).Value);
+
+            Assert.True(Pump(() => rocket.State == PEventGameState.Play));
+            var refused = Request(client, Bet());
+            Assert.Equal(MwResponseGameStatus.ErrorWrongState, refused.ResponseRocket.GameStatus);
+            Assert.Equal(LocalBalances.StartBalance - 500, rocket.Balances.Balances.LoadData(1).Value);
+        }
+
+        [Fact]
+        public void ServerFlagsChangeTheModelUntilTheServerDropsThem()
+        {
+            StartServer().Dispose();
+            var converter = new MiddlewareConverterRocket();
+            var handler = new RocketGameClient(Settings.Model, null, converter, PModule.PGamesPilot, null);
+            void Respond(params (string key, string value)[] flags)
+            {
+                var info = new PPilotInfo();
+                info.Flags.AddRange(flags.Select(f => new PClientFlag {Key = f.key, Value = f.value}));
+                handler.ResponseHandle(converter.ToResponse(new PClientResponse {Pilot = new PPilotGameResponse {Info = info}}));
+            }
+
+            Respond(("Maintenance", "Back soon"), ("enable_local_bot", "1"));
+            Assert.True(Settings.GlobalModel.GetBool("Maintenance"));
+            Assert.Equal("Back soon", Settings.Model.GetString("MaintenanceMessage"));
+            Assert.True(Settings.Model.GetBool("EnableLocalBot"));
+
+            Respond();
+            Assert.False(Settings.GlobalModel.GetBool("Maintenance"));
+            Assert.False(Settings.Model.GetBool("EnableLocalBot"));
+        }
+
+        [Fact]
+        public void SavedAdaptersThatDoNotMatchDropTheDeviceKey()
+        {
+            StartServer().Dispose();
+            const string oldKey = "00112233445566778899aabbccddeeff";
+            var macPath = Path.Combine(Directory.CreateDirectory(Cfg.PathInfoFolder).FullName, "mac.device_id");
+            File.WriteAllText(Path.Combine(Cfg.PathInfoFolder, "device.key"), oldKey);
+            DataSaver.Save(new List<MacAddressCheckerPc.NetworkAdapter>
+            {
+                new MacAddressCheckerPc.NetworkAdapter {Name = "other", Mac = "0a0b0c0d0e0f", MacBytes = new byte[] {10, 11, 12, 13, 14, 15}}
+            }, macPath, false);
+
+            var client = LoadGameClient(new Handler(), true);
+
+            // A machine with no adapter to bind to uses a session id instead and keeps its key.
+            var bound = DataSaver.Load<List<MacAddressCheckerPc.NetworkAdapter>>(macPath, false).Count > 0;
+            Assert.Equal(bound, client.TokenHex != oldKey);
         }
     }
 }
