@@ -1,3 +1,4 @@
+using org.ElvoMex.Core;
 using org.ElvoMex.Core.Path;
 using UnityEngine;
 using UnityEngine.Video;

@@ -1,3 +1,4 @@
+using org.ElvoMex.Core;
 using System;
 using System.Collections;
 using ZalmeNo.Internal.Proto.Cylarel;

@@ -1,7 +1,6 @@
 using org.ElvoMex.Core.Attributes;
 using org.ElvoMex.Core.Common.States.FSMStates;
 using org.ElvoMex.Core.FiniteStateMachine;
-using org.ElvoMex.Core.FSM.FMShell;
 using org.ElvoMex.Core.Model;
 using org.ElvoMex.Core.SceneService;
 using org.ElvoMex.Core.Utils;
