@@ -8,7 +8,7 @@ namespace SolreTec.Common.SystemSrc
 {
     public class WiFiApiClient : MonoBehaviour
     {
-        private const string BaseUrl = "http://127.0.0.1:8081/api/v1";
+        public static string BaseUrl = "http://127.0.0.1:8081/api/v1";
 
         public static WiFiApiClient Instance { get; private set; }
         private RestApiService _restApiService;
