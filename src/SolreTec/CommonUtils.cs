@@ -1,4 +1,5 @@
 using org.ElvoMex.Core;
+using org.ElvoMex.Core.FiniteStateMachine;
 
 namespace SolreTec
 {
@@ -22,5 +23,23 @@ namespace SolreTec
         public static string Field(int playerIndex, string name) => $"P{playerIndex}{name}";
 
         public static string Event(int playerIndex, string name) => $"OnP{playerIndex}{name}";
+
+        // The states every game's main FSM holds besides its round states.
+        public static void AddServiceStates(FSM fsm)
+        {
+            fsm.Add(new SGameBlocked());
+            fsm.Add(new SDisconnectState());
+        }
+
+        // The state a (re)loaded game goes to instead of "Ready", or null.
+        // The scene to go back to after the disconnect scene (the default when none was kept); forgets it.
+        public static string GetReturnSceneAndClear(string defaultScene)
+        {
+            var scene = Settings.GlobalModel.GetString("ReturnScene");
+            Settings.GlobalModel.Set("ReturnScene", "");
+            return string.IsNullOrEmpty(scene) ? defaultScene : scene;
+        }
+
+        public static string GetReloadStateName() => Settings.GlobalModel.GetString("ReloadStateName");
     }
 }

@@ -138,7 +138,7 @@ namespace SolreTec.Common.SystemSrc.CommonScenes
 
         protected virtual void SetDisconnectMessage()
         {
-            string text = DuplicateCount >= 2 ? Text.Get(Text.Get("app.error.duplicate")) : GlobalModel.GetString("UpdaterMessage");
+            string text = DuplicateCount >= 2 ? Text.Get("app.error.duplicate") : GlobalModel.GetString("UpdaterMessage");
             GlobalModel.Set("DisconnectMessage", text);
         }
     }
