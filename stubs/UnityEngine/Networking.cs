@@ -1,113 +1,18 @@
-// Stand-in for UnityEngine.Networking (UnityWebRequest and its handlers), over HttpClient (Unity is not available here).
-// SendWebRequest runs the request in the background; isDone turns true on the main thread, so coroutines see it there.
+// Stand-in for UnityEngine.Networking.UnityWebRequest over System.Net.Http (Unity is not available here).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Text;
+using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequestAsyncOperation : AsyncOperation
-    {
-        public UnityWebRequest webRequest { get; internal set; }
-    }
-
-    public class UnityWebRequest : IDisposable
-    {
-        public enum Result { InProgress, Success, ConnectionError, ProtocolError, DataProcessingError }
-
-        private static readonly HttpClient _http = new HttpClient();
-        private readonly Dictionary<string, string> _headers = new Dictionary<string, string>();
-        private Dictionary<string, string> _responseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        private UnityWebRequestAsyncOperation _op;
-
-        public UnityWebRequest(string url, string method)
-        {
-            this.url = url;
-            this.method = method;
-        }
-
-        public string url { get; set; }
-        public string method { get; set; }
-        public int timeout { get; set; }
-        public DownloadHandler downloadHandler { get; set; }
-        public UploadHandler uploadHandler { get; set; }
-        public Result result { get; private set; }
-        public string error { get; private set; }
-        public long responseCode { get; private set; }
-        public bool isDone => _op != null && _op.isDone;
-
-        public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, "GET") { downloadHandler = new DownloadHandlerBuffer() };
-        public static UnityWebRequest Head(string uri) => new UnityWebRequest(uri, "HEAD");
-
-        public void SetRequestHeader(string name, string value) => _headers[name] = value;
-        public string GetResponseHeader(string name) => _responseHeaders.TryGetValue(name, out var v) ? v : null;
-
-        public UnityWebRequestAsyncOperation SendWebRequest()
-        {
-            _op = new UnityWebRequestAsyncOperation { webRequest = this };
-            var msg = new HttpRequestMessage(new HttpMethod(method), url);
-            if (uploadHandler != null)
-            {
-                msg.Content = new ByteArrayContent(uploadHandler.data);
-            }
-            foreach (var h in _headers)
-            {
-                if (!msg.Headers.TryAddWithoutValidation(h.Key, h.Value) && msg.Content != null)
-                {
-                    msg.Content.Headers.Remove(h.Key);
-                    msg.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
-                }
-            }
-            var cancel = new System.Threading.CancellationTokenSource(timeout > 0 ? TimeSpan.FromSeconds(timeout) : TimeSpan.FromSeconds(100));
-            _http.SendAsync(msg, cancel.Token).ContinueWith(async t =>
-            {
-                Result res;
-                try
-                {
-                    var response = t.Result;
-                    responseCode = (long)response.StatusCode;
-                    foreach (var h in response.Headers)
-                    {
-                        _responseHeaders[h.Key] = string.Join(",", h.Value);
-                    }
-                    foreach (var h in response.Content.Headers)
-                    {
-                        _responseHeaders[h.Key] = string.Join(",", h.Value);
-                    }
-                    byte[] body = await response.Content.ReadAsByteArrayAsync();
-                    downloadHandler?.Receive(body);
-                    res = response.IsSuccessStatusCode ? Result.Success : Result.ProtocolError;
-                    error = response.IsSuccessStatusCode ? null : "HTTP/1.1 " + responseCode + " " + response.ReasonPhrase;
-                }
-                catch (Exception e)
-                {
-                    res = Result.ConnectionError;
-                    error = (e.InnerException ?? e).Message;
-                }
-                EngineHost.Post(() =>
-                {
-                    result = res;
-                    _op.Finish();
-                });
-            });
-            return _op;
-        }
-
-        public void Dispose()
-        {
-        }
-    }
-
-    public static class UnityWebRequestTexture
-    {
-        public static UnityWebRequest GetTexture(string uri) => new UnityWebRequest(uri, "GET") { downloadHandler = new DownloadHandlerTexture() };
-    }
-
-    public class UploadHandler
+    public class UploadHandler : IDisposable
     {
         public byte[] data { get; protected set; }
+        public string contentType { get; set; }
+        public void Dispose() { }
     }
 
     public class UploadHandlerRaw : UploadHandler
@@ -118,19 +23,17 @@ namespace UnityEngine.Networking
         }
     }
 
-    public class DownloadHandler
+    public class DownloadHandler : IDisposable
     {
-        public byte[] data { get; private set; }
-        public string text => data == null ? null : Encoding.UTF8.GetString(data);
-
-        internal virtual void Receive(byte[] body) => data = body;
+        public byte[] data { get; internal set; }
+        public string text => data == null ? "" : Encoding.UTF8.GetString(data);
+        public bool isDone { get; internal set; }
+        internal virtual void Receive(byte[] bytes) => data = bytes;
+        public void Dispose() { }
     }
 
-    public class DownloadHandlerBuffer : DownloadHandler
-    {
-    }
+    public class DownloadHandlerBuffer : DownloadHandler { }
 
-    // Writes the body to a file.
     public class DownloadHandlerFile : DownloadHandler
     {
         private readonly string _path;
@@ -140,28 +43,141 @@ namespace UnityEngine.Networking
             _path = path;
         }
 
-        internal override void Receive(byte[] body)
+        public bool removeFileOnAbort { get; set; }
+
+        internal override void Receive(byte[] bytes)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(_path));
-            File.WriteAllBytes(_path, body);
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(_path)));
+            File.WriteAllBytes(_path, bytes);
         }
     }
 
-    // Decodes the size of a PNG (anything else becomes Unity's 8x8 "bad image" texture).
+    // The texture's size is read from a PNG header; other formats give a 1x1 texture (nothing is decoded).
     public class DownloadHandlerTexture : DownloadHandler
     {
         public Texture2D texture
         {
             get
             {
-                byte[] d = data ?? Array.Empty<byte>();
-                bool png = d.Length >= 24 && d[1] == 'P' && d[2] == 'N' && d[3] == 'G';
-                int w = png ? (d[16] << 24) | (d[17] << 16) | (d[18] << 8) | d[19] : 8;
-                int h = png ? (d[20] << 24) | (d[21] << 16) | (d[22] << 8) | d[23] : 8;
-                return new Texture2D(w, h);
+                bool png = data != null && data.Length >= 24 && data[1] == 'P' && data[2] == 'N' && data[3] == 'G';
+                int w = png ? (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19] : 1;
+                int h = png ? (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23] : 1;
+                return new Texture2D(Math.Max(1, w), Math.Max(1, h));
             }
         }
 
-        public static Texture2D GetContent(UnityWebRequest www) => (www.downloadHandler as DownloadHandlerTexture)?.texture;
+        public static Texture2D GetContent(UnityWebRequest www) => ((DownloadHandlerTexture)www.downloadHandler).texture;
+    }
+
+    public class UnityWebRequestAsyncOperation : AsyncOperation
+    {
+        public UnityWebRequest webRequest { get; internal set; }
+    }
+
+    public static class UnityWebRequestTexture
+    {
+        public static UnityWebRequest GetTexture(string uri) => new UnityWebRequest(uri, "GET") { downloadHandler = new DownloadHandlerTexture() };
+    }
+
+    public class UnityWebRequest : IDisposable
+    {
+        public enum Result { InProgress, Success, ConnectionError, ProtocolError, DataProcessingError }
+
+        private static readonly HttpClient _http = new HttpClient();
+        private readonly Dictionary<string, string> _headers = new Dictionary<string, string>();
+        private Dictionary<string, string> _responseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private volatile bool _done;
+
+        public UnityWebRequest(string url, string method)
+        {
+            this.url = url;
+            this.method = method;
+        }
+
+        public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler) : this(url, method)
+        {
+            this.downloadHandler = downloadHandler;
+            this.uploadHandler = uploadHandler;
+        }
+
+        public string url { get; set; }
+        public string method { get; set; }
+        public int timeout { get; set; }
+        public DownloadHandler downloadHandler { get; set; }
+        public UploadHandler uploadHandler { get; set; }
+        public Result result { get; private set; } = Result.InProgress;
+        public string error { get; private set; }
+        public long responseCode { get; private set; }
+        public bool isDone => _done;
+        public float downloadProgress => _done ? 1f : 0f;
+        public ulong downloadedBytes { get; private set; }
+
+        public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, "GET") { downloadHandler = new DownloadHandlerBuffer() };
+        public static UnityWebRequest Head(string uri) => new UnityWebRequest(uri, "HEAD");
+
+        public void SetRequestHeader(string name, string value) => _headers[name] = value;
+        public string GetResponseHeader(string name) => _responseHeaders.TryGetValue(name, out string v) ? v : null;
+
+        // Runs the request on the thread pool; the operation is done on the first frame after it finished.
+        public UnityWebRequestAsyncOperation SendWebRequest()
+        {
+            var op = new UnityWebRequestAsyncOperation { webRequest = this };
+            Task.Run(Send).ContinueWith(_ => EngineHost.Post(() =>
+            {
+                _done = true;
+                op.Finish();
+            }));
+            return op;
+        }
+
+        private async Task Send()
+        {
+            try
+            {
+                var msg = new HttpRequestMessage(new HttpMethod(method), url);
+                if (uploadHandler?.data != null)
+                {
+                    msg.Content = new ByteArrayContent(uploadHandler.data);
+                }
+                foreach (KeyValuePair<string, string> h in _headers)
+                {
+                    if (!msg.Headers.TryAddWithoutValidation(h.Key, h.Value) && msg.Content != null)
+                    {
+                        msg.Content.Headers.Remove(h.Key);
+                        msg.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                    }
+                }
+                using var cts = new System.Threading.CancellationTokenSource(timeout > 0 ? TimeSpan.FromSeconds(timeout) : System.Threading.Timeout.InfiniteTimeSpan);
+                using HttpResponseMessage resp = await _http.SendAsync(msg, cts.Token);
+                responseCode = (long)resp.StatusCode;
+                var headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                foreach (KeyValuePair<string, IEnumerable<string>> h in resp.Headers)
+                {
+                    headers[h.Key] = string.Join(", ", h.Value);
+                }
+                foreach (KeyValuePair<string, IEnumerable<string>> h in resp.Content.Headers)
+                {
+                    headers[h.Key] = string.Join(", ", h.Value);
+                }
+                _responseHeaders = headers;
+                byte[] body = await resp.Content.ReadAsByteArrayAsync(cts.Token);
+                downloadedBytes = (ulong)body.Length;
+                if (downloadHandler != null)
+                {
+                    downloadHandler.Receive(body);
+                    downloadHandler.isDone = true;
+                }
+                result = resp.IsSuccessStatusCode ? Result.Success : Result.ProtocolError;
+                error = resp.IsSuccessStatusCode ? null : "HTTP/1.1 " + responseCode + " " + resp.ReasonPhrase;
+            }
+            catch (Exception e)
+            {
+                result = Result.ConnectionError;
+                error = e is OperationCanceledException ? "Request timeout" : e.Message;
+            }
+        }
+
+        public void Abort() { }
+        public void Dispose() { }
     }
 }
