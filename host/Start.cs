@@ -1,6 +1,7 @@
 // The start: does the Unity player's part. It registers one builder per scene (host/Scenes), passes the command
 // line to the program as Unity would, loads the first scene and runs the frame loop in real time until quit.
-// Host-only flags (values that the scenes and prefabs would hold): --frames N stops after N frames.
+// Host-only flags (values that the scenes and prefabs would hold): --frames N stops after N frames; --wifi starts
+// in the Wi-Fi scene; --wifi_agent starts the Wi-Fi agent stand-in on 127.0.0.1:8081.
 using System;
 using System.Linq;
 using log4net;
@@ -20,6 +21,7 @@ namespace Host
             var console = new ConsoleAppender { Layout = new PatternLayout("%-5level %logger - %message%newline") };
             console.ActivateOptions();
             BasicConfigurator.Configure(LogManager.GetRepository(typeof(Start).Assembly), console);
+            using var wifiAgent = Flag(args, "--wifi_agent") ? new Servers.WifiAgent(Scenes.AgentNetworks, port: 8081) : null;
             Boot(args);
             EngineHost.StartConsoleInput();
             var frames = FlagInt(args, "--frames");
@@ -33,7 +35,7 @@ namespace Host
             CommandLineArgs.SetArgs(args);
             Scenes.Args = args;
             Scenes.RegisterAll();
-            SceneManager.LoadScene(Scenes.First);
+            SceneManager.LoadScene(Flag(args, "--wifi") ? Scenes.NetConnector : Scenes.First);
         }
 
         public static int FlagInt(string[] args, string flag)

@@ -1,21 +1,118 @@
+using System.Collections.Generic;
+using System.Linq;
+using org.ElvoMex.Core;
+using org.ElvoMex.Tools.Texts;
+using SolreTec.Common.GameComponents.HomePlay;
+using SolreTec.Common.GameComponents.Logo;
+using SolreTec.Common.GameComponents.MovieBanner;
+using SolreTec.Common.SystemSrc;
 using SolreTec.Common.SystemSrc.CommonScenes;
+using SolreTec.Common.SystemSrc.CommonScenes.NetConnector;
 using SolreTec.Common.SystemSrc.CommonScenes.ScreenSettings;
+using TMPro;
+using UnityEngine;
 
 namespace Host
 {
     public static partial class Scenes
     {
+        public const string NetConnector = "NetConnector";
+
+        // The networks that the Wi-Fi agent stand-in sees in a run (--wifi_agent).
+        public static readonly Servers.WifiAgent.Network[] AgentNetworks =
+        {
+            new Servers.WifiAgent.Network { SSID = "Cabinet-Hall", SignalStrength = 80, Security = "WPA2", BSSID = "02:00:00:00:00:01", Password = "hall2024" },
+            new Servers.WifiAgent.Network { SSID = "Office", SignalStrength = 45, Security = "WPA2", BSSID = "02:00:00:00:00:02", Password = "office" },
+            new Servers.WifiAgent.Network { SSID = "Guest", SignalStrength = 60, Security = "Open", BSSID = "02:00:00:00:00:03", Password = "" },
+        };
+
         // The first scene: applies the saved screen settings (or shows the settings window), then the launcher.
         private static void BuildScreenSettings()
         {
+            Add<FpsTest>("FpsTest");
             var main = Add<MainFsmScreenSettings>("ScreenSettingsMain");
             Set(main, "_autoSelectQuality", true);
             Set(main, "_testFpsKey", "FpsTestDone");
+            Add<FpsTracker>("FpsTracker");
+            var click = Add<ClickEventInvoker>("ClickArea");
+            var keys = Add<KeyButtons>("Keys");
+            keys.Buttons = new Dictionary<KeyCode, string>
+            {
+                { KeyCode.W, "WindowMode" }, { KeyCode.M, "MusicMode" }, { KeyCode.G, "GPUCulling" },
+                { KeyCode.D, "DisplaySettings" }, { KeyCode.Return, "Play" }, { KeyCode.Escape, "Close" },
+            };
+            keys.Click = () => click;
+            Bound("Window", main.transform, "{ResolutionsValue} quality {QualityIndex}", "ResolutionsValue", "QualityIndex");
         }
 
         private static void BuildWrongLauncher()
         {
             Add<WrongLauncherMain>("WrongLauncherMain");
+        }
+
+        // The launcher: waits for the server and shows the device PIN, or goes on to the game.
+        private static void BuildLauncher()
+        {
+            var main = Add<LauncherMain>("LauncherMain");
+            Set(main, "_tError", Add<TextMeshProUGUI>("Message", main.transform));
+            Set(main, "_systemMessage", Obj("SystemMessage", main.transform));
+            var pin = Obj("PinBorder", main.transform);
+            Set(main, "_pinBorder", pin);
+            Bound("Pin", pin.transform, "PIN {PinCode}", "PinCode");
+        }
+
+        // The disconnect scene: why, the countdown, the reconnect.
+        private static void BuildDisconnect()
+        {
+            var main = Add<DisconnectMain>("DisconnectMain");
+            Bound("DisconnectMessage", main.transform, "{DisconnectMessage}", "DisconnectMessage").Scope = Scope.Global;
+            Bound("SystemMessage", main.transform, "{SystemMessage}", "SystemMessage").Scope = Scope.Global;
+        }
+
+        // The Wi-Fi scene: the agent's networks, the password and the state's messages.
+        private static void BuildNetConnector()
+        {
+            var main = Add<NetConnectorMain>("NetConnectorMain");
+            Add<WiFiApiClient>("WiFiApiClient");
+            var item = Add<WifiItem>("WifiItem", main.transform);
+            Set(item, "_wifiName", item.gameObject.AddComponent<TextMeshProUGUI>());
+            item.gameObject.SetActive(false);
+            var list = Add<WifiList>("WifiList", main.transform);
+            Set(list, "itemPrefab", item.gameObject);
+            Set(list, "parent", list.transform);
+            Bound("NetMessages", main.transform, "{WifiSelectedName} {NetErrorMessage}", "WifiSelectedName", "NetErrorMessage");
+            var keys = Add<KeyButtons>("Keys");
+            keys.Buttons = new Dictionary<KeyCode, string>
+            {
+                { KeyCode.W, "Wifi" }, { KeyCode.L, "Link" }, { KeyCode.R, "Refresh" }, { KeyCode.Escape, "Back" },
+            };
+            keys.PasswordState = "ConnectWifi";
+            keys.Items = () => list.GetListUI.Where(i => i.GameObject.activeSelf).ToList<UnityEngine.EventSystems.IPointerDownHandler>();
+        }
+
+        // The operator's branding, as the game scenes hold it: logo items, the ad banner and the HomePlay QR code.
+        public static void Branding(Transform parent)
+        {
+            var logos = Add<LogoUpdater>("LogoUpdater", parent);
+            logos.logoImages.Add(Add<LogoItem>("Logo", parent));
+            var movies = Add<AdMovieUpdater>("AdMovieUpdater", parent);
+            Set(movies, "_moviePlayers", new List<AMoviePlayer> { Add<AdBannerViewRocket>("AdBanner", parent) });
+            var homePlay = Add<HomePlayBanner>("HomePlayBanner", parent);
+            homePlay.Scope = Scope.Global;
+            var content = Obj("HomePlayContent", homePlay.transform);
+            Set(homePlay, "_homePlayContent", content);
+            Set(homePlay, "_rawImageQr", Add<UnityEngine.UI.RawImage>("Qr", content.transform));
+        }
+
+        // A text that shows model fields, as the scenes' text binders do.
+        private static TextDataBindPro Bound(string name, Transform parent, string format, params string[] fields)
+        {
+            var go = Obj(name, parent);
+            go.AddComponent<TextMeshProUGUI>();
+            var text = go.AddComponent<TextDataBindPro>();
+            text.Format = format;
+            Set(text, "_fieldNames", fields);
+            return text;
         }
     }
 }

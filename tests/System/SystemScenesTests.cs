@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Google.Protobuf;
+using org.ElvoMex.Core;
+using org.ElvoMex.Core.Model;
+using org.ElvoMex.Tools;
+using Servers;
+using SolreTec;
+using SolreTec.Common.GameComponents.HomePlay;
+using SolreTec.Common.GameComponents.Logo;
+using SolreTec.Common.Internal.Client;
+using SolreTec.Common.Internal.Middleware;
+using SolreTec.Common.SystemSrc;
+using SolreTec.Common.SystemSrc.CommonScenes;
+using SolreTec.Common.SystemSrc.CommonScenes.NetConnector;
+using UniRx;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+using ZalmeNo.Internal.Proto.Cylarel;
+using ZXing;
+using Scenes = global::Host.Scenes;
+
+namespace Tests.SystemScenes
+{
+    [Collection("Engine")]
+    public class SystemScenesTests
+    {
+        // The main game client as the launcher and disconnect scenes see it: answers each request with Answer.
+        private class MainClient : IGameClientMainRequester
+        {
+            public MwResponse Answer = Response();
+            public int Reconnects;
+            public ByteString Token => ByteString.Empty;
+            public PClient ClientId => new PClient();
+            public ulong DeviceId => 1;
+            public bool Connected => true;
+            public IGameClientHandler ClientHandler { get; set; }
+            public IObservable<MwResponse> Request(MwRequest req, ByteString trx = null, PModule[] subscribeModules = null, bool forceSubscribe = false) => Observable.Return(Answer);
+            public void Reconnect() => Reconnects++;
+            public void UpdatePings(bool loadBestData = false, bool force = false) { }
+            public PPlayersCount GetPlayerCount() => new PPlayersCount();
+        }
+
+        // An answer as the converter makes it (no balances, no events).
+        private static MwResponse Response() => new MwResponse { Balances = new Google.Protobuf.Collections.RepeatedField<PBalance>() };
+
+        // The start's scenes with the given command line, in a data folder of the test's own; loads the scene.
+        private static void Boot(string scene, params string[] args)
+        {
+            EngineHost.Reset();
+            var dir = Path.Combine(Path.GetTempPath(), "system-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("PROGRAM_DATA_DIR", dir);
+            Settings.GlobalModel = new SimpleModel();
+            CommandLineArgs.SetArgs(args);
+            Scenes.RegisterAll();
+            EngineHost.RegisterScene(CommonUtils.SceneSelectGameLoad, () => new GameObject("Game"));
+            if (scene != null)
+            {
+                SceneManager.LoadScene(scene);
+            }
+        }
+
+        private static bool StepUntil(Func<bool> done, float seconds, float dt = 0.1f)
+        {
+            for (var t = 0f; t < seconds; t += dt)
+            {
+                if (done())
+                {
+                    return true;
+                }
+                EngineHost.Step(dt);
+                Thread.Sleep(dt < 0.05f ? 0 : 5);
+            }
+            return done();
+        }
+
+        private static string Active => SceneManager.GetActiveScene().name;
+
+        [Fact]
+        public void SavedScreenSettingsAreAppliedAndTheLauncherFollows()
+        {
+            Boot(null, "--launch");
+            var saved = new SolreTec.Common.SystemSrc.CommonScenes.ScreenSettings.ScreenSelectorSettings
+            {
+                Width = 1280, Height = 720, Quality = 1, BlockAutoQuality = true, Fullscreen = false
+            };
+            saved.SaveFile();
+            SceneManager.LoadScene(Scenes.First);
+
+            Assert.True(StepUntil(() => Active == "LauncherPin", 2));
+            Assert.Equal(1280, Screen.width);
+            Assert.Equal(720, Screen.height);
+            Assert.Equal(1, QualitySettings.GetQualityLevel());
+            Assert.Equal(1280, PlayerPrefs.GetInt("width"));
+        }
+
+        [Fact]
+        public void FpsTestResultPicksTheQualityLevel()
+        {
+            // No settings file and no FPS test yet: the settings window opens on the FPS test.
+            Boot(Scenes.First, "--launch", "--screen_settings");
+            Assert.True(StepUntil(() => Settings.Fsm?.CurrentStateName == "FpsTest", 1));
+
+            // 60 fps for the test's 20 s: at 50 fps and more the code picks level 3.
+            Assert.True(StepUntil(() => Settings.Fsm.CurrentStateName == "Init", 25, 1f / 60));
+            Assert.Equal(3, QualitySettings.GetQualityLevel());
+            Assert.InRange(Settings.Model.Get<float>("AvgFps"), 59f, 61f);
+            Assert.Equal(1, PlayerPrefs.GetInt("FpsTestDone"));
+        }
+
+        [Fact]
+        public void LauncherShowsThePinWhileTheServerSendsOneAndThenGoesToTheGame()
+        {
+            Boot(null);
+            var client = new MainClient();
+            client.Answer.Device = new PDevice { Pin = new PDevicePin { Pin = "4821" } };
+            GlobalModelFields.MainGameClient = client;
+            SceneManager.LoadScene("LauncherPin");
+
+            Assert.True(StepUntil(() => Settings.Model.GetString("PinCode") == "4821", 3));
+            Assert.True(GameObject.Find("PinBorder").activeSelf);
+            Assert.NotNull(client.ClientHandler);
+
+            client.Answer = Response();
+            Assert.True(StepUntil(() => Active == CommonUtils.SceneSelectGameLoad, 3));
+        }
+
+        [Fact]
+        public void DisconnectSceneExplainsCountsDownAndReturnsToTheGameAfterReconnect()
+        {
+            Boot(null);
+            var client = new MainClient();
+            GlobalModelFields.MainGameClient = client;
+            Settings.GlobalModel.Set("Maintenance", true);
+            Settings.GlobalModel.Set("MaintenanceMessage", "Maintenance until 10:00");
+            SceneManager.LoadScene("Disconnect");
+            Assert.Contains("reconnecting in", StepUntilText("reconnecting in", 1));
+
+            // Under maintenance the answer is not taken: the scene stays and says why.
+            Assert.False(StepUntil(() => Active != "Disconnect", 7));
+            Assert.Equal("Maintenance until 10:00", Settings.GlobalModel.GetString("DisconnectMessage"));
+            Assert.True(client.Reconnects > 0);
+
+            Settings.GlobalModel.Set("Maintenance", false);
+            Assert.Contains("retrying in", StepUntilText("retrying in", 7));
+            Assert.True(StepUntil(() => Active == CommonUtils.SceneSelectGameLoad, 7));
+            Assert.True(Settings.Model.GetBool("DeviceAvailable"));
+        }
+
+        private static string StepUntilText(string part, float seconds)
+        {
+            StepUntil(() => (Settings.GlobalModel.GetString("SystemMessage") ?? "").Contains(part), seconds);
+            return Settings.GlobalModel.GetString("SystemMessage");
+        }
+
+        [Fact]
+        public void WifiSceneListsTheAgentsNetworksAndConnectsToOne()
+        {
+            using var agent = new WifiAgent(new[]
+            {
+                new WifiAgent.Network { SSID = "Weak", SignalStrength = 20, Password = "a" },
+                new WifiAgent.Network { SSID = "Hall", SignalStrength = 90, Password = "secret" },
+            });
+            WiFiApiClient.BaseUrl = agent.Url + "/api/v1";
+            try
+            {
+                Boot(Scenes.NetConnector);
+                Assert.True(StepUntil(() => Settings.Fsm?.CurrentStateName == "ConnectChoose", 5));
+                Settings.Fsm.Invoke("OnBtn", "Wifi");
+                Assert.True(StepUntil(() => Settings.Fsm.CurrentStateName == "SelectWifi", 5));
+                var items = UnityEngine.Object.FindObjectsOfType<WifiItem>().Where(i => i.gameObject.activeInHierarchy)
+                    .OrderBy(i => i.transform.GetSiblingIndex()).ToList();
+                Assert.Equal(new[] { "Hall", "Weak" }, Settings.Model.GetList<WiFiNetwork>("WifiList").Select(n => n.SSID));
+
+                // A wrong password stays in the scene with the error; the right one connects and goes to the launcher.
+                items[0].OnPointerDown(null);
+                Settings.Model.Set("WifiPassword", "wrong");
+                Settings.Fsm.Invoke("OnBtn", "Connect");
+                Assert.True(StepUntil(() => Settings.Model.GetString("NetErrorMessage") != "", 5));
+                Assert.Null(agent.ConnectedSsid);
+                Settings.Model.Set("WifiPassword", "secret");
+                Settings.Fsm.Invoke("OnBtn", "Connect");
+                Assert.True(StepUntil(() => Active == "LauncherPin", 5));
+                Assert.Equal("Hall", agent.ConnectedSsid);
+            }
+            finally
+            {
+                WiFiApiClient.BaseUrl = "http://127.0.0.1:8081/api/v1";
+            }
+        }
+
+        [Fact]
+        public void LogoUrlEndsAsTheLogoItemsSprite()
+        {
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            var png = new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R', 0, 0, 0, 200, 0, 0, 0, 100 };
+            File.WriteAllBytes(Path.Combine(folder, "logo.png"), png);
+            using var http = new LocalHttpServer(folder);
+            Boot(null);
+            Settings.Model = new SimpleModel();
+            var root = new GameObject("Branding");
+            Scenes.Branding(root.transform);
+            var logo = root.GetComponentInChildren<LogoItem>(true);
+            EngineHost.Step(0.1f);
+            Assert.False(logo.gameObject.activeSelf);
+
+            Settings.Model.Set("LogoUrl", http.Url + "/logo.png");
+            Assert.True(StepUntil(() => logo.gameObject.activeSelf, 5));
+            var sprite = logo.GetComponentInChildren<Image>(true).sprite;
+            Assert.Equal(200, sprite.texture.width);
+            Assert.Equal(100, sprite.texture.height);
+        }
+
+        [Fact]
+        public void HomePlayQrCodeEncodesTheReferralUrlUnlessBlocked()
+        {
+            Boot(null);
+            Settings.Model = new SimpleModel();
+            var root = new GameObject("Branding");
+            Scenes.Branding(root.transform);
+            var banner = root.GetComponentInChildren<HomePlayBanner>();
+            var image = banner.transform.Find("HomePlayContent/Qr").GetComponent<RawImage>();
+            EngineHost.Step(0.1f);
+
+            Settings.GlobalModel.Set("HomePlayReferrerId", 42L);
+            var texture = (Texture2D)image.texture;
+            var pixels = texture.GetPixels32();
+            var bytes = pixels.SelectMany(p => new[] { p.r, p.g, p.b }).ToArray();
+            var source = new RGBLuminanceSource(bytes, texture.width, texture.height, RGBLuminanceSource.BitmapFormat.RGB24);
+            var result = new BarcodeReaderGeneric().Decode(source);
+            Assert.Equal("https://hp.homeplay.example/?referrer=42", result.Text);
+            Assert.True(image.gameObject.activeInHierarchy);
+
+            Settings.GlobalModel.Set("IsHardBlockHomePlay", true);
+            Assert.False(image.gameObject.activeInHierarchy);
+        }
+    }
+}
