@@ -1,5 +1,7 @@
+using Google.Protobuf;
 using org.ElvoMex.Core;
 using org.ElvoMex.Core.FiniteStateMachine;
+using ZalmeNo.Internal.Proto.Cylarel;
 
 namespace SolreTec
 {
@@ -23,6 +25,10 @@ namespace SolreTec
         public static string Field(int playerIndex, string name) => $"P{playerIndex}{name}";
 
         public static string Event(int playerIndex, string name) => $"OnP{playerIndex}{name}";
+
+        public static PClient GetClientId() => CurrentSelectedGame == EGameType.Football ? PClient.Football : PClient.Pilot;
+
+        public static void UpdateTokenInfo(ByteString token) => GlobalModelFields.Token = token;
 
         // The states every game's main FSM holds besides its round states.
         public static void AddServiceStates(FSM fsm)
