@@ -117,7 +117,16 @@ namespace Tests.Football
             Run(0.2f);
 
             Settings.Invoke("OnStartTrickTime");
-            Run(0.6f);
+            // The rotation shake swings to both sides in turn.
+            var rotate = Object.FindObjectOfType<RotateTrickTimeEffect>().transform;
+            bool left = false, right = false;
+            for (var i = 0; i < 12; i++)
+            {
+                EngineHost.Step(0.05f);
+                left |= rotate.localEulerAngles.z > 180f;
+                right |= rotate.localEulerAngles.z is > 0.01f and < 180f;
+            }
+            Assert.True(left && right);
             Assert.True(Vector3.Distance(new Vector3(0, 40, 0), move.localPosition) < 0.01f);
             Assert.True(trickKf.gameObject.activeSelf);
             Assert.True(Object.FindObjectOfType<FootballCharView>().GetComponentInChildren<Animator>().GetBool("Trick_Time"));

@@ -68,7 +68,7 @@ namespace RocketFootball.Effects
                         );
                         var sing = 1f;
 
-                        if (startRotation.x >= 0f || startRotation.y >= 0f || startRotation.z >= 0f)
+                        if (startRotation.x >= 0f && startRotation.y >= 0f && startRotation.z >= 0f)
                         {
                             sing = -1f;
                         }
