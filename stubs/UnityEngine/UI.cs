@@ -89,7 +89,10 @@ namespace UnityEngine.UI
     public abstract class Graphic : UIBehaviour
     {
         public virtual Color color { get; set; } = Color.white;
-        public virtual Material material { get; set; }
+        private Material _material;
+
+        // Unity gives a graphic without its own material the default UI material.
+        public virtual Material material { get => _material ??= new Material(); set => _material = value; }
         public virtual Texture mainTexture => null;
         public RectTransform rectTransform => (RectTransform)transform;
         public Canvas canvas => GetComponentInParent<Canvas>();
