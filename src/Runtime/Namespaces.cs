@@ -17,6 +17,7 @@ namespace org.ElvoMex.Tools.DateTimes { }
 namespace org.ElvoMex.UI.Interfaces { }
 namespace RavingBots.WebGLCommunication { }
 namespace RocketGame.Game.Base.Animation { }
+namespace RocketFootball.Animations { }
 namespace RocketGame.Game.Base.Binders.Components { }
 namespace RocketGame.WebSocket.Requests { }
 namespace RocketGame.Web { }

@@ -97,6 +97,7 @@ namespace SolreTec.Common.Internal.Client
         Id = (ulong)take.BetId,
         Place = (uint)take.Place,
         Tick = (ulong)take.Tick,
+        Kf = (ulong)take.ClientKf,
         StateKf = (ulong)take.StateKf,
         Value = (ulong)take.Value,
       };

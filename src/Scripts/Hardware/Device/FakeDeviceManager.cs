@@ -9,7 +9,18 @@ namespace SolreTec.Common.Device
         public override string DeviceFileName { get; set; } = "fake-players.device";
         private int _playerIndex;
 
-        private List<FakeDevice> _fakeDevices;
+        private List<FakeDevice> _fakeDevices = Enumerable.Range(1, 8)
+            .Select(i => new FakeDevice { Id = i, Name = $"Fake-{i}", Enable = true }).ToList();
+
+        public FakeDeviceManager()
+        {
+            AddUpdate(OnUpdate);
+        }
+
+        public override void LoadDeviceComplete()
+        {
+            UpdateFakeDevices();
+        }
 
         private APlayerDevice GetDevice()
         {
@@ -36,6 +47,7 @@ namespace SolreTec.Common.Device
                         _fakeDevices[i - 1].Enable = !_fakeDevices[i - 1].Enable;
                         _log.Debug(
                             $"Set active device {i - 1} ({_fakeDevices[i - 1].Name}) Enable:{_fakeDevices[i - 1].Enable}");
+                        UpdateFakeDevices();
                     }
                 }
             }

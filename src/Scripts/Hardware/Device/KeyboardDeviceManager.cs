@@ -7,8 +7,17 @@ namespace SolreTec.Common.Device
 {
     public class KeyboardDeviceManager : ADeviceManager
     {
-        private List<KeyCode> _defaultKeys;
+        private List<KeyCode> _defaultKeys = new List<KeyCode>
+        {
+            KeyCode.Q, KeyCode.A, KeyCode.W, KeyCode.S, KeyCode.E, KeyCode.D, KeyCode.R, KeyCode.F,
+            KeyCode.T, KeyCode.G, KeyCode.Y, KeyCode.H, KeyCode.U, KeyCode.J, KeyCode.I, KeyCode.K
+        };
         public override string DeviceFileName { get; set; } = "keyboard-players.device";
+
+        public KeyboardDeviceManager()
+        {
+            AddUpdate(UpdateThis);
+        }
 
         protected override void BindOnStart()
         {

@@ -1,0 +1,128 @@
+using System;
+using org.ElvoMex.Core.Model;
+using SolreTec.Common.Device;
+using SolreTec.Common.Internal.Client;
+using SolreTec.Common.Internal.Middleware;
+using SolreTec.Common.SingleGames;
+using UniRx;
+using ZalmeNo.Internal.Proto.Cylarel;
+
+namespace RocketGame.FsmPlayer
+{
+    // The part the seat's round states share: the seat status the views read, the round state, requests and buttons.
+    public abstract class ARocketPlayerState : AStatePlayerBase
+    {
+        protected const float AutoPlayDelay = 3f;
+
+        protected ARocketPlayerState(int playerIndex, DynamicModel model) : base(playerIndex, model)
+        {
+            Bind<ECustomInputCode, bool>("OnDeviceEvent", OnDeviceEvent);
+            Bind("OnStateChanged", OnStateChanged);
+            Bind("OnDisconnect", OnDisconnect);
+        }
+
+        protected MwGameState State => Model.Get<MwGameState>("State");
+
+        protected PEventGameState RoundStatus => State?.Status ?? PEventGameState.Unknown;
+
+        protected IGameClientRequester<MwRocketRequest> Client =>
+            Model.Get<IGameClientRequester<MwRocketRequest>>("RocketGameClient");
+
+        protected MwBet PilotBet
+        {
+            get { return Model.Get<MwBet>(Field("PilotBet")); }
+            set { Model.Set(Field("PilotBet"), value); }
+        }
+
+        protected EPilotPlayerStateType Status
+        {
+            set { Model.Set(Field("Status"), value); }
+        }
+
+        protected bool AutoPlay
+        {
+            get { return Model.GetBool(Field("AutoPlay")); }
+            set
+            {
+                Model.Set(Field("AutoPlay"), value);
+                Model.Invoke(Event("AutoPlayChanged"), value);
+            }
+        }
+
+        protected virtual void OnButtonDown(ECustomInputCode key)
+        {
+        }
+
+        protected virtual void OnStateChanged()
+        {
+        }
+
+        protected virtual void OnDisconnect()
+        {
+            Parent.Change("Init");
+        }
+
+        protected void StopAutoPlay()
+        {
+            if (AutoPlay)
+            {
+                AutoPlay = false;
+                Model.Invoke(Event("CancelAutoPlay"), 0f);
+            }
+        }
+
+        // Balance shown before the server's next balance: the offset is cleared when that arrives.
+        protected void AddBalanceOffset(long value)
+        {
+            Model.Set(Field("NeedOffsetBalanceClearOnUpdate"), true);
+            BalanceOffset += value;
+        }
+
+        protected void Request(MwRocketRequest request, Action<MwRocketResponse> onOk, Action<string> onError)
+        {
+            var stateName = StateName;
+            Client.Request(request, null, true, PlayerIndex)
+                .ObserveOnMainThread()
+                .Subscribe(res =>
+                {
+                    if (Parent.CurrentStateName != stateName)
+                    {
+                        return;
+                    }
+
+                    var status = res.ResponseRocket?.GameStatus ?? MwResponseGameStatus.Unspecified;
+                    if (status == MwResponseGameStatus.Ok || status == MwResponseGameStatus.Unspecified)
+                    {
+                        onOk(res.ResponseRocket);
+                    }
+                    else
+                    {
+                        onError(status == MwResponseGameStatus.ErrorInsufficientBalance ? "app.error.balance" : status.ToString());
+                    }
+                }, e =>
+                {
+                    if (Parent.CurrentStateName == stateName)
+                    {
+                        onError(e.Message);
+                    }
+                });
+        }
+
+        protected void ShowError(string error, string nextState)
+        {
+            PlayerLogWarn($"error {error}");
+            Stats?.AddStat("error");
+            Model.Set(Field("NextErrorState"), nextState);
+            Model.Set(Field("Error"), error.StartsWith("app.") ? org.ElvoMex.Core.Translation.Text.Get(error) : error);
+            Parent.Change("Error");
+        }
+
+        private void OnDeviceEvent(ECustomInputCode key, bool down)
+        {
+            if (down)
+            {
+                OnButtonDown(key);
+            }
+        }
+    }
+}
