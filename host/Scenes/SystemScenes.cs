@@ -9,6 +9,7 @@ namespace Host
         private static void BuildScreenSettings()
         {
             var main = Add<MainFsmScreenSettings>("ScreenSettingsMain");
+            Add<SolreTec.Common.Device.DevicePlatformSelector>("DevicePlatformSelector");
             Set(main, "_autoSelectQuality", true);
             Set(main, "_testFpsKey", "FpsTestDone");
         }
