@@ -32,6 +32,7 @@ namespace Host
             Add<BotsEvents>("BotsEvents", root);
             BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
             BuildJackpots(root);
+            BuildSeats(root);
         }
 
         private static void BuildRoundDisplay(Transform root)

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using org.ElvoMex.Tools.Anims.AnimCore;
-using org.ElvoMex.Tools.Anims.AnimCore.Group;
 using RocketGame.PilotCommon.UI;
 using org.ElvoMex.Core;
 using RocketFootball.FsmPlayer;
@@ -24,8 +21,8 @@ namespace Host
     {
         public const int SeatsCount = 8;
 
-        // The game scene's eight seats (the seat prefab: player FSM owner, seat view and its widgets) and the
-        // scene's hand-over of the players' devices to them.
+        // The game scene's eight seats (the seat prefab: player FSM owner, seat view and its widgets), off until
+        // a device is handed to them.
         public static void BuildSeats(Transform root)
         {
             var seats = new PlayerMain[SeatsCount];
@@ -39,55 +36,36 @@ namespace Host
         private static PlayerMain BuildSeat(string name, Transform root)
         {
             var seat = Obj(name, root, typeof(RectTransform)).transform;
-            var view = Widget<FootballPlayer>("View", seat);
+            var view = Ui<FootballPlayer>("View", seat);
             var widgets = view.transform;
-            Set(view, "inputAnim", Widget<RocketPlayerInputAnim>("InputAnim", widgets));
-            Widget<RocketPlayerBalance>("Balance", widgets);
-            Widget<RocketPlayerBet>("Bet", widgets);
-            var grab = Widget<RocketGrab>("Grab", widgets);
-            Set(grab, "_textAutoSizer", Widget<TextAutoSizer>("GrabText", grab.transform));
-            Widget<RocketPlayerWinInfo>("WinInfo", widgets);
-            Widget<PlayerError>("Error", widgets);
-            Widget<RocketPlayerTopPanel>("TopPanel", widgets);
-            Widget<RocketPlayerFilling>("Filling", widgets);
-            Widget<PlayerAnchor>("Anchor", widgets);
-            Widget<RocketPlayerTimer>("Timer", widgets);
-            Widget<AutoPlayEnabler>("AutoPlay", widgets);
-            Set(Widget<PlayerPopupController>("Popups", widgets), "popups", new List<APlayerPopup>
-                { Widget<PlayerPopupAnimator>("Popup", widgets), Widget<PlayerPopupSpine>("PopupJackpot", widgets) });
-            Widget<GraphicColorSkinned>("Frame", widgets);
-            Widget<ImageSpriteSkinned>("Icon", widgets);
-            Widget<TextGradientSkinnedPro>("Name", widgets);
-            Widget<TextMaterialSkinnedPro>("NameMaterial", widgets);
+            Set(view, "inputAnim", Ui<RocketPlayerInputAnim>("InputAnim", widgets));
+            Ui<RocketPlayerBalance>("Balance", widgets);
+            Ui<RocketPlayerBet>("Bet", widgets);
+            var grab = Ui<RocketGrab>("Grab", widgets);
+            Set(grab, "_textAutoSizer", Ui<TextAutoSizer>("GrabText", grab.transform));
+            Ui<RocketPlayerWinInfo>("WinInfo", widgets);
+            Ui<PlayerError>("Error", widgets);
+            Ui<RocketPlayerTopPanel>("TopPanel", widgets);
+            Ui<RocketPlayerFilling>("Filling", widgets);
+            Ui<PlayerAnchor>("Anchor", widgets);
+            Ui<RocketPlayerTimer>("Timer", widgets);
+            Ui<AutoPlayEnabler>("AutoPlay", widgets);
+            Set(Ui<PlayerPopupController>("Popups", widgets), "popups", new List<APlayerPopup>
+                { Ui<PlayerPopupAnimator>("Popup", widgets), Ui<PlayerPopupSpine>("PopupJackpot", widgets) });
+            Ui<GraphicColorSkinned>("Frame", widgets);
+            Ui<ImageSpriteSkinned>("Icon", widgets);
+            Ui<TextGradientSkinnedPro>("Name", widgets);
+            Ui<TextMaterialSkinnedPro>("NameMaterial", widgets);
             var main = seat.gameObject.AddComponent<FootballPlayerMain>();
             Set(main, "_footballPlayer", view);
             Set(main, "_disconnectMessage", Add<PlayerDisconnectMessage>("Disconnected", seat));
+            seat.gameObject.SetActive(false);
             return main;
-        }
-
-        // A seat widget: a UI object (RectTransform) with T; its animations, which the seat prefab's art would
-        // hold, are empty animation groups.
-        private static T Widget<T>(string name, Transform parent) where T : Component
-        {
-            var go = new GameObject(name, typeof(RectTransform));
-            go.transform.SetParent(parent, false);
-            var component = go.GetComponent<T>() ?? go.AddComponent<T>();
-            for (var type = component.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
-            {
-                foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (field.FieldType == typeof(AxAnim) && field.GetValue(component) == null)
-                    {
-                        field.SetValue(component, Add<AxAnimGroup>(field.Name, go.transform));
-                    }
-                }
-            }
-            return component;
         }
     }
 
     // The scene's hand-over of the players' devices (GlobalModel "PlayersDevices", kept by the device manager)
-    // to the seat at each device's player index, with each seat's border layout.
+    // to the seat at each device's player index, with each seat's border layout; a seat without a device is off.
     public class SeatsDevices : MonoBehaviourTool
     {
         public PlayerMain[] Seats;
@@ -111,6 +89,7 @@ namespace Host
             foreach (var device in devices)
             {
                 var seat = Seats[device.PlayerIndex - 1];
+                seat.gameObject.SetActive(true);
                 seat.UpdateDeviceData(device.PlayerIndex, device);
                 seat.SetBorderSettings(devices.Count, device.PlayerIndex - 1, 1920f);
             }
