@@ -32,6 +32,8 @@ namespace Host
             Add<BotsEvents>("BotsEvents", root);
             BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
             BuildJackpots(root);
+            Branding(root);
+            BuildSeats(root);
         }
 
         private static void BuildRoundDisplay(Transform root)

@@ -265,7 +265,7 @@ namespace UnityEngine
     {
         private static int _level = 2;
 
-        public static string[] names { get; } = { "Low", "Medium", "High" };
+        public static string[] names { get; } = { "Low", "Medium", "High", "Ultra" };
         public static int vSyncCount { get; set; } = 1;
         public static event Action<int, int> activeQualityLevelChanged;
 
