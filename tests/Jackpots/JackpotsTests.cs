@@ -85,6 +85,11 @@ namespace Tests.Jackpots
                 GlobalJackpot = new PGameEventGlobalJackpot { Jackpot = Jp(9, "global", 99999, 4, PEventJackpotType.Global), Amount = 99999, ShopName = "Shop 7", ClientId = PClient.Mobile }
             });
             Assert.Equal(new object[] { 9UL, "Shop 7", PClient.Mobile, 99999L }, Assert.Single(fly));
+            // The star flies from the item to the winner panel over the bets list, which then shows the win.
+            var panel = Object.FindObjectOfType<JackpotBotPanelView>();
+            Assert.Equal("", Text(panel, "_valueText"));
+            Step(15);
+            Assert.Equal(new[] { "Shop 7", "GLOBAL", "999.99" }, new[] { "_playerNameText", "_nameText", "_valueText" }.Select(n => Text(panel, n)));
 
             Settings.Model.EventManager.Invoke("OnGameEvent", new PGameEvent { Jackpot = new PGameEventJackpot { Jackpot = Jp(42, "none", 1, 1), Amount = 1 } });
             Assert.Single(fly);
@@ -206,6 +211,7 @@ namespace Tests.Jackpots
             GlobalModelFields.MainGameClient = server;
             global::Host.Scenes.RegisterAll();
             SceneManager.LoadScene(SolreTec.CommonUtils.SceneSelectGameLoad);
+            EngineHost.Step(0.05f);
             var list = Object.FindObjectOfType<RocketGame.UI.BotListPool>();
             var rows = list.GetListUI;
             for (var i = 0; i < 150 && rows.Count(r => r.gameObject.activeSelf) < 2; i++)
