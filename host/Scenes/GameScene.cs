@@ -51,7 +51,9 @@ namespace Host
 
             var bet = Ui<RectTransform>("BetState", root).transform;
             Ui<RocketBetState>("RocketOnPad", bet);
-            Set(Ui<RocketBetStateTimer>("BetCountdown", bet), "timer", Ui<SimpleTimer>("BetTimer", bet));
+            var timer = Ui<SimpleTimer>("BetTimer", bet);
+            timer.Format = "{0}";
+            Set(Ui<RocketBetStateTimer>("BetCountdown", bet), "timer", timer);
 
             var messages = Ui<GameMessages>("Messages", root);
             Set(messages, "_tMessage", Ui<TextAutoSizer>("MessageText", messages.transform));

@@ -113,6 +113,7 @@ namespace Tests.Round
             var server = StartGame();
             Assert.Equal("Ready", MainState);
             Assert.Equal(new[] { 100, 200 }, Settings.Model.Get<int[]>("BetArray"));
+            Assert.Matches(@"textTimer: \d\.\d", EngineHost.Screen());
 
             server.Push(Status(PEventGameState.Play, 100));
             Run(0.5f);

@@ -29,7 +29,14 @@ namespace RocketGame.Preparing
 
         public RocketBetState()
         {
+            AddAwake(Initialize);
             AddEnable(EnableThis);
+        }
+
+        protected override void BindOnStart()
+        {
+            base.BindOnStart();
+            AutoBind("UpdateRocketSkin", () => UpdateSkin(Model.Get<MwGameSkin>("Skin")?.SkinElements));
         }
 
         public void Initialize()

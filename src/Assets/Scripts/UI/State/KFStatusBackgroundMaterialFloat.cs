@@ -12,7 +12,7 @@ namespace RocketGame.UI.State
         [SerializeField] private string _materialField;
         [SerializeField] private float[] _materialValues;
 
-        private int _level;
+        private int _level = -1;
         private Material _imageMaterial;
 
         protected override void BindOnStart()

@@ -9,7 +9,7 @@ namespace RocketGame.UI.State
     {
         [SerializeField] private GameObject[] _backgrounds;
 
-        private int _level;
+        private int _level = -1;
 
         protected override void BindOnStart()
         {
