@@ -32,6 +32,7 @@ namespace Host
             Add<BotsEvents>("BotsEvents", root);
             BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
             BuildJackpots(root);
+            Branding(root);
         }
 
         private static void BuildRoundDisplay(Transform root)
