@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using org.ElvoMex.Core;
 using org.ElvoMex.Tools;
 using Rewired;
@@ -115,7 +116,8 @@ namespace SolreTec.Common.Device
 
     public static class DeviceUtils
     {
-        public static Dictionary<int, EPlayerColor> PlayerColors { get; set; }
+        public static Dictionary<int, EPlayerColor> PlayerColors { get; set; } =
+            Enumerable.Range(1, 8).ToDictionary(i => i, i => (EPlayerColor)i);
 
         public static EPlayerColor GetPlayerColorAtIndex(this int playerIndex)
         {

@@ -33,6 +33,7 @@ namespace Host
             BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
             BuildJackpots(root);
             Branding(root);
+            BuildSeats(root);
         }
 
         private static void BuildRoundDisplay(Transform root)

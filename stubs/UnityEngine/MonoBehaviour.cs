@@ -237,7 +237,8 @@ namespace UnityEngine
                 {
                     if (t != null && go.GetComponent(t) == null)
                     {
-                        AddComponent(go, t, fill);
+                        // An abstract requirement is met by the type that the editor would add (as for placeholders).
+                        AddComponent(go, t == typeof(TMPro.TMP_Text) ? typeof(TMPro.TextMeshProUGUI) : t == typeof(UI.Graphic) ? typeof(UI.Image) : t, fill);
                     }
                 }
             }
