@@ -1,6 +1,7 @@
 // The start: does the Unity player's part. It registers one builder per scene (host/Scenes), passes the command
 // line to the program as Unity would, loads the first scene and runs the frame loop in real time until quit.
-// Host-only flags (values that the scenes and prefabs would hold): --frames N stops after N frames.
+// Host-only flags (values that the scenes and prefabs would hold): --frames N stops after N frames;
+// --bots starts the load-test harness's scene instead of the game's first scene.
 using System;
 using System.Linq;
 using log4net;
@@ -33,7 +34,7 @@ namespace Host
             CommandLineArgs.SetArgs(args);
             Scenes.Args = args;
             Scenes.RegisterAll();
-            SceneManager.LoadScene(Scenes.First);
+            SceneManager.LoadScene(Flag(args, "--bots") ? Scenes.TestBots : Scenes.First);
         }
 
         public static int FlagInt(string[] args, string flag)

@@ -119,7 +119,7 @@ namespace SolreTec.TestBots
 
         public static List<TestDeviceInfo> LoadAllOnlyTokens()
         {
-            string folder = Path.Combine(TestCfg.Path, "devices");
+            string folder = System.IO.Path.Combine(TestCfg.Path, "devices");
 
             List<TestDeviceInfo> all = new List<TestDeviceInfo>();
             
@@ -128,7 +128,7 @@ namespace SolreTec.TestBots
                 return all;
             }
             
-            folder = Path.Combine(folder, "tokens.txt");
+            folder = System.IO.Path.Combine(folder, "tokens.txt");
             
             string[] tokens = File.ReadAllLines(folder);
             foreach (string token in tokens)
@@ -146,7 +146,7 @@ namespace SolreTec.TestBots
 
         public static List<TestDeviceInfo> LoadAllManyTokens()
         {
-            string folder = Path.Combine(TestCfg.Path, "devices");
+            string folder = System.IO.Path.Combine(TestCfg.Path, "devices");
 
             List<TestDeviceInfo> all = new List<TestDeviceInfo>();
             
@@ -215,7 +215,7 @@ namespace SolreTec.TestBots
 
             PlayerPrefs.SetInt("TestEnableCount", lastTestNumber);
 
-            TestCfg.PathResult = Path.Combine(TestCfg.Path, "result", $"test_{lastTestNumber}");
+            TestCfg.PathResult = System.IO.Path.Combine(TestCfg.Path, "result", $"test_{lastTestNumber}");
             if (!Directory.Exists(TestCfg.PathResult))
             {
                 Directory.CreateDirectory(TestCfg.PathResult);
@@ -275,7 +275,7 @@ namespace SolreTec.TestBots
         
         private void SaveDataFile(StringBuilder sb)
         {
-            string folder = Path.Combine(TestCfg.PathResult, "ResultLogs");
+            string folder = System.IO.Path.Combine(TestCfg.PathResult, "ResultLogs");
             string prefix = "result";
             
             if (!Directory.Exists(folder))
@@ -287,7 +287,7 @@ namespace SolreTec.TestBots
             var filename = prefix + "_" + timestamp + ".txt";
 
             var text = sb.ToString().Replace('\u00A0', ' ');
-            File.WriteAllText(Path.Combine(folder, filename), text);
+            File.WriteAllText(System.IO.Path.Combine(folder, filename), text);
             
             var files = Directory.GetFiles(folder, prefix + "_*.txt")
                 .Select(f => new FileInfo(f))
