@@ -148,7 +148,7 @@ namespace SolreTec.TestBots
 
         private void OnTake(MwRocketResponse res)
         {
-            Stats.AddStat("TakeBetWin", res.TakenBet?.Value ?? 0);
+            Stats.AddStat("TakeBetWin", res.Bet?.Win ?? 0);
             Change("Wait");
         }
 
