@@ -31,6 +31,7 @@ namespace Host
         {
             Add<FpsTest>("FpsTest");
             var main = Add<MainFsmScreenSettings>("ScreenSettingsMain");
+            Add<SolreTec.Common.Device.DevicePlatformSelector>("DevicePlatformSelector");
             Set(main, "_autoSelectQuality", true);
             Set(main, "_testFpsKey", "FpsTestDone");
             Add<FpsTracker>("FpsTracker");

@@ -18,6 +18,7 @@ namespace org.ElvoMex.UI.Interfaces { }
 namespace RavingBots.WebGLCommunication { }
 namespace Rewired.ComponentControls.Effects { }
 namespace RocketGame.Game.Base.Animation { }
+namespace RocketFootball.Animations { }
 namespace RocketGame.Game.Base.Binders.Components { }
 namespace RocketGame.WebSocket.Requests { }
 namespace RocketGame.Web { }
