@@ -1,7 +1,8 @@
 // The start: does the Unity player's part. It registers one builder per scene (host/Scenes), passes the command
 // line to the program as Unity would, loads the first scene and runs the frame loop in real time until quit.
 // Host-only flags (values that the scenes and prefabs would hold): --frames N stops after N frames; --wifi starts
-// in the Wi-Fi scene; --wifi_agent starts the Wi-Fi agent stand-in on 127.0.0.1:8081.
+// in the Wi-Fi scene; --wifi_agent starts the Wi-Fi agent stand-in on 127.0.0.1:8081; --bots starts the
+// load-test harness's scene.
 using System;
 using System.Linq;
 using log4net;
@@ -35,7 +36,7 @@ namespace Host
             CommandLineArgs.SetArgs(args);
             Scenes.Args = args;
             Scenes.RegisterAll();
-            SceneManager.LoadScene(Flag(args, "--wifi") ? Scenes.NetConnector : Scenes.First);
+            SceneManager.LoadScene(Flag(args, "--bots") ? Scenes.TestBots : Flag(args, "--wifi") ? Scenes.NetConnector : Scenes.First);
         }
 
         public static int FlagInt(string[] args, string flag)
