@@ -3,11 +3,13 @@ using System.Linq;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 using org.ElvoMex.Core;
+using org.ElvoMex.Core.Games.Common;
 using RocketGame;
 using RocketGame.UI.Jp;
 using SolreTec;
 using SolreTec.Common.GameComponents;
 using SolreTec.Common.Internal.Client;
+using SolreTec.Common.SystemSrc;
 using SolreTec.Common.Internal.Middleware;
 using TMPro;
 using UniRx;
@@ -161,6 +163,8 @@ namespace Tests.Jackpots
         private class Server : IGameClientMainRequester
         {
             public int NameRequests;
+            public List<PClientFlag> Flags = new();
+            public MwGameState State = new() { Status = PEventGameState.Play, KfValue = 150, UniqueId = 3, CurrentTime = 1000, EndTime = 9000 };
             public ByteString Token => ByteString.Empty;
             public PClient ClientId => PClient.Pilot;
             public ulong DeviceId => 1;
@@ -179,7 +183,8 @@ namespace Tests.Jackpots
                 }
                 res.ResponseRocket = new MwRocketResponse
                 {
-                    GameState = new MwGameState { Status = PEventGameState.Play, KfValue = 150, UniqueId = 3, CurrentTime = 1000, EndTime = 9000 },
+                    GameState = State,
+                    GameInfo = req.RequestRocket?.RequestGameInfo == true ? new MwGameInfo { AvailableBets = new[] { 100, 200 }, Messages = new List<string>(), Flags = Flags } : null,
                     History = new long[0],
                     RoundBets = new[]
                     {
@@ -202,29 +207,62 @@ namespace Tests.Jackpots
             public PPlayersCount GetPlayerCount() => new();
         }
 
-        [Fact]
-        public void OtherPlayersBetsShowWithoutTheOwnDeviceOnceTheirNamesAreFetched()
+        // The game scene as the start builds it, run until the bets list shows count rows.
+        private static List<RocketGame.UI.ABot> StartGame(Server server, int count)
         {
             EngineHost.Reset();
             Settings.Fsm = null;
-            var server = new Server();
             GlobalModelFields.MainGameClient = server;
             global::Host.Scenes.RegisterAll();
             SceneManager.LoadScene(SolreTec.CommonUtils.SceneSelectGameLoad);
             EngineHost.Step(0.05f);
-            var list = Object.FindObjectOfType<RocketGame.UI.BotListPool>();
-            var rows = list.GetListUI;
-            for (var i = 0; i < 150 && rows.Count(r => r.gameObject.activeSelf) < 2; i++)
+            var rows = Object.FindObjectOfType<RocketGame.UI.BotListPool>().GetListUI;
+            // The init waits 3 s of wall-clock time.
+            for (var i = 0; i < 300 && rows.Count(r => r.gameObject.activeSelf) < count; i++)
             {
                 EngineHost.Step(0.05f);
-                System.Threading.Thread.Sleep(10);
+                System.Threading.Thread.Sleep(20);
             }
 
-            var shown = rows.Where(r => r.gameObject.activeSelf).ToList();
+            return rows.Where(r => r.gameObject.activeSelf).ToList();
+        }
+
+        [Fact]
+        public void OtherPlayersBetsShowWithoutTheOwnDeviceOnceTheirNamesAreFetched()
+        {
+            var server = new Server();
+            var shown = StartGame(server, 2);
             Assert.Equal(new[] { "Bob502", "Bob501" }, shown.Select(r => Text(r, "_tName")));
             Assert.Equal(new[] { "6.00", "2.00" }, shown.Select(r => Text(r, "_tValue")));
             Assert.Equal(new[] { "Win", "Bet" }, shown.Select(r => Text(r, "_tStatus")));
             Assert.Equal(1, server.NameRequests);
+        }
+
+        [Fact]
+        public void FakeLocalBotsFillTheListUpToTheServersMaxWhenItsFlagAllows()
+        {
+            // Betting, 5 s into the round; the server's client flags allow 5 bets in the list.
+            var server = new Server
+            {
+                State = new MwGameState { Status = PEventGameState.Bet, UniqueId = 4, StartTime = 0, CurrentTime = 5000, EndTime = 9000 },
+                Flags = { new() { Key = "enable_local_bot", Value = "on" }, new() { Key = "max_bots", Value = "5" } },
+            };
+            try
+            {
+                StartGame(server, 5);
+                for (var i = 0; i < 60; i++)
+                {
+                    EngineHost.Step(0.05f);
+                }
+                var shown = Object.FindObjectOfType<RocketGame.UI.BotListPool>().GetListUI.Where(r => r.gameObject.activeSelf).ToList();
+                Assert.Equal(5, shown.Count);
+                Assert.Equal(3, shown.Count(r => Text(r, "_tName").StartsWith("ID")));
+                Assert.Equal(3, Settings.Model.GetList<RoundBetInfo>("BotsFakeLocal").Count);
+            }
+            finally
+            {
+                CylarelConfig.Instance.ResetFlags();
+            }
         }
     }
 }
