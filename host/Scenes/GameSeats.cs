@@ -7,6 +7,7 @@ using RocketFootball.UI.Player;
 using RocketGame;
 using RocketGame.UI;
 using RocketGame.UI.Players;
+using RocketGame.Tests;
 using SolreTec.Common.Device;
 using SolreTec.Common.GameComponents.GameEvent.Popup;
 using SolreTec.Common.GameComponents.Skin;
@@ -56,6 +57,7 @@ namespace Host
             Ui<ImageSpriteSkinned>("Icon", widgets);
             Ui<TextGradientSkinnedPro>("Name", widgets);
             Ui<TextMaterialSkinnedPro>("NameMaterial", widgets);
+            Ui<DebugBtns>("DebugBtns", widgets).btns = new[] { Ui<Button>("First", widgets), Ui<Button>("Second", widgets) };
             var main = seat.gameObject.AddComponent<FootballPlayerMain>();
             Set(main, "_footballPlayer", view);
             Set(main, "_disconnectMessage", Add<PlayerDisconnectMessage>("Disconnected", seat));

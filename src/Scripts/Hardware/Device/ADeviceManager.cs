@@ -54,7 +54,7 @@ namespace SolreTec.Common.Device
             {
                 playerDevices.ForEach(dev =>
                 {
-                    if (devices.All(id => id.Location != dev.Location))
+                    if (dev.Location != "" && devices.All(id => id.Location != dev.Location))
                     {
                         dev.DeviceId = -1;
                         dev.Location = "";

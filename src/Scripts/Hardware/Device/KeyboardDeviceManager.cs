@@ -82,7 +82,7 @@ namespace SolreTec.Common.Device
             var dev = playerDevices.FirstOrDefault(d => d.PlayerIndex == playerIndex);
             if (dev != null)
             {
-                dev.DeviceId = dev.DeviceId < 0 ? 1 : -2;
+                dev.DeviceId = dev.DeviceId < 0 ? dev.PlayerIndex : -2;
             }
 
             OnSaveDevices();

@@ -60,7 +60,7 @@ namespace RocketGame.UI.Players
         }
         
         private void SetScaleY(float value) {
-            topPanelContainer.transform.localScale = StaticUtils.SetY(transform.localScale, value);
+            topPanelContainer.transform.localScale = StaticUtils.SetY(topPanelContainer.transform.localScale, value);
         }
 
         [Serializable]
