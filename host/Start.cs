@@ -31,6 +31,12 @@ namespace Host
         public static void Boot(string[] args)
         {
             CommandLineArgs.SetArgs(args);
+            // The build's game (Cfg.GameCfg, baked into a Unity build): --game Football is the football build.
+            var game = Array.IndexOf(args, "--game");
+            if (game >= 0 && game + 1 < args.Length && Enum.TryParse(args[game + 1], true, out SolreTec.EGameType type))
+            {
+                SolreTec.Common.Cfg.GameCfg.GameType = type;
+            }
             Scenes.Args = args;
             Scenes.RegisterAll();
             SceneManager.LoadScene(Scenes.First);

@@ -16,8 +16,11 @@ namespace Host
             var prefabs = Obj("JackpotPrefabs", root);
             prefabs.SetActive(false);
 
-            var bar = Add<JackpotBar>("JackpotBar", root);
-            Set(bar, "itemPrefab", Add<JackpotItem>("JackpotItem", prefabs.transform).gameObject);
+            if (SolreTec.CommonUtils.CurrentSelectedGame != SolreTec.EGameType.Football) // football: its own bar
+            {
+                var bar = Add<JackpotBar>("JackpotBar", root);
+                Set(bar, "itemPrefab", Add<JackpotItem>("JackpotItem", prefabs.transform).gameObject);
+            }
             Add<RocketJpSpaceEnabler>("JackpotSpace", root);
 
             var ufo = Add<UFODrop>("UFO", root);

@@ -30,7 +30,14 @@ namespace Host
             Add<RocketRestartEventController>("RestartEventController", root);
             Add<ClientGameLogger>("ClientGameLogger", root);
             Add<BotsEvents>("BotsEvents", root);
-            BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
+            if (SolreTec.CommonUtils.CurrentSelectedGame == SolreTec.EGameType.Football)
+            {
+                BuildFootballDisplay(Ui<RectTransform>("FootballDisplay", root).transform);
+            }
+            else
+            {
+                BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
+            }
             BuildJackpots(root);
         }
 

@@ -3,10 +3,10 @@ using org.ElvoMex.Core;
 using RocketFootball.Effects;
 using RocketFootball.Gameplay;
 using RocketFootball.UI.State;
+using SolreTec;
 using SolreTec.Common.Internal.Middleware;
 using TMPro;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 using ZalmeNo.Internal.Proto.Cylarel;
 
@@ -25,6 +25,7 @@ namespace Tests.Football
         public void Dispose()
         {
             Application.logMessageReceived -= OnLog;
+            CommonUtils.CurrentSelectedGame = EGameType.Unknown;
             Assert.Empty(_errors);
         }
 
@@ -49,17 +50,18 @@ namespace Tests.Football
             return default;
         }
 
-        private static void LoadFootball()
+        private Tests.Round.RoundTests.Server _server;
+
+        // The game scene as the code selects it for the football game, its round from the test's server.
+        private void LoadFootball()
         {
-            EngineHost.Reset();
-            EngineHost.RegisterScene("Football", () => global::Host.Scenes.BuildFootballDisplay(global::Host.Scenes.Obj("Game").transform));
-            SceneManager.LoadScene("Football");
-            EngineHost.Step(0.1f);
+            CommonUtils.CurrentSelectedGame = EGameType.Football;
+            _server = Tests.Round.RoundTests.StartGame();
         }
 
-        private static void State(PEventGameState status, long kf, long elapsedMs)
+        private void State(PEventGameState status, long kf, long elapsedMs)
         {
-            Settings.Model.Set("State", new MwGameState { Status = status, KfValue = kf, StartTime = 1000, CurrentTime = 1000 + elapsedMs, EndTime = 99000 });
+            _server.Push(new MwGameState { Status = status, KfValue = kf, StartTime = 1000, CurrentTime = 1000 + elapsedMs, EndTime = 99000 });
         }
 
         private static void Run(float seconds)

@@ -21,7 +21,7 @@ namespace Tests.Round
     public class RoundTests
     {
         // The main client's part: answers each request with the round state the test holds.
-        private class Server : IGameClientMainRequester
+        internal class Server : IGameClientMainRequester
         {
             public MwGameState State = Status(PEventGameState.Bet, 0);
             public long[] History = { 150, 320, 110 };
@@ -74,7 +74,7 @@ namespace Tests.Round
             Status = status, KfValue = kf, IsTurbo = turbo, UniqueId = 7, CurrentTime = 1000, EndTime = 6000,
         };
 
-        private static Server StartGame()
+        internal static Server StartGame()
         {
             EngineHost.Reset();
             Settings.Fsm = null;
