@@ -39,6 +39,8 @@ namespace Host
                 BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
             }
             BuildJackpots(root);
+            Branding(root);
+            BuildSeats(root);
         }
 
         private static void BuildRoundDisplay(Transform root)

@@ -38,6 +38,14 @@ namespace SolreTec
         }
 
         // The state a (re)loaded game goes to instead of "Ready", or null.
+        // The scene to go back to after the disconnect scene (the default when none was kept); forgets it.
+        public static string GetReturnSceneAndClear(string defaultScene)
+        {
+            var scene = Settings.GlobalModel.GetString("ReturnScene");
+            Settings.GlobalModel.Set("ReturnScene", "");
+            return string.IsNullOrEmpty(scene) ? defaultScene : scene;
+        }
+
         public static string GetReloadStateName() => Settings.GlobalModel.GetString("ReloadStateName");
     }
 }

@@ -7,6 +7,7 @@ using System.Linq;
 using Google.Protobuf;
 using log4net;
 using org.ElvoMex.Internal.Transports;
+using SolreTec.Common.Internal.Client;
 using UniRx;
 using UnityEngine;
 using ZalmeNo.Internal.Proto.Cylarel;
