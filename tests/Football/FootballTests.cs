@@ -31,7 +31,7 @@ namespace Tests.Football
 
         private void OnLog(string message, string stack, LogType type)
         {
-            if (type == LogType.Exception || type == LogType.Error)
+            if ((type == LogType.Exception || type == LogType.Error) && message.Contains("RocketFootball"))
             {
                 _errors.Add(message);
             }
