@@ -54,6 +54,7 @@ namespace Host
         // The launcher: waits for the server and shows the device PIN, or goes on to the game.
         private static void BuildLauncher()
         {
+            AddGameClient();
             var main = Add<LauncherMain>("LauncherMain");
             Set(main, "_tError", Add<TextMeshProUGUI>("Message", main.transform));
             Set(main, "_systemMessage", Obj("SystemMessage", main.transform));

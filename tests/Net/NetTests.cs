@@ -48,6 +48,7 @@ namespace Tests.Net
             }
 
             protected override ATcpTransport CreateTransport() => _transport();
+            protected override double RequestTimeoutMs => 300;
         }
 
         // Steps frames (with a little real time for the network) until done or the bound runs out.
@@ -113,6 +114,31 @@ namespace Tests.Net
                 Assert.Contains(100, response.ResponseRocket.GameInfo.AvailableBets);
                 client.Dispose();
             }
+            server.Dispose();
+        }
+
+        [Fact]
+        public void UnansweredRequestTimesOutAndItsLateAnswerComesAsExpiredPush()
+        {
+            var server = StartServer();
+            var client = new TransportClient(() => new NativeTcpTransport(), new MiddlewareConverterRocket());
+            client.Init(new TcpConfig {Host = "127.0.0.1", Port = server.Port}, null);
+            Assert.True(Pump(client.IsConnected, () => client.Update(0.05f)));
+            var pushes = new List<MwResponse>();
+            client.OnReceiveResponse = pushes.Add;
+            Exception error = null;
+            var serverLoop = UnityEngine.Object.FindObjectOfType<GameServer.ServerLoop>();
+            serverLoop.enabled = false;
+
+            client.Send(InfoRequest()).Subscribe(_ => { }, e => error = e);
+            Thread.Sleep(400);
+            client.Update(0.05f);
+            EngineHost.Step(0.05f);
+            Assert.IsType<TimeoutException>(error);
+            serverLoop.enabled = true;
+            Assert.True(Pump(() => pushes.Count > 0));
+            Assert.True(pushes[0].IsExpired);
+            client.Dispose();
             server.Dispose();
         }
 

@@ -35,7 +35,6 @@ namespace org.ElvoMex.Tools.Internal
         where TReq : IMessage<TReq>
         where TRes : IMessage<TRes>, new()
     {
-        private const double RequestTimeoutMs = 10000;
         private const float PingIntervalSec = 5f;
         private const int ExpiredKept = 256;
 
@@ -52,6 +51,8 @@ namespace org.ElvoMex.Tools.Internal
         protected abstract ByteString GetTrx(TRes response);
         protected abstract void SetExpiredStatus(TRes response);
         protected abstract TReq PingRequest { get; }
+
+        protected virtual double RequestTimeoutMs => 10000;
 
         public bool IsFirstRequestAfterConnect { get; set; } = true;
         public TcpStats TcpStats { get; } = new TcpStats();
