@@ -5,7 +5,7 @@ using ZalmeNo.Internal.Proto.Cylarel;
 
 namespace SolreTec.Common.Internal.LocalServer
 {
-    // The players' balances of a local server: every seat (1..8) starts with StartBalance.
+    // The players' balances of a local server: every place (the seats 1..8, and 0 that bots count from) starts with StartBalance.
     public class LocalBalances
     {
         public const int Seats = 8;
@@ -15,7 +15,7 @@ namespace SolreTec.Common.Internal.LocalServer
 
         public LocalBalances()
         {
-            for (uint place = 1; place <= Seats; place++)
+            for (uint place = 0; place <= Seats; place++)
             {
                 Balances.SaveData(place, new PBalance {Place = place, Value = StartBalance});
             }
