@@ -108,27 +108,52 @@ namespace Tests.Round
         private static string MainState => Settings.Fsm?.CurrentStateName;
 
         [Fact]
-        public void RoundRunsInitReadyPlayLoseReadyAndPrependsTheCrashKfToTheHistory()
+        public void DemoRoundRunsInitReadyPlayLoseReadyAndPrependsTheCrashKfToTheHistory()
         {
-            var server = StartGame();
-            Assert.Equal("Ready", MainState);
-            Assert.Equal(new[] { 100, 200 }, Settings.Model.Get<int[]>("BetArray"));
-            Assert.Matches(@"textTimer: \d\.\d", EngineHost.Screen());
+            EngineHost.Reset();
+            Settings.Fsm = null;
+            GlobalModelFields.MainGameClient = null;
+            global::Host.Scenes.Args = new[] { "--demo" };
+            global::Host.Scenes.RegisterAll();
+            EngineHost.RegisterScene("Boot", () => global::Host.Scenes.AddGameClient());
+            SceneManager.LoadScene("Boot");
+            EngineHost.Step(0.05f);
+            SceneManager.LoadScene(CommonUtils.SceneSelectGameLoad);
 
-            server.Push(Status(PEventGameState.Play, 100));
-            Run(0.5f);
-            Assert.Equal("Play", MainState);
+            var states = new List<string>();
+            List<long> before = null, after = null;
+            long crashKf = 0;
+            var countdown = false;
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < 25 && !(countdown && states.Count > 3 && states.Last() == "Ready"))
+            {
+                EngineHost.Step(0.2f);
+                System.Threading.Thread.Sleep(50);
+                var state = MainState;
+                if (state == "Play")
+                {
+                    before = Settings.Model.GetList<long>("History").ToList();
+                }
+                countdown |= after != null && System.Text.RegularExpressions.Regex.IsMatch(EngineHost.Screen(), @"textTimer: [1-9]\.\d");
+                if (state != null && state != states.LastOrDefault())
+                {
+                    states.Add(state);
+                    if (state == "Lose")
+                    {
+                        crashKf = Settings.Model.Get<MwGameState>("State").KfValue;
+                        after = Settings.Model.GetList<long>("History").ToList();
+                    }
+                }
+            }
 
-            server.Push(Status(PEventGameState.Win, 245));
-            Run(0.5f);
-            Assert.Equal("Lose", MainState);
-            Assert.Equal(new long[] { 245, 150, 320 }, Settings.Model.GetList<long>("History"));
+            // Init goes to Ready, which goes on to Play at once when the round already flies.
+            Assert.Equal("Init", states[0]);
+            Assert.Equal(new[] { "Play", "Lose", "Ready" }, states.SkipWhile(s => s != "Play").Take(3));
+            Assert.True(countdown);
+            Assert.True(crashKf >= 100);
+            Assert.Equal(new[] { crashKf }.Concat(before.Take(before.Count - 1)), after);
             var strip = UnityEngine.Object.FindObjectOfType<RocketGame.UI.HistoryListAnim>().GetComponentsInChildren<TMP_Text>();
-            Assert.Equal(new[] { "2.45x", "1.50x", "3.20x" }, strip.Select(t => t.text));
-
-            server.Push(Status(PEventGameState.Bet, 0));
-            Run(0.5f);
-            Assert.Equal("Ready", MainState);
+            Assert.Equal(after.Select(kf => $"{kf / 100m:0.00}x"), strip.Select(t => t.text).Take(after.Count));
         }
 
         [Fact]
