@@ -1,12 +1,17 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using org.ElvoMex.Tools.Anims;
+using RocketFootball.Drop;
 using RocketFootball.Effects;
 using RocketFootball.Gameplay;
 using RocketFootball.Gameplay.Crabs;
 using RocketFootball.Tools;
 using RocketFootball.UI.Jp;
+using RocketFootball.UI.Player;
+using RocketGame;
+using RocketGame.UI.Players;
 using RocketFootball.UI.State;
 using UnityEngine;
 
@@ -28,7 +33,8 @@ namespace Host
             Set(gameplay, "_speedCurve", AnimationCurve.Linear(0, 0.5f, 32, 2));
             Set(gameplay, "_multipleCurve", AnimationCurve.Linear(0, 1, 32, 32));
             Set(gameplay, "timeStop", 1f);
-            Set(Add<FootballCharView>("Runner", gameplay.transform), "_speedCurve", AnimationCurve.Linear(0, 1, 1, 2));
+            var runner = Add<FootballCharView>("Runner", gameplay.transform);
+            Set(runner, "_speedCurve", AnimationCurve.Linear(0, 1, 1, 2));
             var pitch = Add<MovingObjectsContainerView>("Pitch", gameplay.transform);
             Set(pitch, "_movingObjects", Children(pitch.transform, "Chunk", 4));
             Set(pitch, "_speedCurve", AnimationCurve.Linear(0, 1, 1, 3));
@@ -69,9 +75,51 @@ namespace Host
             jackpotItem.AddComponent<JackpotItemFootball>();
             Set(Add<JackpotBarFootball>("JackpotBar", root), "itemPrefab", jackpotItem);
 
+            var prefabs = Obj("FootballPrefabs", root);
+            prefabs.SetActive(false);
+            var cup = Add<FootballDrop>("Cup", prefabs.transform);
+            cup.moveTime = 1f;
+            Set(cup, "_flyPosCurve", AnimationCurve.Linear(0, 0, 1, 1));
+            Anims(cup, "rotateAnim", "closeAnim");
+            var playerCup = Add<FootballDropPlayer>("PlayerCup", prefabs.transform);
+            Anims(playerCup, "rotateAnim", "animWinIdle");
+            var ball = Add<FootballDropBallPlayer>("Ball", prefabs.transform);
+            Anims(ball, "_animWin", "_animIdle", "_rotateAnim");
+            var drops = Add<FootballDropSystem>("Drops", root);
+            Set(drops, "_botSkin", cup);
+            Set(drops, "_playerSkin", playerCup);
+            Set(drops, "_playerBallDrop", ball);
+            Set(drops, "_manDropPoint", runner.transform);
+            Set(drops, "_manContainer", drops.transform);
+            Set(drops, "_manPlayerContainer", drops.transform);
+            Set(drops, "_anchorOtherDrops", Obj("OtherDropsAnchor", root).transform);
+
             var sounds = Add<BasicSoundManagerFootball>("Sounds", root);
             Set(sounds, "clips", new List<AudioClip>(Array.ConvertAll(FootballSounds, n => new AudioClip { name = n, length = 1f })));
             Set(Add<UIButtonDataBindTurner>("HelpButton", root), "buttonName", "Help");
+        }
+
+        // The football seat's own widgets: the state panels (with the new-ball ring), the ball anchor, the win pulse.
+        private static void BuildFootballSeat(Transform widgets)
+        {
+            var filling = Add<FootballPlayerFilling>("FootballFilling", widgets);
+            filling.timeAnim = 0.2f;
+            filling.openAnim = AnimationCurve.Linear(0, 0, 1, 1);
+            filling.closeAnim = AnimationCurve.Linear(0, 1, 1, 0);
+            var panels = new List<object>();
+            foreach (var types in new[] { new[] { EPilotPlayerStateType.Ready, EPilotPlayerStateType.WaitPlay },
+                new[] { EPilotPlayerStateType.Play }, new[] { EPilotPlayerStateType.Win, EPilotPlayerStateType.WinInfo },
+                new[] { EPilotPlayerStateType.Lose }, new[] { EPilotPlayerStateType.NewBall } })
+            {
+                var panel = Obj(types[0] + "Panel", filling.transform);
+                panels.Add(New(typeof(FootballPlayerFilling), "FootballPlayerStatusFillingData", ("types", new List<EPilotPlayerStateType>(types)),
+                    ("panel", panel), ("image", panel.AddComponent<UnityEngine.UI.Image>()), ("color", Color.white)));
+            }
+            var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(panels[0].GetType()));
+            panels.ForEach(p => list.Add(p));
+            Set(filling, "items", list);
+            Add<FootballPlayerBallAnchor>("BallAnchor", widgets);
+            Add<WinSumEffectAnim>("WinSum", widgets);
         }
 
         private static Transform[] Children(Transform parent, string name, int count)

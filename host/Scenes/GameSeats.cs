@@ -56,6 +56,10 @@ namespace Host
             Ui<ImageSpriteSkinned>("Icon", widgets);
             Ui<TextGradientSkinnedPro>("Name", widgets);
             Ui<TextMaterialSkinnedPro>("NameMaterial", widgets);
+            if (SolreTec.CommonUtils.CurrentSelectedGame == SolreTec.EGameType.Football)
+            {
+                BuildFootballSeat(widgets);
+            }
             var main = seat.gameObject.AddComponent<FootballPlayerMain>();
             Set(main, "_footballPlayer", view);
             Set(main, "_disconnectMessage", Add<PlayerDisconnectMessage>("Disconnected", seat));

@@ -144,5 +144,25 @@ namespace Tests.Football
             Assert.Equal(1f, stars.scale, 3);
             Assert.False(Object.FindObjectOfType<FootballCharView>().GetComponentInChildren<Animator>().GetBool("Trick_Time"));
         }
+
+        [Fact]
+        public void PlayersTakeFliesACupToThatSeatsAnchor()
+        {
+            CommonUtils.CurrentSelectedGame = EGameType.Football;
+            Tests.Seats.SeatTests.StartSeats(1000, global::Host.Scenes.BuildFootballDisplay);
+            Tests.Seats.SeatTests.Click(KeyCode.Q);
+            Tests.Seats.SeatTests.Click(KeyCode.A);
+            Tests.Seats.SeatTests.Round(PEventGameState.Play, 250);
+            Assert.Null(Object.FindObjectOfType<RocketFootball.Drop.FootballDropPlayer>());
+
+            Tests.Seats.SeatTests.Click(KeyCode.A);
+            var cup = Object.FindObjectOfType<RocketFootball.Drop.FootballDropPlayer>();
+            Assert.NotNull(cup);
+            Tests.Seats.SeatTests.Steps(14);
+            var anchor = Settings.Model.Get<Transform>("P1Anchor");
+            Assert.True(Vector3.Distance(anchor.position, cup.transform.position) < 0.01f);
+            Tests.Seats.SeatTests.Steps(40);
+            Assert.False(cup.gameObject.activeSelf);
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace Tests.Seats
     public class SeatTests
     {
         // The round server's answers to a seat: accepts bets and cancels, pays takes at the round's kf.
-        private class Server : IGameClientRequester<MwRocketRequest>
+        internal class Server : IGameClientRequester<MwRocketRequest>
         {
             public IObservable<MwResponse> Request(MwRocketRequest r, MwRequest request = null, bool addConnection = true,
                 int place = 0, bool forceSubscribe = false)
@@ -45,7 +45,7 @@ namespace Tests.Seats
 
         private static FSM Fsm => Model.Get<FSM>("P1PlayerFsm");
 
-        private static void StartSeats(long balance = 1000)
+        internal static void StartSeats(long balance = 1000, Action<Transform> more = null)
         {
             EngineHost.Reset();
             Settings.GlobalModel = new SimpleModel();
@@ -58,21 +58,23 @@ namespace Tests.Seats
             EngineHost.RegisterScene("Seats", () =>
             {
                 global::Host.Scenes.Add<MouseDeviceManager>("Devices");
-                global::Host.Scenes.BuildSeats(global::Host.Scenes.Obj("Seats").transform);
+                var root = global::Host.Scenes.Obj("Seats").transform;
+                global::Host.Scenes.BuildSeats(root);
+                more?.Invoke(root);
             });
             SceneManager.LoadScene("Seats");
             Steps(5);
         }
 
         // What the main FSM's states do on a server state: the round state in the model, then every seat told.
-        private static void Round(PEventGameState status, long kf)
+        internal static void Round(PEventGameState status, long kf)
         {
             Model.Set("State", new MwGameState { Status = status, KfValue = kf });
             Model.GetList("playerfsms", new List<FSM>()).ForEach(f => f.Invoke("OnStateChanged"));
             Steps(2);
         }
 
-        private static void Steps(int n, float dt = 0.1f)
+        internal static void Steps(int n, float dt = 0.1f)
         {
             for (var i = 0; i < n; i++)
             {
@@ -80,7 +82,7 @@ namespace Tests.Seats
             }
         }
 
-        private static void Click(KeyCode key)
+        internal static void Click(KeyCode key)
         {
             EngineHost.PressKey(key);
             Steps(1);

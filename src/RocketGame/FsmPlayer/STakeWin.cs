@@ -21,6 +21,7 @@ namespace RocketGame.FsmPlayer
             Stats?.AddStat("win");
             PlayerLogInfo($"win {PilotBet.Win} kf {PilotBet.Kf}");
             Status = EPilotPlayerStateType.Win;
+            Model.EventManager.Invoke("OnManDropPlayer", PilotBet.Win, "", null, PlayerIndex);
         }
 
         protected override void OnStateChanged()
