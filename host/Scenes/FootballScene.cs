@@ -7,6 +7,7 @@ using RocketFootball.Drop;
 using RocketFootball.Effects;
 using RocketFootball.Gameplay;
 using RocketFootball.Gameplay.Crabs;
+using RocketFootball.Tests;
 using RocketFootball.Tools;
 using RocketFootball.UI.Jp;
 using RocketFootball.UI.Player;
@@ -96,7 +97,29 @@ namespace Host
 
             var sounds = Add<BasicSoundManagerFootball>("Sounds", root);
             Set(sounds, "clips", new List<AudioClip>(Array.ConvertAll(FootballSounds, n => new AudioClip { name = n, length = 1f })));
-            Set(Add<UIButtonDataBindTurner>("HelpButton", root), "buttonName", "Help");
+            BuildFootballTools(root, kf);
+        }
+
+        // The scene's camera and tools: the help popup on its button, the kf's shadow text, test toggles.
+        private static void BuildFootballTools(Transform root, MainKfFootball kf)
+        {
+            var camera = Obj("Camera", root, typeof(Camera)).GetComponent<Camera>();
+            camera.tag = "MainCamera";
+            Set(Set(camera.gameObject.AddComponent<CameraHorizontalFOVAdjustment>(), "_startHorizontalFieldOfView", 90f), "_startVerticalFieldOfView", 60f);
+            var help = Obj("HelpButton", root, typeof(RectTransform), typeof(UnityEngine.UI.Button));
+            Set(help.AddComponent<UIButtonDataBindTurner>(), "buttonName", "Help");
+            var popup = Add<OnClickModelShowHideController>("HelpPopup", root);
+            Set(Set(popup, "_buttonName", "Help"), "_transformsToClickOutside", new[] { help.GetComponent<RectTransform>() });
+            var kfText = Add<TMPro.TextMeshProUGUI>("KfText", kf.transform);
+            Set(kf, "_tbKf", kfText);
+            Set(Obj("KfShadow", kf.transform, typeof(TMPro.TextMeshProUGUI), typeof(TMProTextDuplication)).GetComponent<TMProTextDuplication>(), "_originalTMP", kfText);
+            Add<SpineRemoveSlotOnStart>("BannerSpine", root);
+            var tests = Obj("TestToggles", root).transform;
+            Set(Obj("ShadowsButton", tests, typeof(UnityEngine.UI.Button), typeof(ButtonTestShowHideObjectsModel))
+                .GetComponent<ButtonTestShowHideObjectsModel>(), "_modelEventName", "OnTestShadows");
+            Set(Add<TestShowShadowsAutoModelContainer>("Shadows", tests), "_modelEventName", "OnTestShadows");
+            Set(Add<TestShowSkinnedShadowsAutoModelContainer>("SkinnedShadows", tests), "_modelEventName", "OnTestShadows");
+            Add<FootballTest>("FootballTest", tests);
         }
 
         // The football seat's own widgets: the state panels (with the new-ball ring), the ball anchor, the win pulse.

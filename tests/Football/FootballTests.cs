@@ -79,6 +79,10 @@ namespace Tests.Football
             var runner = Object.FindObjectOfType<FootballCharView>().GetComponentInChildren<Animator>();
             var chunk = Object.FindObjectOfType<MovingObjectsContainerView>().transform.GetChild(0);
             var kf = Object.FindObjectOfType<MainKfFootball>();
+            // On a wide screen the camera keeps the scene's horizontal field of view (90 degrees).
+            var camera = Object.FindObjectOfType<RocketFootball.Tools.CameraHorizontalFOVAdjustment>().GetComponent<Camera>();
+            Assert.True(camera.aspect > 1.3f);
+            Assert.Equal(Camera.HorizontalToVerticalFieldOfView(90f, camera.aspect), camera.fieldOfView, 2);
             State(PEventGameState.Bet, 100, 0);
             Run(0.2f);
 

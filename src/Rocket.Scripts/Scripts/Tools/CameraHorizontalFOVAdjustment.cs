@@ -43,7 +43,7 @@ namespace RocketFootball.Tools
 			var aspect = _camera.aspect;
 			if (aspect > 1.3f)
 			{
-				_needFieldOfView = Camera.HorizontalToVerticalFieldOfView(_startHorizontalFieldOfView, aspect);
+				_needFieldOfView = _startHorizontalFieldOfView;
 			}
 			else
 			{
