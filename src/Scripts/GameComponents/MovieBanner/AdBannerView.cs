@@ -82,7 +82,7 @@ namespace SolreTec.Common.GameComponents.MovieBanner
 
         public void StopBanner()
         {
-            Path.Action(_showAnim.Stop).Wait(0.5f).Action(DisableBanner);
+            Path?.Action(_showAnim.Stop).Wait(0.5f).Action(DisableBanner);
         }
 
         private void DisableBanner()
