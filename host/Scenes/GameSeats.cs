@@ -58,6 +58,10 @@ namespace Host
             Ui<TextGradientSkinnedPro>("Name", widgets);
             Ui<TextMaterialSkinnedPro>("NameMaterial", widgets);
             Ui<DebugBtns>("DebugBtns", widgets).btns = new[] { Ui<Button>("First", widgets), Ui<Button>("Second", widgets) };
+            if (SolreTec.CommonUtils.CurrentSelectedGame == SolreTec.EGameType.Football)
+            {
+                BuildFootballSeat(widgets);
+            }
             var main = seat.gameObject.AddComponent<FootballPlayerMain>();
             Set(main, "_footballPlayer", view);
             Set(main, "_disconnectMessage", Add<PlayerDisconnectMessage>("Disconnected", seat));
