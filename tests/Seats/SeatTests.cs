@@ -5,6 +5,7 @@ using org.ElvoMex.Core;
 using org.ElvoMex.Core.FiniteStateMachine;
 using org.ElvoMex.Core.Model;
 using RocketGame;
+using SolreTec;
 using SolreTec.Common.Device;
 using SolreTec.Common.GameComponents;
 using SolreTec.Common.Internal.Client;
@@ -17,11 +18,12 @@ using ZalmeNo.Internal.Proto.Cylarel;
 
 namespace Tests.Seats
 {
-    // Seat 1 of the game scene's seats, played with its mouse buttons (console keys Q = first, A = second).
+    // Seat 1 of the game scene's seats, played with its mouse buttons (console keys Q = first, A = second): in demo
+    // mode from the start, and over the seats alone with the round state set by the test.
     [Collection("Engine")]
     public class SeatTests
     {
-        // The round server's answers to a seat: accepts bets and cancels, pays takes at the round's kf.
+        // The round server's answers to a seat: accepts bets and cancels.
         private class Server : IGameClientRequester<MwRocketRequest>
         {
             public IObservable<MwResponse> Request(MwRocketRequest r, MwRequest request = null, bool addConnection = true,
@@ -31,11 +33,6 @@ namespace Tests.Seats
                 if (r.PlaceBet != null)
                 {
                     res.Bet = new MwBet { Place = place, Bet = r.PlaceBet.Bet, BetId = 7, Status = MwBetStatus.Accept };
-                }
-                if (r.TakeBet != null)
-                {
-                    var kf = Settings.Model.Get<MwGameState>("State").KfValue;
-                    res.Bet = new MwBet { Place = place, Bet = 2, BetId = r.TakeBet.BetId, Kf = kf, Win = 2 * kf / 100, Status = MwBetStatus.Win };
                 }
                 return Observable.Return(new MwResponse { ResponseRocket = res });
             }
@@ -88,31 +85,72 @@ namespace Tests.Seats
             Steps(2);
         }
 
-        [Fact]
-        public void SeatBetsInTheBetPhaseAndTakesTheWinDuringTheFlight()
+        // From the start in demo mode: the device selector, the game client with its demo server, the game scene.
+        private static void StartDemo()
         {
-            StartSeats();
-            Assert.Equal("Ready", Fsm.CurrentStateName);
-            Click(KeyCode.Q);
-            Assert.Equal(2, Model.GetInt("P1Bet"));
+            EngineHost.Reset();
+            Settings.Fsm = null;
+            Settings.GlobalModel = new SimpleModel();
+            DevicePlatformSelector.alreadyInit = false;
+            global::Host.Scenes.Args = new[] { "--demo" };
+            global::Host.Scenes.RegisterAll();
+            EngineHost.RegisterScene("LauncherPin", () =>
+            {
+                global::Host.Scenes.AddGameClient();
+                global::Host.Scenes.Add<DevicePlatformSelector>("Devices");
+            });
+            SceneManager.LoadScene("LauncherPin");
+            EngineHost.Step(0.1f);
+            SceneManager.LoadScene(CommonUtils.SceneSelectGameLoad);
+            Until(() => Settings.Fsm?.CurrentStateName == "Ready" && Fsm?.CurrentStateName == "Ready" && RoundIs(PEventGameState.Bet)
+                && Model.Get<MwGameState>("State").EndTime - Model.Get<MwGameState>("State").CurrentTime > 3000);
+        }
 
-            Click(KeyCode.A);
-            Assert.Equal("Wait", Fsm.CurrentStateName);
-            Assert.Equal(998, Model.GetLong("P1Balance"));
+        private static bool RoundIs(PEventGameState status) => Model.Get<MwGameState>("State")?.Status == status;
 
-            Round(PEventGameState.Play, 250);
-            Assert.Equal(EPilotPlayerStateType.Play, Model.Get<EPilotPlayerStateType>("P1Status"));
-            Click(KeyCode.A);
-            Assert.Equal("TakeWin", Fsm.CurrentStateName);
-            Assert.Equal(1003, Model.GetLong("P1Balance"));
-            Assert.Equal(MwBetStatus.Win, Model.Get<MwBet>("P1PilotBet").Status);
-
-            Round(PEventGameState.Bet, 100);
-            Assert.Equal("Ready", Fsm.CurrentStateName);
+        // Steps the frames (the game's init counts wall-clock time) until the condition holds.
+        private static void Until(Func<bool> done, double maxSeconds = 30)
+        {
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && clock.Elapsed.TotalSeconds < maxSeconds)
+            {
+                EngineHost.Step(0.1f);
+                Thread.Sleep(2);
+            }
+            Assert.True(done());
         }
 
         [Fact]
-        public void UntakenBetIsLostAtTheCrashAndACancelledBetComesBack()
+        public void DemoSeatBetsTakesTheWinInTheFlightAndLosesWhenNotTaken()
+        {
+            StartDemo();
+            Click(KeyCode.Q);
+            Click(KeyCode.Q);
+            var bet = Model.GetInt("P1Bet");
+            var start = Model.GetLong("P1Balance");
+            Click(KeyCode.A);
+            Until(() => Fsm.CurrentStateName == "Wait");
+            Assert.Equal(start - bet, Model.GetLong("P1Balance"));
+
+            Until(() => RoundIs(PEventGameState.Play) && Model.Get<MwGameState>("State").KfValue >= 110);
+            Assert.Equal(EPilotPlayerStateType.Play, Model.Get<EPilotPlayerStateType>("P1Status"));
+            Click(KeyCode.A);
+            Until(() => Fsm.CurrentStateName == "TakeWin");
+            var won = Model.Get<MwBet>("P1PilotBet");
+            Assert.True(won.Kf >= 110);
+            Assert.Equal(bet * won.Kf / 100, won.Win);
+            Until(() => RoundIs(PEventGameState.Bet) && Fsm.CurrentStateName == "Ready");
+            Assert.Equal(start - bet + won.Win, Model.GetLong("P1Balance"));
+
+            Click(KeyCode.A);
+            Until(() => Fsm.CurrentStateName == "Lose");
+            Until(() => RoundIs(PEventGameState.Bet));
+            Assert.Equal(start - 2 * bet + won.Win, Model.GetLong("P1Balance"));
+            Assert.Equal(MwBetStatus.Lose, Model.Get<MwBet>("P1PilotBet").Status);
+        }
+
+        [Fact]
+        public void CancelInTheBetPhaseGivesTheBetBackAndACrashLosesTheWaitingBet()
         {
             StartSeats();
             Click(KeyCode.A);
@@ -121,11 +159,9 @@ namespace Tests.Seats
             Assert.Equal(1000, Model.GetLong("P1Balance"));
 
             Click(KeyCode.A);
-            Round(PEventGameState.Play, 120);
-            Round(PEventGameState.Lose, 130);
+            Round(PEventGameState.Win, 100);
             Assert.Equal("Lose", Fsm.CurrentStateName);
             Assert.Equal(999, Model.GetLong("P1Balance"));
-            Assert.Equal(MwBetStatus.Lose, Model.Get<MwBet>("P1PilotBet").Status);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using org.ElvoMex.Core.Model;
 using SolreTec.Common.Device;
 using SolreTec.Common.Internal.Client;
@@ -71,14 +72,19 @@ namespace RocketGame.FsmPlayer
             }
         }
 
-        // Balance shown before the server's next balance: the offset is cleared when that arrives.
-        protected void AddBalanceOffset(long value)
+        // The balance shown until the server's next balance of this place (which clears the offset), unless the
+        // response already carried it.
+        protected void AddBalanceOffset(MwResponse res, long value)
         {
+            if (res.Balances != null && res.Balances.Any(b => b.Place == PlayerIndex))
+            {
+                return;
+            }
             Model.Set(Field("NeedOffsetBalanceClearOnUpdate"), true);
             BalanceOffset += value;
         }
 
-        protected void Request(MwRocketRequest request, Action<MwRocketResponse> onOk, Action<string> onError)
+        protected void Request(MwRocketRequest request, Action<MwResponse> onOk, Action<string> onError)
         {
             var stateName = StateName;
             Client.Request(request, null, true, PlayerIndex)
@@ -93,7 +99,7 @@ namespace RocketGame.FsmPlayer
                     var status = res.ResponseRocket?.GameStatus ?? MwResponseGameStatus.Unspecified;
                     if (status == MwResponseGameStatus.Ok || status == MwResponseGameStatus.Unspecified)
                     {
-                        onOk(res.ResponseRocket);
+                        onOk(res);
                     }
                     else
                     {

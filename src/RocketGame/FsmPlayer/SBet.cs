@@ -28,16 +28,17 @@ namespace RocketGame.FsmPlayer
                 e => ShowError(e, "Ready"));
         }
 
-        private void OnBet(MwRocketResponse res)
+        private void OnBet(MwResponse res)
         {
-            if (res?.Bet == null)
+            var bet = res.ResponseRocket?.Bet;
+            if (bet == null)
             {
                 ShowError(MwResponseGameStatus.Error.ToString(), "Ready");
                 return;
             }
 
-            PilotBet = res.Bet;
-            AddBalanceOffset(-res.Bet.Bet);
+            PilotBet = bet;
+            AddBalanceOffset(res, -bet.Bet);
             Stats?.AddStat("bet");
             Parent.Change("Wait");
         }

@@ -22,7 +22,7 @@ namespace RocketGame.FsmPlayer
             Request(new MwRocketRequest { CancelBet = new MwCancelBet { Place = PlayerIndex, BetId = bet.BetId } },
                 res =>
                 {
-                    AddBalanceOffset(bet.Bet);
+                    AddBalanceOffset(res, bet.Bet);
                     PilotBet = null;
                     Stats?.AddStat("cancel");
                     Parent.Change("Ready");

@@ -35,15 +35,17 @@ namespace RocketGame.FsmPlayer
             });
         }
 
-        private void OnTake(MwRocketResponse res)
+        private void OnTake(MwResponse res)
         {
-            if (res?.Bet == null || res.Bet.Status != MwBetStatus.Win)
+            var bet = res.ResponseRocket?.Bet;
+            if (bet == null || bet.Status != MwBetStatus.Win)
             {
                 Parent.Change("Lose");
                 return;
             }
 
-            PilotBet = res.Bet;
+            PilotBet = bet;
+            AddBalanceOffset(res, bet.Win);
             Parent.Change("TakeWin");
         }
     }

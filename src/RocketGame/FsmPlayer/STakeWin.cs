@@ -17,7 +17,6 @@ namespace RocketGame.FsmPlayer
 
         private void EnterThis()
         {
-            AddBalanceOffset(PilotBet.Win);
             Stats?.AddStat("win");
             PlayerLogInfo($"win {PilotBet.Win} kf {PilotBet.Kf}");
             Status = EPilotPlayerStateType.Win;

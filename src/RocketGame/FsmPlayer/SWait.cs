@@ -27,7 +27,7 @@ namespace RocketGame.FsmPlayer
             {
                 Parent.Change("Play");
             }
-            else if (RoundStatus == PEventGameState.Lose)
+            else if (RoundStatus == PEventGameState.Win || RoundStatus == PEventGameState.Lose)
             {
                 Parent.Change("Lose");
             }
