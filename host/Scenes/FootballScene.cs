@@ -7,6 +7,7 @@ using RocketFootball.Drop;
 using RocketFootball.Effects;
 using RocketFootball.Gameplay;
 using RocketFootball.Gameplay.Crabs;
+using RocketFootball.Gameplay.TestFPS;
 using RocketFootball.Tests;
 using RocketFootball.Tools;
 using RocketFootball.UI.Jp;
@@ -120,6 +121,12 @@ namespace Host
             Set(Add<TestShowShadowsAutoModelContainer>("Shadows", tests), "_modelEventName", "OnTestShadows");
             Set(Add<TestShowSkinnedShadowsAutoModelContainer>("SkinnedShadows", tests), "_modelEventName", "OnTestShadows");
             Add<FootballTest>("FootballTest", tests);
+            var crowd = new[] { Obj("Crowd", tests) };
+            Set(Obj("CrowdToggle", tests, typeof(UnityEngine.UI.Toggle), typeof(ToggleObjectsEnabler)).GetComponent<ToggleObjectsEnabler>(), "_turnOnObjects", crowd);
+            Set(Obj("CrowdButton", tests, typeof(UnityEngine.UI.Button), typeof(ButtonTestShowHideObjects)).GetComponent<ButtonTestShowHideObjects>(), "_objectsToSwitch", crowd);
+            Set(Set(Add<TestShowHideObjectsModelContainer>("CrowdByModel", tests), "_modelEventName", "OnTestShadows"), "_objectsToSwitch", crowd);
+            Set(Add<TestShowShadowsModelContainer>("CrowdShadows", tests), "_modelEventName", "OnTestShadows");
+            Add<FootballCharTestFPSView>("RunnerFpsTest", tests);
         }
 
         // The football seat's own widgets: the state panels (with the new-ball ring), the ball anchor, the win pulse.

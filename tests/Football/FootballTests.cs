@@ -168,5 +168,23 @@ namespace Tests.Football
             Tests.Seats.SeatTests.Steps(40);
             Assert.False(cup.gameObject.activeSelf);
         }
+
+        [Fact]
+        public void GiftBallDropsOntoAListedSeatAndGoesWhenTheSeatLeavesTheList()
+        {
+            CommonUtils.CurrentSelectedGame = EGameType.Football;
+            Tests.Seats.SeatTests.StartSeats(1000, global::Host.Scenes.BuildFootballDisplay);
+            Settings.Model.Set("ActivePlayerIndexes", new System.Collections.Generic.List<int> { 1 });
+            Settings.Model.Set("GiftBalls", new System.Collections.Generic.List<int> { 1 });
+            var ball = Object.FindObjectOfType<RocketFootball.Drop.FootballDropBallPlayer>();
+            Tests.Seats.SeatTests.Steps(12);
+            Assert.Equal(Settings.Model.Get<Transform>("P1Anchor"), ball.transform.parent);
+            Assert.True(Settings.Model.GetBool("P1NewBallDropped") && Settings.Model.GetBool("P1NewBallShow"));
+
+            Settings.Model.Set("GiftBalls", new System.Collections.Generic.List<int>());
+            Tests.Seats.SeatTests.Steps(5);
+            Assert.False(ball.gameObject.activeSelf);
+            Assert.False(Settings.Model.GetBool("P1NewBallDropped"));
+        }
     }
 }
