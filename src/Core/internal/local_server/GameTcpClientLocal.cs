@@ -74,6 +74,15 @@ namespace SolreTec.Common.Internal.LocalServer
                     Pilot = new PPilotGameResponse {Status = e.Status, StatusDescription = e.Message}
                 };
             }
+            // The local server holds no device names: its bots get names by id, as the game server stand-in gives them.
+            if (req.Names != null && response.Names == null)
+            {
+                response.Names = new PDeviceNames();
+                foreach (var id in req.Names.DeviceIds)
+                {
+                    response.Names.DeviceIds.Add(new PDeviceId {DeviceId = id.DeviceId, ClientId = id.ClientId, Name = "Player " + id.DeviceId});
+                }
+            }
             response.Trx = req.Trx;
             return Observable.Return(Converter.ToResponse(response));
         }
