@@ -1,3 +1,4 @@
+using System.Linq;
 using org.ElvoMex.Tools.Anims;
 using org.ElvoMex.Tools.Lists;
 using RocketGame;
@@ -5,6 +6,7 @@ using RocketGame._SRC.PilotCommon.Components;
 using RocketGame.PilotCommon.Game.CommunityJackpot;
 using RocketGame.UI;
 using RocketGame.UI.Jp;
+using SolreTec.RocketGame.PilotCommon;
 using UnityEngine;
 
 namespace Host
@@ -22,7 +24,16 @@ namespace Host
             if (SolreTec.CommonUtils.CurrentSelectedGame != SolreTec.EGameType.Football) // football: its own bar
             {
                 var bar = Add<JackpotBar>("JackpotBar", root);
-                Set(bar, "itemPrefab", Add<JackpotItem>("JackpotItem", prefabs.transform).gameObject);
+                var item = Add<JackpotItem>("JackpotItem", prefabs.transform);
+            foreach (var viewField in new[] { "_simpleView", "_globalView" })
+            {
+                // Each view holds the min-bet marks of the eight seats.
+                var view = Add<JackpotItemView>(viewField, item.transform);
+                var marks = Add<JpMinBetPlayerPanel>("MinBetMarks", view.transform);
+                Set(marks, "_indicators", Enumerable.Range(1, 8).Select(i => Obj("Seat" + i, marks.transform)).ToList());
+                Set(item, viewField, Set(view, "_jpMinBetPlayerPanel", marks));
+            }
+            Set(bar, "itemPrefab", item.gameObject);
             }
             Add<RocketJpSpaceEnabler>("JackpotSpace", root);
 

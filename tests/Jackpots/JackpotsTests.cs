@@ -10,6 +10,7 @@ using SolreTec;
 using SolreTec.Common.GameComponents;
 using SolreTec.Common.Internal.Client;
 using SolreTec.Common.SystemSrc;
+using SolreTec.RocketGame.PilotCommon;
 using SolreTec.Common.Internal.Middleware;
 using TMPro;
 using UniRx;
@@ -47,8 +48,8 @@ namespace Tests.Jackpots
         private static string Text(Component c, string name, bool inactive = false) =>
             c.GetComponentsInChildren<TMP_Text>(inactive).First(t => t.name == name).text;
 
-        private static PEventJackpot Jp(ulong id, string name, ulong value, uint order, PEventJackpotType type = PEventJackpotType.Default) =>
-            new PEventJackpot { JackpotId = id, JackpotName = name, Accumulate = value, Border = 1000, Order = order, JpType = type };
+        private static PEventJackpot Jp(ulong id, string name, ulong value, uint order, PEventJackpotType type = PEventJackpotType.Default, ulong minBet = 0) =>
+            new PEventJackpot { JackpotId = id, JackpotName = name, Accumulate = value, Border = 1000, Order = order, JpType = type, MinBet = minBet };
 
         [Fact]
         public void ServerJackpotsShowSortedAndFormattedAndAWinIsMarkedThenTheResetValue()
@@ -56,7 +57,7 @@ namespace Tests.Jackpots
             // Already there when the bar starts: the first fill is not held back by the win lock.
             Load(m => m.Set("Jackpots", new List<PEventJackpot>
             {
-                Jp(3, "minor", 30000, 3), Jp(9, "global", 99999, 4, PEventJackpotType.Global), Jp(1, "grand", 123456, 1), Jp(2, "major", 5000, 2),
+                Jp(3, "minor", 30000, 3), Jp(9, "global", 99999, 4, PEventJackpotType.Global), Jp(1, "grand", 123456, 1), Jp(2, "major", 5000, 2, minBet: 200),
             }));
 
             var bar = Object.FindObjectOfType<JackpotBar>();
@@ -64,6 +65,13 @@ namespace Tests.Jackpots
             // By Order, the global one put in the middle.
             Assert.Equal(new[] { "GRAND", "GLOBAL", "MAJOR", "MINOR" }, items.Select(i => Text(i, "_tName")));
             Assert.Equal(new[] { "1234.56", "999.99", "50.00", "300.00" }, items.Select(i => Text(i, "_tValue")));
+            // The min-bet marks: only MAJOR has a min bet, lit for the seats whose bet reaches it.
+            Assert.True(Settings.Model.GetBool("MinBetPanelActive"));
+            Assert.Equal(new[] { false, false, true, false }, items.Select(i => i.GetComponentInChildren<JpMinBetPlayerPanel>() != null));
+            Step(1);
+            Settings.Model.Set("P2Bet", 200);
+            var marks = items[2].GetComponentInChildren<JpMinBetPlayerPanel>().transform;
+            Assert.Equal(new[] { false, true, false }, new[] { "Seat1", "Seat2", "Seat3" }.Select(n => marks.Find(n).gameObject.activeSelf));
 
             var fly = new List<object[]>();
             Settings.Model.EventManager.Bind<Vector3, PEventJackpot, string, PClient, long>("OnJackpotStarNeedFly",
