@@ -216,7 +216,7 @@ namespace Tests.Jackpots
         }
 
         // The game scene as the start builds it, run until the bets list shows count rows.
-        private static List<RocketGame.UI.ABot> StartGame(Server server, int count)
+        private static List<RocketGame.UI.ABot> StartGame(Server server, int count, System.Action loaded = null)
         {
             EngineHost.Reset();
             Settings.Fsm = null;
@@ -224,6 +224,7 @@ namespace Tests.Jackpots
             global::Host.Scenes.RegisterAll();
             SceneManager.LoadScene(SolreTec.CommonUtils.SceneSelectGameLoad);
             EngineHost.Step(0.05f);
+            loaded?.Invoke();
             var rows = Object.FindObjectOfType<RocketGame.UI.BotListPool>().GetListUI;
             // The init waits 3 s of wall-clock time.
             for (var i = 0; i < 300 && rows.Count(r => r.gameObject.activeSelf) < count; i++)
@@ -239,11 +240,18 @@ namespace Tests.Jackpots
         public void OtherPlayersBetsShowWithoutTheOwnDeviceOnceTheirNamesAreFetched()
         {
             var server = new Server();
-            var shown = StartGame(server, 2);
+            var drops = new List<string>();
+            var shown = StartGame(server, 2, () => Settings.Model.EventManager.Bind<long, string, string>("OnManDropEvent", (win, _, name) => drops.Add(name + " " + win)));
             Assert.Equal(new[] { "Bob502", "Bob501" }, shown.Select(r => Text(r, "_tName")));
             Assert.Equal(new[] { "6.00", "2.00" }, shown.Select(r => Text(r, "_tValue")));
             Assert.Equal(new[] { "Win", "Bet" }, shown.Select(r => Text(r, "_tStatus")));
             Assert.Equal(1, server.NameRequests);
+            // The other player who cashed out during the flight drops a man, once (the list is polled again).
+            for (var i = 0; i < 60; i++)
+            {
+                EngineHost.Step(0.05f);
+            }
+            Assert.Equal(new[] { "Bob502 600" }, drops);
         }
 
         [Fact]
