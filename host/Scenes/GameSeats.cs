@@ -72,6 +72,7 @@ namespace Host
 
     // The scene's hand-over of the players' devices (GlobalModel "PlayersDevices", kept by the device manager)
     // to the seat at each device's player index, with each seat's border layout; a seat without a device is off.
+    // The game's model gets the seats' count and the seats that play (PlayersCount, ActivePlayerIndexes).
     public class SeatsDevices : MonoBehaviourTool
     {
         public PlayerMain[] Seats;
@@ -99,6 +100,10 @@ namespace Host
                 seat.UpdateDeviceData(device.PlayerIndex, device);
                 seat.SetBorderSettings(devices.Count, device.PlayerIndex - 1, 1920f);
             }
+            var active = devices.Where(d => d.IsConnected).Select(d => d.PlayerIndex).ToList();
+            Model.Set("PlayersCount", devices.Count);
+            Model.Set("ActivePlayerIndexes", active);
+            Model.Set("PlayersCountActive", active.Count);
         }
     }
 }
