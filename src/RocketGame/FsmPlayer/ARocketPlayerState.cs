@@ -63,6 +63,17 @@ namespace RocketGame.FsmPlayer
             Parent.Change("Init");
         }
 
+        // The seat's bet follows the bet array; until the player chooses one, it is the server's default bet.
+        protected void RefreshBet()
+        {
+            var defaultIndex = Array.IndexOf(BetArray, Model.GetInt("BetDefault"));
+            if (Model.GetBool(Field("SetDefaultBet"), true) && defaultIndex >= 0)
+            {
+                Model.Set(Field("BetIndex"), defaultIndex);
+            }
+            Model.Refresh(Field("BetIndex"));
+        }
+
         protected void StopAutoPlay()
         {
             if (AutoPlay)

@@ -5,7 +5,7 @@ using ZalmeNo.Internal.Proto.Cylarel;
 
 namespace RocketGame.FsmPlayer
 {
-    // The seat gets its player: the last bet chosen at this seat comes back, then the seat is ready.
+    // The seat gets its player: the last bet chosen at this seat comes back (else the default bet), then the seat is ready.
     public class SPInit : ARocketPlayerState
     {
         public override string StateName => "Init";
@@ -20,7 +20,7 @@ namespace RocketGame.FsmPlayer
             ResetLongPresses();
             PilotBet = null;
             Status = EPilotPlayerStateType.Empty;
-            if (BetIndexLast < BetArray.Length)
+            if (GlobalModel.ContainsKey(Field("BetIndexLast")) && BetIndexLast < BetArray.Length)
             {
                 BetIndex = BetIndexLast;
             }

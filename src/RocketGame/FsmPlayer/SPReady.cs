@@ -18,6 +18,7 @@ namespace RocketGame.FsmPlayer
         {
             AddEnter(EnterThis);
             AddLoop(UpdateThis, Tick);
+            Bind("OnBetDefaultChanged", RefreshBet);
         }
 
         private void EnterThis()
@@ -29,6 +30,7 @@ namespace RocketGame.FsmPlayer
 
         protected override void OnStateChanged()
         {
+            RefreshBet();
             if (AutoPlay && RoundStatus == PEventGameState.Bet && _autoPlayLeft < 0)
             {
                 _autoPlayLeft = AutoPlayDelay;
