@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using RocketGame.PilotCommon.UI;
@@ -5,10 +6,12 @@ using org.ElvoMex.Core;
 using RocketFootball.FsmPlayer;
 using RocketFootball.UI.Player;
 using RocketGame;
+using RocketGame.Popup;
 using RocketGame.UI;
 using RocketGame.UI.Players;
 using RocketGame.Tests;
 using SolreTec.Common.Device;
+using SolreTec.Common.GameComponents.GameEvent;
 using SolreTec.Common.GameComponents.GameEvent.Popup;
 using SolreTec.Common.GameComponents.Skin;
 using SolreTec.SingleGameCommon.Players;
@@ -51,8 +54,15 @@ namespace Host
             Ui<PlayerAnchor>("Anchor", widgets);
             Ui<RocketPlayerTimer>("Timer", widgets);
             Ui<AutoPlayEnabler>("AutoPlay", widgets);
-            Set(Ui<PlayerPopupController>("Popups", widgets), "popups", new List<APlayerPopup>
-                { Ui<PlayerPopupAnimator>("Popup", widgets), Ui<PlayerPopupSpine>("PopupJackpot", widgets) });
+            var popups = new List<APlayerPopup>();
+            foreach (EGameEventType type in Enum.GetValues(typeof(EGameEventType)))
+            {
+                var popup = type == EGameEventType.Jackpot ? Ui<PlayerScriptableAnimPopup>($"Popup{type}", widgets)
+                    : type is EGameEventType.GlobalJackpot or EGameEventType.FinalBonus ? Ui<PlayerPopupSpine>($"Popup{type}", widgets)
+                    : (APlayerPopup)Ui<PlayerPopupAnimator>($"Popup{type}", widgets);
+                popups.Add(Set(popup, "popupType", type));
+            }
+            Set(Ui<PlayerPopupController>("Popups", widgets), "popups", popups);
             Ui<GraphicColorSkinned>("Frame", widgets);
             Ui<ImageSpriteSkinned>("Icon", widgets);
             Ui<TextGradientSkinnedPro>("Name", widgets);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using org.ElvoMex.Core;
 using org.ElvoMex.Core.FiniteStateMachine;
@@ -12,6 +13,7 @@ using SolreTec.Common.Internal.Client;
 using SolreTec.Common.Internal.Middleware;
 using UniRx;
 using UnityEngine;
+using Object = UnityEngine.Object;
 using UnityEngine.SceneManagement;
 using Xunit;
 using ZalmeNo.Internal.Proto.Cylarel;
@@ -146,6 +148,7 @@ namespace Tests.Seats
             var won = Model.Get<MwBet>("P1PilotBet");
             Assert.True(won.Kf >= 110);
             Assert.Equal(bet * won.Kf / 100, won.Win);
+            Assert.Contains("_tWin: " + GameUtils.GetFormattedValueString(won.Win, Model.GetString("P1Currency")), EngineHost.Screen());
             Until(() => RoundIs(PEventGameState.Bet) && Fsm.CurrentStateName == "Ready");
             Assert.Equal(start - bet + won.Win, Model.GetLong("P1Balance"));
 
@@ -169,6 +172,19 @@ namespace Tests.Seats
             Round(PEventGameState.Win, 100);
             Assert.Equal("Lose", Fsm.CurrentStateName);
             Assert.Equal(999, Model.GetLong("P1Balance"));
+        }
+
+        [Fact]
+        public void SeatShowsItsBetAndBalanceAndACashInPopup()
+        {
+            StartSeats();
+            Assert.Contains("_tBalance: 10.00", EngineHost.Screen());
+            Assert.Contains("_tBet: 0.01", EngineHost.Screen());
+            Settings.Invoke("OnGameEvent", new PGameEvent { Balance = new PGameEventBalance { Place = 1, Amount = 500 } });
+            Steps(2);
+            var popup = Object.FindObjectsOfType<SolreTec.Common.GameComponents.GameEvent.Popup.APlayerPopup>().Single();
+            Assert.Equal(SolreTec.Common.GameComponents.GameEvent.EGameEventType.CashIn, popup.PopupType);
+            Assert.Contains("Cash in", EngineHost.Screen());
         }
 
         [Fact]
@@ -197,6 +213,7 @@ namespace Tests.Seats
             EngineHost.ReleaseKey(KeyCode.A);
             Steps(1);
             Assert.True(Model.GetBool("P1AutoPlay"));
+            Assert.True(Object.FindObjectsOfType<RocketGame.UI.AutoPlayEnabler>().Single(a => a.Index == 1).tAuto.gameObject.activeSelf);
             Steps(35);
             Assert.Equal("Wait", Fsm.CurrentStateName);
             Assert.Equal(998, Model.GetLong("P1Balance"));
