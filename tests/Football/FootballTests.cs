@@ -162,6 +162,11 @@ namespace Tests.Football
             Tests.Seats.SeatTests.Click(KeyCode.A);
             var cup = Object.FindObjectOfType<RocketFootball.Drop.FootballDropPlayer>();
             Assert.NotNull(cup);
+            // Its sound plays on the football sound manager, whose per-sound volume the game sets.
+            var sound = Object.FindObjectOfType<RocketFootball.Tools.BasicSoundManagerFootball>().transform.Find("cup_gold").GetComponent<AudioSource>();
+            Assert.True(sound.isPlaying);
+            Settings.Invoke("OnSoundManagerSetVolume", "cup_gold", 0.5f);
+            Assert.Equal(0.5f, sound.volume);
             Tests.Seats.SeatTests.Steps(14);
             var anchor = Settings.Model.Get<Transform>("P1Anchor");
             Assert.True(Vector3.Distance(anchor.position, cup.transform.position) < 0.01f);
@@ -185,6 +190,33 @@ namespace Tests.Football
             Tests.Seats.SeatTests.Steps(5);
             Assert.False(ball.gameObject.activeSelf);
             Assert.False(Settings.Model.GetBool("P1NewBallDropped"));
+        }
+
+        [Fact]
+        public void JackpotBarPutsTheGlobalJackpotInTheMiddleAndShowsAWin()
+        {
+            CommonUtils.CurrentSelectedGame = EGameType.Football;
+            Tests.Seats.SeatTests.StartSeats(1000, global::Host.Scenes.BuildFootballDisplay);
+            PEventJackpot Jp(ulong id, PEventJackpotType type, string key = "") =>
+                new() { JackpotId = id, JackpotName = "jp" + id, Accumulate = 1000 * id, JpType = type, JpKey = key };
+            var mini = Jp(1, PEventJackpotType.Default);
+            // The bar hid itself without jackpots; it shows again on the next refresh that finds its items.
+            for (var i = 0; i < 2; i++)
+            {
+                Settings.Model.Set("Jackpots", new System.Collections.Generic.List<PEventJackpot>
+                    { mini, Jp(2, PEventJackpotType.Global, "cjp"), Jp(3, PEventJackpotType.Default) });
+            }
+            var bar = Object.FindObjectOfType<RocketFootball.UI.Jp.JackpotBarFootball>();
+            Assert.True(Settings.Model.GetBool("JackpotPanelActive"));
+            Assert.Equal(new ulong[] { 1, 2, 3 }, bar.GetListUI.ConvertAll(i => i.JackpotId));
+            Assert.Equal(new[] { false, true, false }, bar.GetListUI.ConvertAll(i => Field<Component>(i, "_globalView").gameObject.activeSelf));
+
+            Settings.Invoke("OnGameEvent", new PGameEvent { Jackpot = new PGameEventJackpot { Jackpot = mini, Amount = 7000 } });
+            Tests.Seats.SeatTests.Steps(2);
+            var view = Field<RocketFootball.UI.Jp.JackpotItemViewFootball>(bar.GetListUI[0], "_currentView");
+            Assert.Equal(RocketFootball.UI.Jp.EJackpotItemStateFootball.Win, view.CurrentStateType);
+            Tests.Seats.SeatTests.Steps(31);
+            Assert.Equal(RocketFootball.UI.Jp.EJackpotItemStateFootball.Ready, view.CurrentStateType);
         }
     }
 }
