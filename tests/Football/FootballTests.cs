@@ -200,6 +200,7 @@ namespace Tests.Football
             PEventJackpot Jp(ulong id, PEventJackpotType type, string key = "") =>
                 new() { JackpotId = id, JackpotName = "jp" + id, Accumulate = 1000 * id, JpType = type, JpKey = key };
             var mini = Jp(1, PEventJackpotType.Default);
+            mini.Border = 500;
             // The bar hid itself without jackpots; it shows again on the next refresh that finds its items.
             for (var i = 0; i < 2; i++)
             {
@@ -217,6 +218,8 @@ namespace Tests.Football
             Assert.Equal(RocketFootball.UI.Jp.EJackpotItemStateFootball.Win, view.CurrentStateType);
             Tests.Seats.SeatTests.Steps(31);
             Assert.Equal(RocketFootball.UI.Jp.EJackpotItemStateFootball.Ready, view.CurrentStateType);
+            // After the win the item shows the jackpot's value after the win (its border), not its id.
+            Assert.Equal(GameUtils.GetFormattedValueString(500), Field<TMPro.TMP_Text>(view, "_tValue").text);
         }
     }
 }

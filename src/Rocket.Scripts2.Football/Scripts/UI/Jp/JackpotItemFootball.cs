@@ -73,7 +73,7 @@ namespace RocketFootball.UI.Jp
                     _currentView.SetState(EJackpotItemStateFootball.Ready);
                     if (next > -1)
                     {
-                        SetValue(next);
+                        SetValue(next, true);
                     }
                 })
                 .Wait(3f)

@@ -34,8 +34,8 @@ namespace RocketFootball.UI.Jp
         
         protected override void StartThis()
         {
-            base.StartThis();
             _lockTime = DateTime.Now.Subtract(TimeSpan.FromSeconds(10));
+            base.StartThis();
             AutoBind<PGameEvent>("OnGameEvent", OnGameEvent);
             AutoBind("OnJackpotsUpdateForce", UpdateJackpotsForce);
         }
@@ -153,7 +153,7 @@ namespace RocketFootball.UI.Jp
             }
             
             _lockTime = DateTime.Now;
-            jackpotBar.SetWin(amount, (long)jackpotId);
+            jackpotBar.SetWin(amount, (long)jp.Border);
 
             if (ev.GlobalJackpot != null)
             {
