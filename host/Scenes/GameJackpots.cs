@@ -44,6 +44,8 @@ namespace Host
             var star = Add<JackpotStar>("JackpotStar", prefabs.transform);
             Set(star, "_animCurve", AnimationCurve.EaseInOut(0, 0, 1, 1));
             Set(bets, "_starPrefab", star);
+            var stars = Add<JackpotStarsContainer>("JackpotStars", root);
+            Set(Set(stars, "_starPrefab", star), "_starsContainer", stars.transform);
 
             var ufo = Add<UFODrop>("UFO", root);
             ufo.RayImage = Add<UnityEngine.UI.Image>("Ray", ufo.transform);

@@ -45,8 +45,11 @@ namespace Host
 
         private static void BuildRoundDisplay(Transform root)
         {
-            Ui<RocketBackground>("Background", root);
-            Ui<SnowParticlesBgController>("Snow", root);
+            Sky(Ui<RocketBackground>("Background", root).transform, Obj("SkyPrefabs", root));
+            var snow = Ui<SnowParticlesBgController>("Snow", root);
+            var snowParticles = snow.gameObject.AddComponent<ParticleSystem>();
+            Set(snow, "_particles", snowParticles);
+            Set(Set(Ui<ParticlesContainerWidthAutoSizer>("SnowWidth", snow.transform), "_containerRect", root), "_particles", snowParticles);
             Ui<HyperSpeedEffect>("HyperSpeed", root);
             Ui<RocketTrajectory>("Trajectory", root);
             Ui<RocketTrajectoryExplosionController>("Explosion", root);
@@ -72,6 +75,33 @@ namespace Host
             Set(history.proto, "datas", Stages(typeof(HistoryItemTmp), 4));
             history.rtMask = Ui<RectTransform>("HistoryMask", root);
             history.rtMask.sizeDelta = new Vector2(1000, 50);
+        }
+
+        // The sky's objects that follow the round's progress (IObjectProgress under RocketBackground): the star
+        // particles, the planets' arcs, the flying objects and shooting stars with trails; prefabs under an inactive holder.
+        private static void Sky(Transform sky, GameObject prefabs)
+        {
+            prefabs.SetActive(false);
+            var stars = Ui<BackgroundStars>("Stars", sky);
+            stars.directionStart = new Vector2(-1, -1);
+            stars.speedRange = new Vector2(1, 30);
+            stars.easingPlay = stars.easingStop = AnimationCurve.EaseInOut(0, 0, 1, 1);
+            var target = Ui<RectTransform>("PlanetTarget", sky);
+            target.anchoredPosition = new Vector2(-900, -700);
+            foreach (var mover in new MonoBehaviour[] { Ui<CurvedMover>("Planet", sky), Ui<CurvedMoverSimple>("Moon", sky) })
+            {
+                Set(Set(Set(mover, "_targetPoint", target), "_duration", 20f), "_animationCurve", AnimationCurve.EaseInOut(0, 0, 1, 1));
+            }
+            var star = Ui<Star>("ShootingStar", prefabs.transform);
+            var trail = Ui<Trail>("Trail", star.transform);
+            Set(star, "_trail", Set(trail, "_trailRenderer", trail.gameObject.AddComponent<TrailRenderer>()));
+            foreach (var item in new FlyObject[] { Ui<FlyObject>("FlyObject", prefabs.transform), star })
+            {
+                var spawner = Ui<FlyObjectsSpawner>(item.name + "s", sky);
+                spawner.data = Set(new FlyObjectSpawnData(), "objects", item);
+                Set(spawner.data, "maxSpawn", 4);
+            }
+            Ui<StartedBGObject>("StartedBG", sky);
         }
 
         // n blank entries of a list of the component's private [Serializable] class (the four kf stages' art).

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using org.ElvoMex.Core;
+using org.ElvoMex.Tools.Binders;
 using org.ElvoMex.Tools.Texts;
 using SolreTec.Common.GameComponents.HomePlay;
 using SolreTec.Common.GameComponents.Logo;
@@ -44,6 +45,21 @@ namespace Host
             };
             keys.Click = () => click;
             Bound("Window", main.transform, "{ResolutionsValue} quality {QualityIndex}", "ResolutionsValue", "QualityIndex");
+            DisplaySettingsWindow(main.transform);
+        }
+
+        // The display-settings window, open while the state's "DisplaySettingsWindow" is set: the main and second
+        // display lists (the state's "{name}Options/Index"), the second one only while "SecondDisplayEnable" is on.
+        private static void DisplaySettingsWindow(Transform parent)
+        {
+            var window = Add<UIVisibilitySelectBind>("DisplaySettings", parent);
+            var content = Obj("Window", window.transform);
+            Set(Set(Set(window, "_field", "DisplaySettingsWindow"), "_defaultValue", false), "_objects", new List<GameObject> { content });
+            var lists = new[] { "MainDisplay", "SecondDisplay" }.Select(name => Set(Add<DropdownDataBind>(name, content.transform), "_field", name)).ToList();
+            lists.ForEach(list => list.GetComponent<TMP_Dropdown>().captionText = Add<TextMeshProUGUI>("Caption", list.transform));
+            var second = Add<UIVisibilitySelectBind>("SecondDisplayEnable", content.transform);
+            second.Scope = Scope.Global;
+            Set(Set(second, "_field", "SecondDisplayEnable"), "_objects", new List<GameObject> { lists[1].gameObject });
         }
 
         private static void BuildWrongLauncher()
