@@ -41,6 +41,7 @@ namespace Host
             BuildJackpots(root);
             Branding(root);
             BuildSeats(root);
+            GameTools(root);
         }
 
         private static void BuildRoundDisplay(Transform root)

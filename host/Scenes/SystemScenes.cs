@@ -5,6 +5,7 @@ using org.ElvoMex.Tools.Texts;
 using SolreTec.Common.GameComponents.HomePlay;
 using SolreTec.Common.GameComponents.Logo;
 using SolreTec.Common.GameComponents.MovieBanner;
+using SolreTec.Common.CylarelPrefabs;
 using SolreTec.Common.SystemSrc;
 using SolreTec.Common.SystemSrc.CommonScenes;
 using SolreTec.Common.SystemSrc.CommonScenes.NetConnector;
@@ -44,6 +45,7 @@ namespace Host
             };
             keys.Click = () => click;
             Bound("Window", main.transform, "{ResolutionsValue} quality {QualityIndex}", "ResolutionsValue", "QualityIndex");
+            SystemObjects();
         }
 
         private static void BuildWrongLauncher()
@@ -54,7 +56,7 @@ namespace Host
         // The launcher: waits for the server and shows the device PIN, or goes on to the game.
         private static void BuildLauncher()
         {
-            AddGameClient();
+            SystemPrefabs(EGamePrefabType.GameClientRegister);
             var main = Add<LauncherMain>("LauncherMain");
             Set(main, "_tError", Add<TextMeshProUGUI>("Message", main.transform));
             Set(main, "_systemMessage", Obj("SystemMessage", main.transform));
@@ -97,6 +99,10 @@ namespace Host
         {
             var logos = Add<LogoUpdater>("LogoUpdater", parent);
             logos.logoImages.Add(Add<LogoItem>("Logo", parent));
+            var sized = Ui<LogoItemSized>("LogoSized", parent);
+            Set(Set(sized, "_rect", sized.transform), "_startHeight", 60f);
+            logos.logoImages.Add(sized);
+            Ui<SolreTec.Common.GameComponents.CylarelLogo.CylarelLogo>("CylarelLogo", parent);
             var movies = Add<AdMovieUpdater>("AdMovieUpdater", parent);
             Set(movies, "_moviePlayers", new List<AMoviePlayer> { Add<AdBannerViewRocket>("AdBanner", parent) });
             var homePlay = Add<HomePlayBanner>("HomePlayBanner", parent);
