@@ -159,8 +159,18 @@ namespace TMPro
         public class DropdownEvent : UnityEvent<int> { }
 
         private int _value;
+        private List<OptionData> _options = new List<OptionData>();
 
-        public List<OptionData> options { get; set; } = new List<OptionData>();
+        // As TextMeshPro's: new options refresh the caption.
+        public List<OptionData> options
+        {
+            get => _options;
+            set
+            {
+                _options = value;
+                RefreshShownValue();
+            }
+        }
         public DropdownEvent onValueChanged { get; set; } = new DropdownEvent();
         public TMP_Text captionText { get; set; }
         public TMP_Text itemText { get; set; }
