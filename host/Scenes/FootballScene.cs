@@ -7,6 +7,7 @@ using RocketFootball.Drop;
 using RocketFootball.Effects;
 using RocketFootball.Gameplay;
 using RocketFootball.Gameplay.Crabs;
+using RocketFootball.Gameplay.Quality;
 using RocketFootball.Gameplay.TestFPS;
 using RocketFootball.Tests;
 using RocketFootball.Tools;
@@ -51,9 +52,12 @@ namespace Host
             Set(Add<PositionOnLoseAnimEffect>("CameraOnLose", root), "_effectLocalPosition", new Vector3(0, -1, 2));
 
             var kf = Add<MainKfFootball>("MainKfFootball", root);
-            Anims(kf, "_openKf", "_trickAnim", "_loseKfAnim", "_bounceAnim", "_bounceBackScaleAnim", "_bounceBackAlphaAnim",
-                "_bounceOnLoseAnim", "_bounceOnLoseBackScaleAnim", "_bounceOnLoseBackAlphaAnim", "_bounceBackTextScaleAnim",
-                "_bounceBackTextAlphaAnim");
+            Anims(kf, "_openKf", "_trickAnim", "_loseKfAnim", "_bounceAnim", "_bounceBackAlphaAnim", "_bounceOnLoseAnim",
+                "_bounceOnLoseBackAlphaAnim", "_bounceBackTextAlphaAnim");
+            foreach (var field in new[] { "_bounceBackScaleAnim", "_bounceOnLoseBackScaleAnim", "_bounceBackTextScaleAnim" })
+            {
+                Set(Set(Blend<org.ElvoMex.Tools.AxAnimBlendScale>(kf, field, 0.5f), "_from", Vector3.one), "_to", Vector3.one * 1.5f);
+            }
             var trick = Obj("TrickTime", root).transform;
             Set(Set(Add<PositionTrickTimeEffect>("KfMove", trick), "_effectLocalPosition", new Vector3(0, 40, 0)), "_showTime", 0.5f);
             Set(Set(Add<ScaleTrickTimeEffect>("KfScale", trick), "_defaultScaleVector", Vector3.one), "_effectScaleVector", Vector3.one * 1.3f);
@@ -83,10 +87,13 @@ namespace Host
             cup.moveTime = 1f;
             Set(cup, "_flyPosCurve", AnimationCurve.Linear(0, 0, 1, 1));
             Anims(cup, "rotateAnim", "closeAnim");
-            var playerCup = Add<FootballDropPlayer>("PlayerCup", prefabs.transform);
-            Anims(playerCup, "rotateAnim", "animWinIdle");
+            var playerCup = Add<FootballDropLinearPlayer>("PlayerCup", prefabs.transform);
+            Set(playerCup, "_flyPosCurve", AnimationCurve.Linear(0, 0, 1, 1));
+            Anims(playerCup, "rotateAnim");
+            Set(playerCup, "animWinIdle", Add<AxScriptableAnimIdle>("animWinIdle", playerCup.transform));
             var ball = Add<FootballDropBallPlayer>("Ball", prefabs.transform);
-            Anims(ball, "_animWin", "_animIdle", "_rotateAnim");
+            Anims(ball, "_animWin", "_rotateAnim");
+            Set(ball, "_animIdle", Add<AxScriptableAnimIdle>("_animIdle", ball.transform));
             var drops = Add<FootballDropSystem>("Drops", root);
             Set(drops, "_botSkin", cup);
             Set(drops, "_playerSkin", playerCup);
@@ -97,7 +104,7 @@ namespace Host
             Set(drops, "_anchorOtherDrops", Obj("OtherDropsAnchor", root).transform);
 
             var sounds = Add<BasicSoundManagerFootball>("Sounds", root);
-            Set(sounds, "clips", new List<AudioClip>(Array.ConvertAll(FootballSounds, n => new AudioClip { name = n, length = 1f })));
+            Set(sounds, "clips", Clips(FootballSounds));
             BuildFootballTools(root, kf);
         }
 
@@ -107,6 +114,11 @@ namespace Host
             var camera = Obj("Camera", root, typeof(Camera)).GetComponent<Camera>();
             camera.tag = "MainCamera";
             Set(Set(camera.gameObject.AddComponent<CameraHorizontalFOVAdjustment>(), "_startHorizontalFieldOfView", 90f), "_startVerticalFieldOfView", 60f);
+            // The post-processing volume takes the profile of the quality level that the screen settings chose.
+            var profiles = Array.ConvertAll(QualitySettings.names, n => new UnityEngine.Rendering.VolumeProfile { name = n });
+            Set(Set(camera.gameObject.AddComponent<QualitySettingsVolumeToggler>(), "_defaultProfile", profiles[^1]), "_qualityVolumes",
+                Many(typeof(QualitySettingsVolumeToggler), "VolumeOptions", Array.ConvertAll(profiles, p => New(typeof(QualitySettingsVolumeToggler),
+                    "VolumeOptions", ("QualityLevel", Array.IndexOf(profiles, p)), ("VolumeProfile", p)))));
             var help = Obj("HelpButton", root, typeof(RectTransform), typeof(UnityEngine.UI.Button));
             Set(help.AddComponent<UIButtonDataBindTurner>(), "buttonName", "Help");
             var popup = Add<OnClickModelShowHideController>("HelpPopup", root);
@@ -122,6 +134,7 @@ namespace Host
             Set(Add<TestShowSkinnedShadowsAutoModelContainer>("SkinnedShadows", tests), "_modelEventName", "OnTestShadows");
             Add<FootballTest>("FootballTest", tests);
             var crowd = new[] { Obj("Crowd", tests) };
+            Set(Set(crowd[0].AddComponent<QualitySettingsGOToggler>(), "_checkLowerQuality", true), "_lowerQualityLevel", 1);
             Set(Obj("CrowdToggle", tests, typeof(UnityEngine.UI.Toggle), typeof(ToggleObjectsEnabler)).GetComponent<ToggleObjectsEnabler>(), "_turnOnObjects", crowd);
             Set(Obj("CrowdButton", tests, typeof(UnityEngine.UI.Button), typeof(ButtonTestShowHideObjects)).GetComponent<ButtonTestShowHideObjects>(), "_objectsToSwitch", crowd);
             Set(Set(Add<TestShowHideObjectsModelContainer>("CrowdByModel", tests), "_modelEventName", "OnTestShadows"), "_objectsToSwitch", crowd);
@@ -150,6 +163,19 @@ namespace Host
             Set(filling, "items", list);
             Add<FootballPlayerBallAnchor>("BallAnchor", widgets);
             Add<WinSumEffectAnim>("WinSum", widgets);
+        }
+
+        private static List<AudioClip> Clips(string[] names)
+        {
+            return new List<AudioClip>(Array.ConvertAll(names, n => new AudioClip { name = n, length = 1f }));
+        }
+
+        // A blend animation of kind T on its own child of owner, played over time along a linear curve.
+        private static T Blend<T>(Component owner, string field, float time) where T : org.ElvoMex.Tools.AxAnimBlend
+        {
+            var anim = Set(Set(Add<T>(field, owner.transform), "blend", AnimationCurve.Linear(0, 0, 1, 1)), "time", time);
+            Set(owner, field, anim);
+            return anim;
         }
 
         private static Transform[] Children(Transform parent, string name, int count)

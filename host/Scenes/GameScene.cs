@@ -37,11 +37,20 @@ namespace Host
             else
             {
                 BuildRoundDisplay(Ui<RectTransform>("RoundDisplay", root).transform);
+                Set(Add<BasicSoundManager>("Sounds", root), "clips", Clips(RocketSounds));
             }
             BuildJackpots(root);
             Branding(root);
             BuildSeats(root);
         }
+
+        // The clips that the rocket game's round, timers, popups, jackpots and UFO ask the sound manager for.
+        private static readonly string[] RocketSounds =
+        {
+            "start", "stop", "rocket_start", "rocket_active", "rocket_end", "rocket_idle", "rocket_turbo", "xmas_bg_bet",
+            "countdown_final", "popup_good", "popup_awesome", "popup_outstanding", "you_win", "jackpot_global", "jp",
+            "ufo_in", "ufo_out", "ufo_idle", "ufo_ready", "ufo_shot", "ufo_no_bets", "ufo_balance"
+        };
 
         private static void BuildRoundDisplay(Transform root)
         {
@@ -51,7 +60,7 @@ namespace Host
             Ui<RocketTrajectory>("Trajectory", root);
             Ui<RocketTrajectoryExplosionController>("Explosion", root);
             Set(Ui<KfLineController>("KfLine", root), "_proto", Ui<KfLineItem>("KfLineItem", root));
-            Ui<MainKf>("MainKf", root);
+            Blend<AxAnimBlendRect>(Ui<MainKf>("MainKf", root), "_changePosWithStatus", 0.3f);
             Ui<KfStatus>("KfStatus", root);
             Ui<StateViewBinder>("StateView", root);
             Ui<KFStatusBackgrounds>("KfStatusBackgrounds", root);

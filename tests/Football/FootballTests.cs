@@ -193,6 +193,28 @@ namespace Tests.Football
         }
 
         [Fact]
+        public void QualityLevelTogglesTheHighQualityObjectsAndPicksTheVolumeProfile()
+        {
+            CommonUtils.CurrentSelectedGame = EGameType.Football;
+            QualitySettings.SetQualityLevel(0);
+            try
+            {
+                Tests.Seats.SeatTests.StartSeats(1000, global::Host.Scenes.BuildFootballDisplay);
+                var crowd = Object.FindObjectOfType<RocketFootball.Gameplay.Quality.QualitySettingsGOToggler>(true).gameObject;
+                var volume = Object.FindObjectOfType<UnityEngine.Rendering.Volume>();
+                Assert.False(crowd.activeSelf);
+                Assert.Equal("Low", volume.profile.name);
+                QualitySettings.SetQualityLevel(2);
+                Assert.True(crowd.activeSelf);
+                Assert.Equal("High", volume.profile.name);
+            }
+            finally
+            {
+                QualitySettings.SetQualityLevel(2);
+            }
+        }
+
+        [Fact]
         public void JackpotBarPutsTheGlobalJackpotInTheMiddleAndShowsAWin()
         {
             CommonUtils.CurrentSelectedGame = EGameType.Football;
