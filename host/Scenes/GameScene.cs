@@ -42,6 +42,7 @@ namespace Host
             BuildJackpots(root);
             Branding(root);
             BuildSeats(root);
+            GameTools(root);
         }
 
         // The clips that the rocket game's round, timers, popups, jackpots and UFO ask the sound manager for.
