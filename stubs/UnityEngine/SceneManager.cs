@@ -102,7 +102,8 @@ namespace UnityEngine.SceneManagement
         // Called by EngineHost.Step at the start of a frame.
         internal static void ProcessPending()
         {
-            while (_pending.Count > 0)
+            // A load that a scene's build asks for waits for the next frame, as in Unity.
+            for (int n = _pending.Count; n > 0 && _pending.Count > 0; n--)
             {
                 (string name, LoadSceneMode mode, AsyncOperation op) = _pending[0];
                 _pending.RemoveAt(0);

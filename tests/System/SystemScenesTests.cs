@@ -99,6 +99,18 @@ namespace Tests.SystemScenes
             Assert.Equal(1280, PlayerPrefs.GetInt("width"));
         }
 
+        // The first scene's system prefab: the music plays into the launcher and follows the audio focus.
+        [Fact]
+        public void MusicFromTheFirstSceneGoesOnAndFollowsTheFocus()
+        {
+            Boot(Scenes.First, "--launch");
+            Assert.True(StepUntil(() => Active == "LauncherPin", 2));
+            var music = UnityEngine.Object.FindObjectOfType<SolreTec.Common.Tools.BgSound>().GetComponent<AudioSource>();
+            Assert.True(StepUntil(() => music.isPlaying, 2));
+            Settings.GlobalModel.Set("MuteMusicFocus", true);
+            Assert.True(music.mute);
+        }
+
         [Fact]
         public void FpsTestResultPicksTheQualityLevel()
         {
