@@ -168,26 +168,26 @@ namespace Tests.Jackpots
 
         // The main client's part for the game scene: round bets of this cabinet (device 1) and two others, and
         // names only when asked for.
-        private class Server : IGameClientMainRequester
+        private class Server : FakeMainClient
         {
             public int NameRequests;
             public List<PClientFlag> Flags = new();
             public MwGameState State = new() { Status = PEventGameState.Play, KfValue = 150, UniqueId = 3, CurrentTime = 1000, EndTime = 9000 };
-            public ByteString Token => ByteString.Empty;
-            public PClient ClientId => PClient.Pilot;
-            public ulong DeviceId => 1;
-            public bool Connected => true;
-            public IGameClientHandler ClientHandler { get; set; }
 
-            public System.IObservable<MwResponse> Request(MwRequest req, ByteString trx = null, PModule[] subscribeModules = null, bool forceSubscribe = false)
+            public Server()
             {
-                var res = new MwResponse { Balances = new RepeatedField<PBalance>() };
+                Answer = Respond;
+            }
+
+            private MwResponse Respond(MwRequest req)
+            {
+                var res = Empty();
                 if (req.Names != null)
                 {
                     NameRequests++;
                     res.DeviceNames = new PDeviceNames();
                     res.DeviceNames.DeviceIds.AddRange(req.Names.DeviceIds.Select(d => new PDeviceId { ClientId = d.ClientId, DeviceId = d.DeviceId, Name = "Bob" + d.DeviceId }));
-                    return Observable.Return(res);
+                    return res;
                 }
                 res.ResponseRocket = new MwRocketResponse
                 {
@@ -201,18 +201,8 @@ namespace Tests.Jackpots
                         new MwRoundBet { ClientId = PClient.Pilot, DeviceId = 502, Place = 3, Bet = 300, Win = 600, CreatedTime = 2, WinTime = 5 },
                     },
                 };
-                return Observable.Return(res);
+                return res;
             }
-
-            public void Reconnect()
-            {
-            }
-
-            public void UpdatePings(bool loadBestData = false, bool force = false)
-            {
-            }
-
-            public PPlayersCount GetPlayerCount() => new();
         }
 
         // The game scene as the start builds it, run until the bets list shows count rows.

@@ -21,35 +21,28 @@ namespace Tests.Round
     public class RoundTests
     {
         // The main client's part: answers each request with the round state the test holds.
-        internal class Server : IGameClientMainRequester
+        internal class Server : FakeMainClient
         {
             public MwGameState State = Status(PEventGameState.Bet, 0);
             public long[] History = { 150, 320, 110 };
-            public bool Silent;
 
-            public ByteString Token => ByteString.Empty;
-            public PClient ClientId => PClient.Pilot;
-            public ulong DeviceId => 1;
-            public bool Connected => true;
-            public IGameClientHandler ClientHandler { get; set; }
-
-            public IObservable<MwResponse> Request(MwRequest req, ByteString trx = null,
-                PModule[] subscribeModules = null, bool forceSubscribe = false)
+            public Server()
             {
-                return Silent ? new Subject<MwResponse>() : Observable.Return(Response(req.RequestRocket?.RequestGameInfo == true));
+                Answer = req => Response(req.RequestRocket?.RequestGameInfo == true);
             }
 
-            public MwResponse Response(bool info = false) => new()
+            public MwResponse Response(bool info = false)
             {
-                Balances = new RepeatedField<PBalance>(),
-                ResponseRocket = new MwRocketResponse
+                var res = Empty();
+                res.ResponseRocket = new MwRocketResponse
                 {
                     GameState = State,
                     History = History,
                     RoundBets = new MwRoundBet[0],
                     GameInfo = info ? new MwGameInfo { AvailableBets = new[] { 100, 200 }, Messages = new List<string> { "hi" }, Flags = new List<PClientFlag>() } : null,
-                },
-            };
+                };
+                return res;
+            }
 
             // The server pushes a new state, as the game client hands it on.
             public void Push(MwGameState state)
@@ -57,16 +50,6 @@ namespace Tests.Round
                 State = state;
                 ClientHandler.ResponseHandle(Response());
             }
-
-            public void Reconnect()
-            {
-            }
-
-            public void UpdatePings(bool loadBestData = false, bool force = false)
-            {
-            }
-
-            public PPlayersCount GetPlayerCount() => new();
         }
 
         private static MwGameState Status(PEventGameState status, long kf, bool turbo = false) => new()

@@ -30,25 +30,6 @@ namespace Tests.SystemScenes
     [Collection("Engine")]
     public class SystemScenesTests
     {
-        // The main game client as the launcher and disconnect scenes see it: answers each request with Answer.
-        private class MainClient : IGameClientMainRequester
-        {
-            public MwResponse Answer = Response();
-            public int Reconnects;
-            public ByteString Token => ByteString.Empty;
-            public PClient ClientId => new PClient();
-            public ulong DeviceId => 1;
-            public bool Connected => true;
-            public IGameClientHandler ClientHandler { get; set; }
-            public IObservable<MwResponse> Request(MwRequest req, ByteString trx = null, PModule[] subscribeModules = null, bool forceSubscribe = false) => Observable.Return(Answer);
-            public void Reconnect() => Reconnects++;
-            public void UpdatePings(bool loadBestData = false, bool force = false) { }
-            public PPlayersCount GetPlayerCount() => new PPlayersCount();
-        }
-
-        // An answer as the converter makes it (no balances, no events).
-        private static MwResponse Response() => new MwResponse { Balances = new Google.Protobuf.Collections.RepeatedField<PBalance>() };
-
         // The start's scenes with the given command line, in a data folder of the test's own; loads the scene.
         private static void Boot(string scene, params string[] args)
         {
@@ -129,8 +110,9 @@ namespace Tests.SystemScenes
         public void LauncherShowsThePinWhileTheServerSendsOneAndThenGoesToTheGame()
         {
             Boot(null);
-            var client = new MainClient();
-            client.Answer.Device = new PDevice { Pin = new PDevicePin { Pin = "4821" } };
+            var pin = FakeMainClient.Empty();
+            pin.Device = new PDevice { Pin = new PDevicePin { Pin = "4821" } };
+            var client = new FakeMainClient { Answer = _ => pin };
             GlobalModelFields.MainGameClient = client;
             SceneManager.LoadScene("LauncherPin");
 
@@ -138,7 +120,7 @@ namespace Tests.SystemScenes
             Assert.True(GameObject.Find("PinBorder").activeSelf);
             Assert.NotNull(client.ClientHandler);
 
-            client.Answer = Response();
+            client.Answer = _ => FakeMainClient.Empty();
             Assert.True(StepUntil(() => Active == CommonUtils.SceneSelectGameLoad, 3));
         }
 
@@ -146,7 +128,7 @@ namespace Tests.SystemScenes
         public void DisconnectSceneExplainsCountsDownAndReturnsToTheGameAfterReconnect()
         {
             Boot(null);
-            var client = new MainClient();
+            var client = new FakeMainClient();
             GlobalModelFields.MainGameClient = client;
             Settings.GlobalModel.Set("Maintenance", true);
             Settings.GlobalModel.Set("MaintenanceMessage", "Maintenance until 10:00");
