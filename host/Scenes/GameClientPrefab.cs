@@ -1,6 +1,7 @@
 // The game client as its prefab ("GameClientRegister") holds it: GameClient (kept across scenes) and, under it, the
 // demo server LocalServerRocket (active only in demo mode). Host flags for the values the prefab would hold:
-// --demo sets GameClient's _enableDebugLogicServer; --dns host:port points IpResolveGetter's resolver.
+// --demo sets GameClient's _enableDebugLogicServer; --dns host:port points IpResolveGetter's resolver (this machine
+// without it: no run asks the code's 8.8.8.8).
 using System;
 using RocketGame;
 using SolreTec.Common.Internal.Client;
@@ -13,12 +14,9 @@ namespace Host
         public static GameObject AddGameClient(Transform parent = null)
         {
             var dns = Array.IndexOf(Args, "--dns");
-            if (dns >= 0 && dns + 1 < Args.Length)
-            {
-                var hostPort = Args[dns + 1].Split(':');
-                IpResolveGetter.DnsServer = hostPort[0];
-                IpResolveGetter.DnsPort = hostPort.Length > 1 ? int.Parse(hostPort[1]) : 53;
-            }
+            var hostPort = (dns >= 0 && dns + 1 < Args.Length ? Args[dns + 1] : "127.0.0.1").Split(':');
+            IpResolveGetter.DnsServer = hostPort[0];
+            IpResolveGetter.DnsPort = hostPort.Length > 1 ? int.Parse(hostPort[1]) : 53;
 
             var go = Obj("GameClient", parent);
             Set(go.AddComponent<GameClient>(), "_enableDebugLogicServer", Array.IndexOf(Args, "--demo") >= 0);

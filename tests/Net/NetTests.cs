@@ -142,13 +142,13 @@ namespace Tests.Net
             server.Dispose();
         }
 
-        private static GameClient LoadGameClient(Handler handler, bool demo, params (string ip, int port)[] servers)
+        private static GameClient LoadGameClient(Handler handler, string[] args, params (string ip, int port)[] servers)
         {
             Cfg.AvailableConnections = new Dictionary<UrlType, List<ServerDataConnection>>
             {
                 [UrlType.Management] = servers.Select(s => new ServerDataConnection(s.ip, "https://{0}:8080", s.port)).ToList()
             };
-            global::Host.Scenes.Args = demo ? new[] {"--demo"} : new string[0];
+            global::Host.Scenes.Args = args;
             EngineHost.RegisterScene("LauncherPin", () => global::Host.Scenes.AddGameClient());
             SceneManager.LoadScene("LauncherPin");
             EngineHost.Step(0.05f);
@@ -179,10 +179,8 @@ namespace Tests.Net
         {
             var server = StartServer("127.0.0.2");
             using var dns = new GameServer.DnsStandIn();
-            IpResolveGetter.DnsServer = "127.0.0.1";
-            IpResolveGetter.DnsPort = dns.Port;
             var handler = new Handler();
-            var client = LoadGameClient(handler, false, ("127.0.0.1", FreePort()), ("127.0.0.2", server.Port));
+            var client = LoadGameClient(handler, new[] {"--dns", $"127.0.0.1:{dns.Port}"}, ("127.0.0.1", FreePort()), ("127.0.0.2", server.Port));
 
             Assert.True(Pump(() => client.Connected, null, 8000, true));
             Assert.Contains("127.0.0.2", File.ReadAllText(Path.Combine(Cfg.PathInfoFolder, "best_server.txt")));
@@ -198,13 +196,14 @@ namespace Tests.Net
         public void DroppedConnectionReconnectsAndTheNextRequestSucceeds()
         {
             var server = StartServer();
-            var client = LoadGameClient(new Handler(), false, ("127.0.0.1", server.Port));
+            var client = LoadGameClient(new Handler(), new string[0], ("127.0.0.1", server.Port));
             Assert.True(Pump(() => client.Connected));
             Request(client, InfoRequest());
 
+            // The transport may reconnect within one frame: its counters tell the drop and the new connection.
+            var stats = Settings.Model.Get<TcpStats>("TcpStats");
             server.DropConnections();
-            Assert.True(Pump(() => !client.Connected));
-            Assert.True(Pump(() => client.Connected));
+            Assert.True(Pump(() => stats.TransportDisconnected == 1 && stats.TransportConnected == 2 && client.Connected));
             var response = Request(client, InfoRequest());
             Assert.Contains(100, response.ResponseRocket.GameInfo.AvailableBets);
             server.Dispose();
@@ -214,7 +213,7 @@ namespace Tests.Net
         public void DemoBetIsAcceptedInTheBetPhaseAndRefusedOutsideIt()
         {
             StartServer().Dispose();
-            var client = LoadGameClient(new Handler(), true);
+            var client = LoadGameClient(new Handler(), new[] {"--demo"});
             var rocket = client.GetComponentInChildren<RocketGame.LocalServerRocket>();
             MwRequest Bet() => new MwRequest {RequestRocket = new MwRocketRequest {PlaceBet = new MwBet {Place = 1, Bet = 500}}};
 
@@ -264,7 +263,7 @@ namespace Tests.Net
                 new MacAddressCheckerPc.NetworkAdapter {Name = "other", Mac = "0a0b0c0d0e0f", MacBytes = new byte[] {10, 11, 12, 13, 14, 15}}
             }, macPath, false);
 
-            var client = LoadGameClient(new Handler(), true);
+            var client = LoadGameClient(new Handler(), new[] {"--demo"});
 
             // A machine with no adapter to bind to uses a session id instead and keeps its key.
             var bound = DataSaver.Load<List<MacAddressCheckerPc.NetworkAdapter>>(macPath, false).Count > 0;
