@@ -46,9 +46,11 @@ namespace Tests.SystemScenes
             }
         }
 
-        private static bool StepUntil(Func<bool> done, float seconds, float dt = 0.1f)
+        // Steps frames until done, for the given game seconds (or real seconds, where an answer comes over the network).
+        private static bool StepUntil(Func<bool> done, float seconds, float dt = 0.1f, bool realTime = false)
         {
-            for (var t = 0f; t < seconds; t += dt)
+            var end = DateTime.Now.AddSeconds(seconds);
+            for (var t = 0f; realTime ? DateTime.Now < end : t < seconds; t += dt)
             {
                 if (done())
                 {
@@ -164,9 +166,9 @@ namespace Tests.SystemScenes
             try
             {
                 Boot(Scenes.NetConnector);
-                Assert.True(StepUntil(() => Settings.Fsm?.CurrentStateName == "ConnectChoose", 5));
+                Assert.True(StepUntil(() => Settings.Fsm?.CurrentStateName == "ConnectChoose", 5, realTime: true));
                 Settings.Fsm.Invoke("OnBtn", "Wifi");
-                Assert.True(StepUntil(() => Settings.Fsm.CurrentStateName == "SelectWifi", 5));
+                Assert.True(StepUntil(() => Settings.Fsm.CurrentStateName == "SelectWifi", 5, realTime: true));
                 var items = UnityEngine.Object.FindObjectsOfType<WifiItem>().Where(i => i.gameObject.activeInHierarchy)
                     .OrderBy(i => i.transform.GetSiblingIndex()).ToList();
                 Assert.Equal(new[] { "Hall", "Weak" }, Settings.Model.GetList<WiFiNetwork>("WifiList").Select(n => n.SSID));
@@ -175,11 +177,11 @@ namespace Tests.SystemScenes
                 items[0].OnPointerDown(null);
                 Settings.Model.Set("WifiPassword", "wrong");
                 Settings.Fsm.Invoke("OnBtn", "Connect");
-                Assert.True(StepUntil(() => Settings.Model.GetString("NetErrorMessage") != "", 5));
+                Assert.True(StepUntil(() => Settings.Model.GetString("NetErrorMessage") != "", 5, realTime: true));
                 Assert.Null(agent.ConnectedSsid);
                 Settings.Model.Set("WifiPassword", "secret");
                 Settings.Fsm.Invoke("OnBtn", "Connect");
-                Assert.True(StepUntil(() => Active == "LauncherPin", 5));
+                Assert.True(StepUntil(() => Active == "LauncherPin", 5, realTime: true));
                 Assert.Equal("Hall", agent.ConnectedSsid);
             }
             finally
@@ -204,7 +206,7 @@ namespace Tests.SystemScenes
             Assert.False(logo.gameObject.activeSelf);
 
             Settings.Model.Set("LogoUrl", http.Url + "/logo.png");
-            Assert.True(StepUntil(() => logo.gameObject.activeSelf, 5));
+            Assert.True(StepUntil(() => logo.gameObject.activeSelf, 5, realTime: true));
             var sprite = logo.GetComponentInChildren<Image>(true).sprite;
             Assert.Equal(200, sprite.texture.width);
             Assert.Equal(100, sprite.texture.height);
