@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine's Mathf, Random, Color and Color32 (Unity is not available here).
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -49,37 +50,10 @@ namespace UnityEngine
         public static bool Approximately(float a, float b) => Abs(b - a) < Max(1e-6f * Max(Abs(a), Abs(b)), Epsilon * 8f);
         public static bool IsPowerOfTwo(int v) => v > 0 && (v & (v - 1)) == 0;
 
-        public static float Min(params float[] values)
-        {
-            if (values.Length == 0) { return 0f; }
-            float m = values[0];
-            foreach (float v in values) { m = v < m ? v : m; }
-            return m;
-        }
-
-        public static float Max(params float[] values)
-        {
-            if (values.Length == 0) { return 0f; }
-            float m = values[0];
-            foreach (float v in values) { m = v > m ? v : m; }
-            return m;
-        }
-
-        public static int Min(params int[] values)
-        {
-            if (values.Length == 0) { return 0; }
-            int m = values[0];
-            foreach (int v in values) { m = v < m ? v : m; }
-            return m;
-        }
-
-        public static int Max(params int[] values)
-        {
-            if (values.Length == 0) { return 0; }
-            int m = values[0];
-            foreach (int v in values) { m = v > m ? v : m; }
-            return m;
-        }
+        public static float Min(params float[] values) => values.Length == 0 ? 0f : values.Min();
+        public static float Max(params float[] values) => values.Length == 0 ? 0f : values.Max();
+        public static int Min(params int[] values) => values.Length == 0 ? 0 : values.Min();
+        public static int Max(params int[] values) => values.Length == 0 ? 0 : values.Max();
 
         public static float MoveTowards(float current, float target, float maxDelta)
         {
