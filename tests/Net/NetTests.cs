@@ -258,16 +258,19 @@ namespace Tests.Net
             const string oldKey = "00112233445566778899aabbccddeeff";
             var macPath = Path.Combine(Directory.CreateDirectory(Cfg.PathInfoFolder).FullName, "mac.device_id");
             File.WriteAllText(Path.Combine(Cfg.PathInfoFolder, "device.key"), oldKey);
+            // Saved adapters that no adapter of this machine matches (on Linux the loopback always counts as one).
+            var mac = new byte[] {10, 11, 12, 13, 14, 15};
+            Assert.DoesNotContain(System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces(),
+                a => a.GetPhysicalAddress().GetAddressBytes().SequenceEqual(mac));
             DataSaver.Save(new List<MacAddressCheckerPc.NetworkAdapter>
             {
-                new MacAddressCheckerPc.NetworkAdapter {Name = "other", Mac = "0a0b0c0d0e0f", MacBytes = new byte[] {10, 11, 12, 13, 14, 15}}
+                new MacAddressCheckerPc.NetworkAdapter {Name = "other", Mac = "0a0b0c0d0e0f", MacBytes = mac}
             }, macPath, false);
 
             var client = LoadGameClient(new Handler(), new[] {"--demo"});
 
-            // A machine with no adapter to bind to uses a session id instead and keeps its key.
-            var bound = DataSaver.Load<List<MacAddressCheckerPc.NetworkAdapter>>(macPath, false).Count > 0;
-            Assert.Equal(bound, client.TokenHex != oldKey);
+            Assert.NotEqual(oldKey, client.TokenHex);
+            Assert.NotEqual(oldKey, File.ReadAllText(Path.Combine(Cfg.PathInfoFolder, "device.key")).Trim());
         }
     }
 }
