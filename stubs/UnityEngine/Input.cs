@@ -1,9 +1,11 @@
 // Stand-in for UnityEngine.Input (legacy input manager) fed by EngineHost.PressKey/ReleaseKey and the console (Unity is not available here).
 //
 // Console key mapping (EngineHost.StartConsoleInput): letters, digits, F-keys, arrows, Enter, Space, Escape,
-// Tab, Backspace map to the same KeyCode; Shift held with a key also holds LeftShift. A console key is a press
-// held for HoldFrames frames. Stand-in keys: F1 prints the text screen; F2 = left mouse button (Mouse0),
-// F3 = right mouse button (Mouse1), F4 = middle button (Mouse2); PageUp / PageDown = mouse scroll wheel +1 / -1.
+// Tab, Backspace map to the same KeyCode; Shift held with a key also holds LeftShift, and a shifted digit that a
+// terminal sends as its character (! @ # $ % ^ & * ( )) is that digit with Shift. Typed characters and Backspace
+// ('\b') go to inputString. A console key is a press held for HoldFrames frames. Stand-in keys: F1 prints the
+// text screen; F2 = left mouse button (Mouse0), F3 = right mouse button (Mouse1), F4 = middle button (Mouse2);
+// F5 toggles the window's focus (EngineHost); PageUp / PageDown = mouse scroll wheel +1 / -1.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -178,6 +180,13 @@ namespace UnityEngine
                 }
                 ConsoleKeyInfo info = Console.ReadKey(true);
                 KeyCode key = FromConsole(info.Key);
+                bool shift = (info.Modifiers & ConsoleModifiers.Shift) != 0;
+                int shiftedDigit = ")!@#$%^&*(".IndexOf(info.KeyChar);
+                if (key == KeyCode.None && shiftedDigit >= 0)
+                {
+                    key = KeyCode.Alpha0 + shiftedDigit;
+                    shift = true;
+                }
                 if (info.Key == ConsoleKey.PageUp || info.Key == ConsoleKey.PageDown)
                 {
                     Scroll(info.Key == ConsoleKey.PageUp ? 1f : -1f);
@@ -187,16 +196,16 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                if ((info.Modifiers & ConsoleModifiers.Shift) != 0)
+                if (shift)
                 {
                     Press(KeyCode.LeftShift, HoldFrames);
                 }
                 Press(key, HoldFrames);
-                if (info.KeyChar >= ' ')
+                if (info.KeyChar >= ' ' || key == KeyCode.Backspace)
                 {
                     lock (_events)
                     {
-                        _pendingString += info.KeyChar;
+                        _pendingString += key == KeyCode.Backspace ? '\b' : info.KeyChar;
                     }
                 }
             }
