@@ -8,7 +8,7 @@
 //   RunRealTime(stop)           - steps in real time (~60 fps) until Application.Quit() or stop() is true.
 //   Reset()                     - for tests: destroys all objects, forgets scenes, time, PlayerPrefs cache, input.
 //   Screen() / PrintScreen()    - the text "screen": texts of active objects, grouped by root.
-//   PressKey/ReleaseKey, StartConsoleInput - input (see Input.cs for the key mapping).
+//   PressKey/ReleaseKey, StartConsoleInput - input (see Input.cs for the key mapping); F5 toggles the window's focus.
 // Scene builders run with Awake/OnEnable deferred: like a scene file, all objects of the scene exist and their
 // missing serialized references get placeholders (Placeholders.cs) before any Awake runs. Instantiate does the same.
 using System;
@@ -166,6 +166,10 @@ namespace UnityEngine
             _mainThreadId = Thread.CurrentThread.ManagedThreadId;
             Time.Advance(deltaTime);
             Input.BeginFrame();
+            if (Input.GetKeyDown(KeyCode.F5))
+            {
+                ToggleFocus();
+            }
             SceneManagement.SceneManager.ProcessPending();
 
             foreach (MonoBehaviour mb in Behaviours.ToArray())
@@ -285,6 +289,26 @@ namespace UnityEngine
         public static void StartConsoleInput()
         {
             Input.StartConsoleReader();
+        }
+
+        // The window losing or gaining focus: Unity sends OnApplicationFocus, and on a desktop player that does not
+        // run in the background OnApplicationPause too.
+        private static void ToggleFocus()
+        {
+            Application.isFocused = !Application.isFocused;
+            foreach (MonoBehaviour mb in Behaviours.ToArray())
+            {
+                if (mb.isActiveAndEnabled)
+                {
+                    Lifecycle.CallMessage(mb, "OnApplicationFocus", Application.isFocused);
+                    if (!Application.runInBackground)
+                    {
+                        Lifecycle.CallMessage(mb, "OnApplicationPause", !Application.isFocused);
+                    }
+                }
+            }
+            Debug.Log("Window focus: " + Application.isFocused + "; sounds playing: " + string.Join(", ", Object.FindObjectsOfType<AudioSource>()
+                .Where(a => a.isPlaying).Select(a => a.name + (a.mute ? " (muted)" : ""))));
         }
 
         // ---- the text screen ----

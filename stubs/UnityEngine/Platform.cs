@@ -53,7 +53,7 @@ namespace UnityEngine
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
         public static bool isEditor => false;
         public static bool isPlaying => true;
-        public static bool isFocused => true;
+        public static bool isFocused { get; internal set; } = true;
         public static string version { get; set; } = "1.0";
         public static string productName { get; set; } = "Program";
         public static string companyName { get; set; } = "Program";
