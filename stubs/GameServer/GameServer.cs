@@ -3,12 +3,16 @@
 // each binary WebSocket message (WebsocketTransport; a connection that starts with "GET " is a WebSocket), and a
 // 4-byte big-endian length (Telepathy, on its own port) - and answers PClientRequest with PClientResponse by
 // running rounds with the project's own LocalServerRocket. The envelope is the stand-in's own: the trx is echoed,
-// pings are echoed, a Connection request succeeds and subscribes the connection to the round's pushes, each token
-// gets a device id. gzip-compressed requests (ClientRequester) are unpacked. Work runs on the engine's frame loop.
+// pings are echoed, a Connection request succeeds and subscribes the connection to the round's pushes (unless another
+// live connection holds its token: duplicate connection), each token gets a device id. gzip-compressed requests
+// (ClientRequester) are unpacked. Work runs on the engine's frame loop. Options (Program.cs): the client flags, logo
+// URL and HomePlay referrer that the game info carries; PINs for tokens not registered yet (registered when the PIN is
+// typed on the console); every Nth round's community jackpot. Console commands: see Command.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Net.WebSockets;
@@ -31,6 +35,18 @@ namespace GameServer
         private readonly Dictionary<ByteString, ulong> _devices = new Dictionary<ByteString, ulong>();
         private readonly List<TcpListener> _listeners = new List<TcpListener>();
         private LocalServerRocket _rocket;
+        private readonly Dictionary<ByteString, string> _pins = new Dictionary<ByteString, string>();
+        private readonly HashSet<ByteString> _registered = new HashSet<ByteString>();
+        private readonly Dictionary<ulong, ByteString> _betTokens = new Dictionary<ulong, ByteString>();
+
+        // The client flags (PClientFlag) sent with the game info; changed from the console while running.
+        public readonly Dictionary<string, string> Flags = new Dictionary<string, string>();
+        // Give each token not registered yet a PIN of the server's making.
+        public bool PinMode;
+        public string LogoUrl = "";
+        public ulong Referrer;
+        // After the crash of every Nth round: the community jackpot of the round's losing bets (0: never).
+        public int CommunityJackpotEvery;
 
         public int Port { get; }
         public int TelepathyPort { get; }
@@ -50,6 +66,7 @@ namespace GameServer
             UnityEngine.Object.DontDestroyOnLoad(go);
             UnityEngine.Object.DontDestroyOnLoad(_rocket.gameObject);
             _rocket.OnReceiveEvent += Push;
+            _rocket.OnReceiveEvent += SendCommunityJackpot;
         }
 
         // The flight starts when the play phase does (LocalServerRocket's default, 50 s earlier, would end it at once).
@@ -148,10 +165,12 @@ namespace GameServer
                 _devices[request.Token] = deviceId = (ulong)_devices.Count + 100;
             }
             response.DeviceId = deviceId;
+            ApplyOptions(request, response);
             if (request.Connection != null)
             {
-                connection.Subscribed = request.Connection.Type == PRequestType.Subscribe;
-                response.Connection = new PConnection {Type = request.Connection.Type, Result = PResult.Success};
+                var result = ConnectionResult(connection, request.Token);
+                connection.Subscribed = result == PResult.Success && request.Connection.Type == PRequestType.Subscribe;
+                response.Connection = new PConnection {Type = request.Connection.Type, Result = result};
                 response.Connection.Modules.AddRange(request.Connection.Modules);
             }
             if (request.Names != null)
@@ -163,6 +182,113 @@ namespace GameServer
                 }
             }
             return response;
+        }
+
+        // A Connection request fails while another live connection holds the same token; else the connection holds it.
+        private PResult ConnectionResult(Connection connection, ByteString token)
+        {
+            lock (_connections)
+            {
+                if (_connections.Exists(c => c != connection && !c.Closed && token.Equals(c.Token)))
+                {
+                    return PResult.DuplicateConnection;
+                }
+                connection.Token = token;
+                return PResult.Success;
+            }
+        }
+
+        // The options' part of an answer: flags, logo and referrer in the game info, the PIN of a token not registered,
+        // and the token of each accepted bet (for its community jackpot).
+        private void ApplyOptions(PClientRequest request, PClientResponse response)
+        {
+            if (response.Pilot?.Info != null)
+            {
+                response.Pilot.Info.Flags.AddRange(Flags.Select(f => new PClientFlag {Key = f.Key, Value = f.Value}));
+                response.Pilot.Info.LogoUrl = LogoUrl;
+                response.Pilot.Info.Referrer = Referrer;
+            }
+            if (response.Pilot?.Bet != null && request.Pilot?.Bet != null)
+            {
+                _betTokens[response.Pilot.Bet.Id] = request.Token;
+            }
+            if (PinMode && !_registered.Contains(request.Token))
+            {
+                if (!_pins.TryGetValue(request.Token, out var pin))
+                {
+                    do
+                    {
+                        pin = System.Random.Shared.Next(1000, 10000).ToString();
+                    } while (_pins.ContainsValue(pin));
+                    _pins[request.Token] = pin;
+                    Console.WriteLine($"Device {response.DeviceId}: PIN {pin}");
+                }
+                response.Device ??= new PDevice();
+                response.Device.Pin = new PDevicePin {DeviceId = response.DeviceId, Pin = pin};
+            }
+        }
+
+        // After a crash (every Nth round), by LocalServerRocket.SpawnCjp's rule (which needs the cabinet's own token and
+        // sends nothing): each losing bet of the round wins bet x 100, credited to its place and sent as the community
+        // jackpot with the token that placed the bet.
+        private void SendCommunityJackpot(PClientResponse response)
+        {
+            var state = response.Pilot?.State;
+            if (CommunityJackpotEvery <= 0 || state?.GameState != PEventGameState.Win || state.Id % (ulong)CommunityJackpotEvery != 0)
+            {
+                return;
+            }
+            var jackpots = new PGameEventCommunityJackpots();
+            foreach (var bet in _rocket.Bets.LoadAllData().Values.Where(b => b.Win == 0))
+            {
+                var token = _betTokens.GetValueOrDefault(bet.Id, ByteString.Empty);
+                jackpots.Jackpots.Add(new PEventCommunityJackpot
+                {
+                    Token = token, Place = bet.Place, Amount = (long)bet.Bet * 100, DeviceId = _devices.GetValueOrDefault(token)
+                });
+                _rocket.Balances.ChangeBalance(bet.Place, (long)bet.Bet * 100);
+            }
+            if (jackpots.Jackpots.Count == 0)
+            {
+                return;
+            }
+            jackpots.TotalWin = jackpots.Jackpots.Sum(j => j.Amount);
+            Push(new PClientResponse {Status = PStatus.Ok, Event = new PGameEvent {CommunityJackpots = jackpots}});
+        }
+
+        // A console line, run on the frame loop: "flag KEY=VALUE" sets a client flag, "unflag KEY" drops it, "restart"
+        // sends the restart event, a device's PIN registers its token.
+        public void Command(string line)
+        {
+            _work.Enqueue(() =>
+            {
+                var words = line.Trim().Split(' ', 2);
+                var pair = words.Length > 1 ? words[1].Split('=', 2) : words;
+                if (words[0] == "flag" && pair.Length == 2)
+                {
+                    Flags[pair[0]] = pair[1];
+                }
+                else if (words[0] == "unflag" && words.Length > 1)
+                {
+                    Flags.Remove(words[1]);
+                }
+                else if (words[0] == "restart")
+                {
+                    Push(new PClientResponse {Status = PStatus.Ok, Event = new PGameEvent {Restart = new PGameEventRestart()}});
+                }
+                else if (_pins.ContainsValue(words[0]))
+                {
+                    var token = _pins.First(p => p.Value == words[0]).Key;
+                    _pins.Remove(token);
+                    _registered.Add(token);
+                }
+                else
+                {
+                    Console.WriteLine("Commands: flag KEY=VALUE, unflag KEY, restart, or a device's PIN");
+                    return;
+                }
+                Console.WriteLine($"Done: {line.Trim()}; flags: {string.Join(", ", Flags.Select(f => f.Key + "=" + f.Value))}");
+            });
         }
 
         private void Push(PClientResponse response)
@@ -191,6 +317,7 @@ namespace GameServer
 
             public bool Subscribed;
             public bool Closed;
+            public ByteString Token;
 
             public Connection(GameServer server, TcpClient client, bool telepathy)
             {

@@ -1,6 +1,11 @@
 // The game server stand-in's start: `dotnet run --project stubs/GameServer -- --port 9002 [--telepathy-port 9003]
-// [--dns-port 5353]`; runs until stopped (see GameServer.cs).
+// [--dns-port 5353] [--dns-name NAME=ADDRESS ...] [--flag KEY=VALUE ...] [--pin] [--logo FILE] [--referrer ID]
+// [--cjp N]`; runs until stopped, reading commands from the console (GameServer.Command). See GameServer.cs.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
 using log4net.Config;
 using org.ElvoMex.Tools;
 using UnityEngine;
@@ -18,10 +23,35 @@ namespace GameServer
             Console.WriteLine($"Game server on 127.0.0.1:{server.Port} (native TCP and WebSocket), Telepathy on {server.TelepathyPort}");
             if (CommandLineArgs.GetFlagInt("dns-port") > 0)
             {
-                var dns = new DnsStandIn(CommandLineArgs.GetFlagInt("dns-port"));
+                var names = Values(args, "--dns-name").Select(v => v.Split('=', 2)).ToDictionary(v => v[0], v => v[1]);
+                var dns = new DnsStandIn(CommandLineArgs.GetFlagInt("dns-port"), names);
                 Console.WriteLine($"DNS on 127.0.0.1:{dns.Port}");
             }
+            foreach (var flag in Values(args, "--flag").Select(v => v.Split('=', 2)))
+            {
+                server.Flags[flag[0]] = flag.Length > 1 ? flag[1] : "";
+            }
+            server.PinMode = CommandLineArgs.GetFlagBool("pin");
+            if (CommandLineArgs.GetFlagBool("logo"))
+            {
+                var logo = Path.GetFullPath(CommandLineArgs.GetFlagString("logo"));
+                server.LogoUrl = new Servers.LocalHttpServer(Path.GetDirectoryName(logo)).Url + "/" + Path.GetFileName(logo);
+                Console.WriteLine($"Logo at {server.LogoUrl}");
+            }
+            server.Referrer = (ulong)CommandLineArgs.GetFlagInt("referrer");
+            server.CommunityJackpotEvery = CommandLineArgs.GetFlagInt("cjp");
+            new Thread(() =>
+            {
+                for (var line = Console.ReadLine(); line != null; line = Console.ReadLine())
+                {
+                    server.Command(line);
+                }
+            }) {IsBackground = true}.Start();
             EngineHost.RunRealTime(null);
         }
+
+        // Each value of a flag that may be given more than once ("--flag a=1 --flag b=2").
+        private static IEnumerable<string> Values(string[] args, string flag) =>
+            args.Select((a, i) => a == flag && i + 1 < args.Length ? args[i + 1] : null).Where(v => v != null);
     }
 }

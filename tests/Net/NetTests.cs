@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Google.Protobuf;
 using org.ElvoMex.Core;
@@ -71,13 +69,13 @@ namespace Tests.Net
             return true;
         }
 
-        private static GameServer.GameServer StartServer(string host = "127.0.0.1")
+        private static GameServer.GameServer StartServer(string host = "127.0.0.1", int port = 0)
         {
             EngineHost.Reset();
             Environment.SetEnvironmentVariable("PROGRAM_DATA_DIR", Path.Combine(Path.GetTempPath(), "net-tests-" + Guid.NewGuid().ToString("N")));
             Settings.Model = new SimpleModel();
             Settings.GlobalModel = new SimpleModel();
-            var server = new GameServer.GameServer(host: host);
+            var server = new GameServer.GameServer(port, 0, host);
             EngineHost.Step(0.05f);
             // The client's own global model: its LocalServerEnable=false must not reach the server's rounds.
             Settings.GlobalModel = new SimpleModel();
@@ -142,9 +140,10 @@ namespace Tests.Net
             server.Dispose();
         }
 
+        // The game client of the start's scenes; servers replace the build's list (servers.txt) when given.
         private static GameClient LoadGameClient(Handler handler, string[] args, params (string ip, int port)[] servers)
         {
-            Cfg.AvailableConnections = new Dictionary<UrlType, List<ServerDataConnection>>
+            Cfg.AvailableConnections = servers.Length == 0 ? Cfg.LoadConnections() : new Dictionary<UrlType, List<ServerDataConnection>>
             {
                 [UrlType.Management] = servers.Select(s => new ServerDataConnection(s.ip, "https://{0}:8080", s.port)).ToList()
             };
@@ -157,15 +156,6 @@ namespace Tests.Net
             return client;
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         private static MwResponse Request(GameClient client, MwRequest request, PModule[] subscribe = null)
         {
             MwResponse response = null;
@@ -175,15 +165,16 @@ namespace Tests.Net
         }
 
         [Fact]
-        public void GameClientPicksTheLiveServerOfTwoAndGetsPushesOnTheFrameLoop()
+        public void GameClientPicksTheLiveServerOfTheBuildsListAndGetsPushesOnTheFrameLoop()
         {
-            var server = StartServer("127.0.0.2");
-            using var dns = new GameServer.DnsStandIn();
+            // The list's two names (port 9002) resolve to two addresses of this machine; only the second one answers.
+            var server = StartServer("127.0.0.92", 9002);
+            using var dns = new GameServer.DnsStandIn(0, new Dictionary<string, string> {["game1.cabinet.local"] = "127.0.0.91", ["game2.cabinet.local"] = "127.0.0.92"});
             var handler = new Handler();
-            var client = LoadGameClient(handler, new[] {"--dns", $"127.0.0.1:{dns.Port}"}, ("127.0.0.1", FreePort()), ("127.0.0.2", server.Port));
+            var client = LoadGameClient(handler, new[] {"--dns", $"127.0.0.1:{dns.Port}"});
 
             Assert.True(Pump(() => client.Connected, null, 8000, true));
-            Assert.Contains("127.0.0.2", File.ReadAllText(Path.Combine(Cfg.PathInfoFolder, "best_server.txt")));
+            Assert.Contains("game2.cabinet.local", File.ReadAllText(Path.Combine(Cfg.PathInfoFolder, "best_server.txt")));
             var response = Request(client, InfoRequest(), new[] {PModule.PGamesPilot});
             Assert.Equal(PResult.Success, response.Connection.Result);
             Assert.True(Pump(() => handler.Pushes.Count > 0));
@@ -226,6 +217,31 @@ namespace Tests.Net
             var refused = Request(client, Bet());
             Assert.Equal(MwResponseGameStatus.ErrorWrongState, refused.ResponseRocket.GameStatus);
             Assert.Equal(LocalBalances.StartBalance - 500, rocket.Balances.Balances.LoadData(1).Value);
+        }
+
+        [Fact]
+        public void LosingSeatGetsTheCommunityJackpotDropOfItsRound()
+        {
+            var server = StartServer();
+            server.CommunityJackpotEvery = 1;
+            var client = LoadGameClient(new Handler(), new string[0], ("127.0.0.1", server.Port));
+            var rocketClient = new RocketGameClient(Settings.Model, client, new MiddlewareConverterRocket(), PModule.PGamesPilot, null);
+            client.ClientHandler = rocketClient;
+            global::Host.Scenes.BuildJackpots(new GameObject("Game").transform);
+            Settings.Model.Set("P1Anchor", new GameObject("P1Anchor").transform);
+            var ufo = UnityEngine.Object.FindObjectOfType<RocketGame.UFODrop>(true);
+
+            Assert.True(Pump(() => client.Connected && server.Rocket.State == PEventGameState.Bet));
+            MwResponse bet = null;
+            rocketClient.Request(new MwRocketRequest {PlaceBet = new MwBet {Place = 1, Bet = 500}}).Subscribe(r => bet = r);
+            Assert.True(Pump(() => bet != null));
+            Assert.Equal(MwBetStatus.Accept, bet.ResponseRocket.Bet.Status);
+
+            // The bet is not taken: after the crash the UFO drops bet x 100 on seat 1, shown once its text lands.
+            Assert.True(Pump(() => ufo.IsPlaying, null, 15000));
+            Assert.Equal(-50000L, Settings.Model.GetLong("P1BalanceOffset"));
+            Assert.Equal(LocalBalances.StartBalance - 500 + 50000, server.Rocket.Balances.Balances.LoadData(1).Value);
+            server.Dispose();
         }
 
         [Fact]
