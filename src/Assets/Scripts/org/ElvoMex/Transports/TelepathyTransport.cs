@@ -38,7 +38,8 @@ namespace org.ElvoMex.Internal.Transports
         }
         public override void Reconnect()
         {
-
+            Disconnect();
+            Connect();
         }
         public override void Dispose()
         {
