@@ -2,7 +2,7 @@
 // line to the program as Unity would, loads the first scene and runs the frame loop in real time until quit.
 // Host-only flags (values that the scenes and prefabs would hold): --frames N stops after N frames; --wifi starts
 // in the Wi-Fi scene; --wifi_agent starts the Wi-Fi agent stand-in on 127.0.0.1:8081; --bots starts the
-// load-test harness's scene.
+// load-test harness's scene; --game and --transport are the build's game and transport (Cfg.GameCfg).
 using System;
 using System.Linq;
 using log4net;
@@ -39,6 +39,12 @@ namespace Host
             if (game >= 0 && game + 1 < args.Length && Enum.TryParse(args[game + 1], true, out SolreTec.EGameType type))
             {
                 SolreTec.Common.Cfg.GameCfg.GameType = type;
+            }
+            // The build's transport to the game server (Cfg.GameCfg.Transport): --transport native|websocket|telepathy.
+            var transport = Array.IndexOf(args, "--transport");
+            if (transport >= 0 && transport + 1 < args.Length)
+            {
+                SolreTec.Common.Cfg.GameCfg.Transport = args[transport + 1];
             }
             Scenes.Args = args;
             Scenes.RegisterAll();

@@ -10,6 +10,7 @@ namespace SolreTec.Common
         public class GameConfig
         {
             public EGameType GameType = EGameType.Rocket;
+            public string Transport = "native"; // the game server connection: native (TCP), websocket or telepathy
         }
 
         public static bool TestMode { get; set; }

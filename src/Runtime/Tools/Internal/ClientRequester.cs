@@ -7,6 +7,7 @@ using System.Linq;
 using Google.Protobuf;
 using log4net;
 using org.ElvoMex.Internal.Transports;
+using SolreTec.Common;
 using SolreTec.Common.Internal.Client;
 using UniRx;
 using UnityEngine;
@@ -58,9 +59,10 @@ namespace org.ElvoMex.Tools.Internal
         public TcpStats TcpStats { get; } = new TcpStats();
         public string TcpIp => _config?.Host;
 
-        // WebGL can only open WebSockets; everywhere else the native TCP transport.
+        // The build's transport (Cfg.GameCfg.Transport); WebGL can only open WebSockets.
         protected virtual ATcpTransport CreateTransport() =>
-            Application.platform == RuntimePlatform.WebGLPlayer ? new WebsocketTransport() : new NativeTcpTransport();
+            Application.platform == RuntimePlatform.WebGLPlayer || Cfg.GameCfg.Transport == "websocket" ? new WebsocketTransport()
+            : Cfg.GameCfg.Transport == "telepathy" ? new TelepathyTransport() : new NativeTcpTransport();
 
         public void Init(TcpConfig config, ILog log)
         {
