@@ -8,6 +8,7 @@ using RocketGame;
 using RocketGame.UI.Jp;
 using SolreTec;
 using SolreTec.Common.GameComponents;
+using SolreTec.Common.GameComponents.Stats;
 using SolreTec.Common.Internal.Client;
 using SolreTec.Common.SystemSrc;
 using SolreTec.RocketGame.PilotCommon;
@@ -103,6 +104,35 @@ namespace Tests.Jackpots
 
             Settings.Model.EventManager.Invoke("OnGameEvent", new PGameEvent { Jackpot = new PGameEventJackpot { Jackpot = Jp(42, "none", 1, 1), Amount = 1 } });
             Assert.Single(fly);
+        }
+
+        [Fact]
+        public void DemoSeatThreesCashOutWinsAJackpotThatTheBarAndTheSeatShow()
+        {
+            Tests.Seats.SeatTests.StartDemo();
+            var model = Settings.Model;
+            var events = new List<PGameEvent>();
+            var shown = new List<(int, BetStatus, long)>();
+            var fly = new List<long>();
+            model.EventManager.Bind<PGameEvent>("OnGameEvent", events.Add);
+            model.EventManager.Bind<int, BetStatus, long, long>("OnLogEvent", (seat, status, _, value) => shown.Add((seat, status, value)));
+            model.EventManager.Bind<Vector3, PEventJackpot, string, PClient, long>("OnJackpotStarNeedFly", (_, _, _, _, amount) => fly.Add(amount));
+
+            // Seat 3 (the demo server's jackpot place) bets and takes in the flight; the crash pays it a jackpot.
+            Tests.Seats.SeatTests.Click(KeyCode.D);
+            Tests.Seats.SeatTests.Until(() => Tests.Seats.SeatTests.RoundIs(PEventGameState.Play));
+            Tests.Seats.SeatTests.Click(KeyCode.D);
+            Tests.Seats.SeatTests.Until(() => events.Count > 0);
+            Tests.Seats.SeatTests.Steps(1);
+
+            var ev = Assert.Single(events);
+            var won = ev.Jackpot ?? new PGameEventJackpot { Jackpot = ev.GlobalJackpot.Jackpot, Amount = ev.GlobalJackpot.Amount, Place = ev.GlobalJackpot.Place };
+            Assert.Equal(3u, won.Place);
+            var item = Object.FindObjectOfType<JackpotBar>().GetListUI.Single(i => i.JackpotId == won.Jackpot.JackpotId);
+            Assert.Equal(EJackpotItemState.Win, item.GetComponentInChildren<JackpotItemView>().CurrentStateType);
+            Assert.Equal((3, ev.Jackpot != null ? BetStatus.Jackpot : BetStatus.GlobalJackpot, won.Amount), Assert.Single(shown));
+            // The global one is this cabinet's (its token): its star flies to the winner panel.
+            Assert.Equal(ev.GlobalJackpot != null ? new[] { won.Amount } : new long[0], fly);
         }
 
         [Fact]

@@ -95,7 +95,7 @@ namespace Tests.Seats
         }
 
         // From the start in demo mode: the device selector, the game client with its demo server, the game scene.
-        private static void StartDemo()
+        internal static void StartDemo()
         {
             EngineHost.Reset();
             Settings.Fsm = null;
@@ -115,16 +115,17 @@ namespace Tests.Seats
                 && Model.Get<MwGameState>("State").EndTime - Model.Get<MwGameState>("State").CurrentTime > 3000);
         }
 
-        private static bool RoundIs(PEventGameState status) => Model.Get<MwGameState>("State")?.Status == status;
+        internal static bool RoundIs(PEventGameState status) => Model.Get<MwGameState>("State")?.Status == status;
 
-        // Steps the frames (the game's init counts wall-clock time) until the condition holds.
-        private static void Until(Func<bool> done, double maxSeconds = 30)
+        // Steps the frames (the game's init counts wall-clock time) until the condition holds; sleepMs 100 runs the
+        // rounds in real time (while a scene's init waits).
+        internal static void Until(Func<bool> done, double maxSeconds = 30, int sleepMs = 2)
         {
             var clock = System.Diagnostics.Stopwatch.StartNew();
             while (!done() && clock.Elapsed.TotalSeconds < maxSeconds)
             {
                 EngineHost.Step(0.1f);
-                Thread.Sleep(2);
+                Thread.Sleep(sleepMs);
             }
             Assert.True(done());
         }

@@ -84,6 +84,7 @@ namespace SolreTec.Common.Internal.LocalServer
                 }
             }
             response.Trx = req.Trx;
+            response.Token = req.Token;
             return Observable.Return(Converter.ToResponse(response));
         }
 

@@ -71,8 +71,30 @@ namespace SolreTec.Common.Internal.Client
          },
       };
 
+      converted.GameEvent ??= ConvertEvent(response.Pilot.Event, response.Token);
       converted.ResponseRocket = rocketResponse;
       return converted;
+    }
+
+    // The game's own event as the client's game event; a global jackpot is won by the token the answer is for.
+    private ZalmeNo.Internal.Proto.Cylarel.PGameEvent ConvertEvent(ZalmeNo.Internal.Proto.Cylarel.PPilotEvent e, Google.Protobuf.ByteString token)
+    {
+      if (e == null) return null;
+
+      var jp = e.JackpotEvent;
+      var global = jp?.Jackpot?.JpType == ZalmeNo.Internal.Proto.Cylarel.PEventJackpotType.Global;
+      return new ZalmeNo.Internal.Proto.Cylarel.PGameEvent()
+      {
+        Balance = e.BalanceEvent == null ? null
+          : new ZalmeNo.Internal.Proto.Cylarel.PGameEventBalance() { Place = e.BalanceEvent.Place, Amount = e.BalanceEvent.Amount },
+        Jackpot = jp == null || global ? null
+          : new ZalmeNo.Internal.Proto.Cylarel.PGameEventJackpot() { Jackpot = jp.Jackpot, Amount = jp.Amount, Place = jp.Place },
+        GlobalJackpot = !global ? null
+          : new ZalmeNo.Internal.Proto.Cylarel.PGameEventGlobalJackpot() { Jackpot = jp.Jackpot, Amount = jp.Amount, Place = jp.Place, Token = token },
+        FinalBonus = e.FinalBonus == null ? null
+          : new ZalmeNo.Internal.Proto.Cylarel.PGameEventFinalBonus() { Place = e.FinalBonus.Place, Amount = e.FinalBonus.Amount },
+        Restart = e.Restart == null ? null : new ZalmeNo.Internal.Proto.Cylarel.PGameEventRestart() { Ok = e.Restart.Ok },
+      };
     }
 
     private SolreTec.Common.Internal.Middleware.MwTakeBet ConvertTakeBet(ZalmeNo.Internal.Proto.Cylarel.PPilotTake take)
