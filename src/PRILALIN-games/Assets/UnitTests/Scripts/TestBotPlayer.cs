@@ -10,7 +10,7 @@ using Random = UnityEngine.Random;
 namespace SolreTec.TestBots
 {
     // One bot seat of a device: each round it bets in the bet phase (sometimes cancels), takes at a random kf
-    // while the rocket flies or loses at the crash, and counts every request's result, ping and its state.
+    // while the rocket flies or loses at the crash, and counts every request's result, ping, its state and jackpot wins.
     public class TestBotPlayer
     {
         public GameStats.GameStats Stats { get; } = new GameStats.GameStats();
@@ -31,6 +31,7 @@ namespace SolreTec.TestBots
             _model = model;
             _gameClient = gameClient;
             _logger = logger;
+            _model.EventManager.Bind<PGameEvent>("OnGameEvent", OnGameEvent);
             Change("Init");
         }
 
@@ -150,6 +151,19 @@ namespace SolreTec.TestBots
         {
             Stats.AddStat("TakeBetWin", res.Bet?.Win ?? 0);
             Change("Wait");
+        }
+
+        // The jackpot wins of this place that the server's answers carry (the report's "RTP with JP").
+        private void OnGameEvent(PGameEvent ev)
+        {
+            if (ev.Jackpot?.Place == _place)
+            {
+                Stats.AddStat("EventJackpotSum", ev.Jackpot.Amount);
+            }
+            if (ev.GlobalJackpot?.Place == _place)
+            {
+                Stats.AddStat("EventJackpotGlobalSum", ev.GlobalJackpot.Amount);
+            }
         }
 
         private void Lose()
