@@ -161,6 +161,34 @@ namespace Tests.Seats
         }
 
         [Fact]
+        public void DemoBetThatTheServerHoldsComesBackToItsSeatAfterARestartAndIsTaken()
+        {
+            StartDemo();
+            // The server's flags would let the idle UFO fly at once in any flight without bets.
+            Settings.GlobalModel.Set("IdleUfoConfig", "0;0;0;100;100");
+            Settings.GlobalModel.Set("IdleUfoEnable", true);
+            Click(KeyCode.A);
+            Until(() => Fsm.CurrentStateName == "Wait");
+            var bet = Model.Get<MwBet>("P1PilotBet");
+
+            // The game's own answer restarts the game: the scene reloads and the seat starts without a bet.
+            var main = Object.FindObjectOfType<RocketGame.FsmMain.RocketGameMain>();
+            Object.FindObjectOfType<LocalServerRocket>().PilotEvent.Enqueue(new PPilotEvent { Restart = new PPilotEventRestart() });
+            Until(() => Object.FindObjectOfType<RocketGame.FsmMain.RocketGameMain>() != main && Fsm?.CurrentStateName == "Ready", 10, 100);
+            Assert.Null(Model.Get<MwBet>("P1PilotBet"));
+
+            // The flight starts with the server's current bets: the seat has its bet again and takes it; no idle UFO.
+            Until(() => Fsm.CurrentStateName == "Play", 20, 100);
+            Assert.Equal(bet.BetId, Model.Get<MwBet>("P1PilotBet").BetId);
+            Assert.Equal(EPilotPlayerStateType.Play, Model.Get<EPilotPlayerStateType>("P1Status"));
+            Assert.False(Object.FindObjectOfType<UFODrop>(true).IsPlaying);
+            Click(KeyCode.A);
+            Until(() => Fsm.CurrentStateName == "TakeWin");
+            Assert.Equal(bet.BetId, Model.Get<MwBet>("P1PilotBet").BetId);
+            Assert.False(Object.FindObjectOfType<UFODrop>(true).IsPlaying);
+        }
+
+        [Fact]
         public void CancelInTheBetPhaseGivesTheBetBackAndACrashLosesTheWaitingBet()
         {
             StartSeats();

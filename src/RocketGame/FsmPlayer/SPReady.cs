@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using org.ElvoMex.Core.Model;
 using SolreTec.Common.Device;
 using SolreTec.Common.Internal.Middleware;
@@ -19,6 +20,7 @@ namespace RocketGame.FsmPlayer
             AddEnter(EnterThis);
             AddLoop(UpdateThis, Tick);
             Bind("OnBetDefaultChanged", RefreshBet);
+            Bind("OnPlayerBetRefresh", OnPlayerBetRefresh);
         }
 
         private void EnterThis()
@@ -35,6 +37,18 @@ namespace RocketGame.FsmPlayer
             {
                 _autoPlayLeft = AutoPlayDelay;
                 Model.Invoke(Event("StartAutoPlayChanged"), AutoPlayDelay);
+            }
+        }
+
+        // The flight began with the server's current bets: a bet it still holds for this seat (placed before a restart
+        // reload or a return from the disconnect scene) is the seat's bet again, to be taken.
+        private void OnPlayerBetRefresh()
+        {
+            var bet = Model.Get("PilotPlayerBets", new List<MwBet>()).Find(b => b.Place == PlayerIndex && b.Status == MwBetStatus.Accept);
+            if (bet != null)
+            {
+                PilotBet = bet;
+                Parent.Change("Wait");
             }
         }
 

@@ -9,7 +9,7 @@ using ZalmeNo.Internal.Proto.Cylarel;
 namespace SolreTec.RocketGame.InternalRocket
 {
     // The rocket game's side of the game client: sends its requests through the main client and puts
-    // every answer (state, info, history, jackpots, balances, events) into the scene's model.
+    // every answer (state, info, history, jackpots, the seats' current bets, balances, events) into the scene's model.
     public class RocketGameClient : AGameClientModule, IGameClientHandler, IGameClientRequester<MwRocketRequest>
     {
         private readonly IGameClientMainRequester _client;
@@ -84,6 +84,11 @@ namespace SolreTec.RocketGame.InternalRocket
             }
 
             HandleJackpot(rocket.Jackpots);
+
+            if (rocket.CurrentBets != null)
+            {
+                Model.Set("PilotPlayerBets", rocket.CurrentBets.ToList());
+            }
 
             if (rocket.GameState != null)
             {
