@@ -185,7 +185,7 @@ namespace RocketGame.PilotCommon.Game.CommunityJackpot
                 long rewardToSHow = 0;
                 if (_minMult > 0)
                 {
-                    var betCount = GlobalModel.GetInt("PlayersCount", 0);
+                    var betCount = Model.GetInt("PlayersCount", 0);
                     var betArray = Model.Get<int[]>("BetArray", new[] { 1 });
                     long bet = betArray.Min();
                     rewardToSHow = bet * betCount * UnityEngine.Random.Range(_minMult, _maxMult + 1);
