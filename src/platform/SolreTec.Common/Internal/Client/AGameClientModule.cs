@@ -33,6 +33,7 @@ namespace SolreTec.Common.Internal.Client {
                     Restart = new PGameEventRestart(),
                 });
             }
+            Model.Set("RTP", rtp);
             Model.Set("ValueFormat", valueFormat);
             GameUtils.UpdateLang(lang);
         }
