@@ -5,9 +5,12 @@
 // running rounds with the project's own LocalServerRocket. The envelope is the stand-in's own: the trx is echoed,
 // pings are echoed, a Connection request succeeds and subscribes the connection to the round's pushes, each token
 // gets a device id. gzip-compressed requests (ClientRequester) are unpacked. Work runs on the engine's frame loop.
+// Round parts of each answer and push: every GiftEvery rounds (0: never) a gift ball to a seat that bet in that round,
+// listed in `gifts` until the next gift round.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -31,10 +34,13 @@ namespace GameServer
         private readonly Dictionary<ByteString, ulong> _devices = new Dictionary<ByteString, ulong>();
         private readonly List<TcpListener> _listeners = new List<TcpListener>();
         private LocalServerRocket _rocket;
+        private ulong _giftRound;
+        private uint _giftPlace;
 
         public int Port { get; }
         public int TelepathyPort { get; }
         public LocalServerRocket Rocket => _rocket;
+        public int GiftEvery { get; set; }
 
         // Listens on host (127.0.0.1 unless given) at port (0 = free port) and telepathyPort; call on the engine's thread.
         public GameServer(int port = 0, int telepathyPort = 0, string host = "127.0.0.1")
@@ -162,6 +168,26 @@ namespace GameServer
                     response.Names.DeviceIds.Add(new PDeviceId {DeviceId = id.DeviceId, ClientId = id.ClientId, Name = "Player " + id.DeviceId});
                 }
             }
+            return AddRoundParts(connection, response);
+        }
+
+        private PClientResponse AddRoundParts(Connection connection, PClientResponse response)
+        {
+            if (GiftEvery > 0 && _rocket.State == PEventGameState.Win && _rocket.Id % (ulong)GiftEvery == 0 && _giftRound != _rocket.Id)
+            {
+                _giftRound = _rocket.Id;
+                var places = _rocket.Bets.LoadAllData().Values.Select(b => b.Place).Distinct().OrderBy(p => p).ToList();
+                _giftPlace = places.Count > 0 ? places[(int)(_rocket.Id / (ulong)GiftEvery % (ulong)places.Count)] : 0;
+            }
+            if (GiftEvery > 0)
+            {
+                response.Gifts = new PGifts();
+                if (_giftPlace > 0)
+                {
+                    response.Gifts.Gifts.Add(new PGift {PlaceId = _giftPlace});
+                }
+            }
+
             return response;
         }
 
@@ -174,7 +200,7 @@ namespace GameServer
                 {
                     if (connection.Subscribed)
                     {
-                        connection.Send(response);
+                        connection.Send(AddRoundParts(connection, response.Clone()));
                     }
                 }
             }

@@ -21,6 +21,9 @@ namespace SolreTec.Common.Internal.Client {
         public virtual void OnResponseHandler(MwResponse res) {
             HandleBalance(res.Balances, res.IsExpired);
             HandleEvents(res.GameEvent);
+            if (res.Gifts != null) {
+                Model.Set("GiftBalls", res.Gifts.ToList());
+            }
         }
 
         protected virtual void UpdateInfo(string rtp, string valueFormat, string lang) {

@@ -1,3 +1,4 @@
+using System.Linq;
 using SolreTec.Common.Internal.Middleware;
 using ZalmeNo.Internal.Proto.Cylarel;
 
@@ -41,6 +42,7 @@ namespace SolreTec.Common.Internal.Client {
                 DeviceNames = response.Names,
                 ResponseFruit = response.InstantFruitSlot,
                 ResponseDouble = response.Double,
+                Gifts = response.Gifts?.Gifts.Select(g => (int) g.PlaceId).ToArray(),
                 Balances = new()
             };
             if (response.Balances != null && response.Balances.Count > 0) {
