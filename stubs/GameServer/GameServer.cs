@@ -6,7 +6,7 @@
 // pings are echoed, a Connection request succeeds and subscribes the connection to the round's pushes, each token
 // gets a device id. gzip-compressed requests (ClientRequester) are unpacked. Work runs on the engine's frame loop.
 // Round parts of each answer and push: every GiftEvery rounds (0: never) a gift ball to a seat that bet in that round,
-// listed in `gifts` until the next gift round.
+// listed in `gifts` until the next gift round; to a football client (its requests' auth), the flight's freestyle window.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -154,6 +154,7 @@ namespace GameServer
                 _devices[request.Token] = deviceId = (ulong)_devices.Count + 100;
             }
             response.DeviceId = deviceId;
+            connection.Football = request.Auth?.ClientId == PClient.Football;
             if (request.Connection != null)
             {
                 connection.Subscribed = request.Connection.Type == PRequestType.Subscribe;
@@ -188,6 +189,19 @@ namespace GameServer
                 }
             }
 
+            // The window: 3 s of the flight, from 3, 5, 7 or 9 s (by round); a crash within it ends the trick.
+            if (connection.Football && response.Pilot?.State?.GameState == PEventGameState.Play)
+            {
+                var start = _rocket.StartTime + 3000 + (long)(_rocket.Id % 4) * 2000;
+                var finalKf = typeof(LocalServerRocket).GetMethod("CalcKf", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(_rocket, new object[] {start + 3000});
+                response.Football = new PFootballGameResponse
+                {
+                    State = new PFootballState
+                    {
+                        Freestyle = new PFootballFreestyle {StartTime = start, EndTime = start + 3000, CurrentTime = _rocket.CurrentTime, FinalKf = (ulong)finalKf}
+                    }
+                };
+            }
             return response;
         }
 
@@ -216,6 +230,7 @@ namespace GameServer
             private WebSocket _webSocket;
 
             public bool Subscribed;
+            public bool Football;
             public bool Closed;
 
             public Connection(GameServer server, TcpClient client, bool telepathy)

@@ -149,6 +149,54 @@ namespace Tests.Football
             Assert.False(Object.FindObjectOfType<FootballCharView>().GetComponentInChildren<Animator>().GetBool("Trick_Time"));
         }
 
+        // A server state as the converter makes it: the flight and the football round's freestyle window.
+        private void Flight(PEventGameState status, ulong kf, long now, long windowStart)
+        {
+            var state = new PPilotState { GameState = status, Value = kf, StartTime = 1000, CurrentTime = now, EndTime = 99000 };
+            var window = new PFootballFreestyle { StartTime = windowStart, EndTime = windowStart + 3000, CurrentTime = now, FinalKf = 300 };
+            var response = new PClientResponse
+            {
+                Pilot = new PPilotGameResponse { State = state },
+                Football = new PFootballGameResponse { State = new PFootballState { Freestyle = window } },
+            };
+            _server.Push(new SolreTec.Common.Internal.Client.MiddlewareConverterRocket().ToResponse(response).ResponseRocket.GameState);
+            Run(0.2f);
+        }
+
+        [Fact]
+        public void ServersFreestyleWindowIsTrickTimeThatEndsWithTheAddedKfOrFailsAtTheCrash()
+        {
+            LoadFootball();
+            var kf = Object.FindObjectOfType<MainKfFootball>();
+            var trickKf = Field<TMP_Text>(kf, "_tbTrickKf");
+            var added = Field<TMP_Text>(kf, "_tbTrickAddedKf");
+            var runner = Object.FindObjectOfType<FootballCharView>().GetComponentInChildren<Animator>();
+            var progress = new System.Collections.Generic.List<float>();
+            Settings.Model.EventManager.Bind<float>("OnFootballTrickProgressChanged", progress.Add);
+
+            Flight(PEventGameState.Play, 150, 3000, 4000);
+            Assert.False(trickKf.gameObject.activeSelf);
+            Flight(PEventGameState.Play, 160, 4000, 4000);
+            Flight(PEventGameState.Play, 190, 5500, 4000);
+            Assert.True(trickKf.gameObject.activeSelf);
+            Assert.True(runner.GetBool("Trick_Time"));
+            Assert.Equal(new[] { 0f, 0.5f }, progress);
+
+            // The window ends in the flight: the trick succeeded, the kf it added shows.
+            Flight(PEventGameState.Play, 230, 7000, 4000);
+            Assert.False(runner.GetBool("Trick_Time"));
+            Assert.True(added.gameObject.activeSelf);
+            Assert.StartsWith("+", added.text);
+
+            // The next window is cut by the crash: the trick fails, nothing is added.
+            Flight(PEventGameState.Play, 260, 8000, 8000);
+            Assert.True(trickKf.gameObject.activeSelf);
+            Flight(PEventGameState.Win, 270, 9000, 8000);
+            Assert.False(trickKf.gameObject.activeSelf);
+            Assert.False(added.gameObject.activeSelf);
+            Assert.False(runner.GetBool("Trick_Time"));
+        }
+
         [Fact]
         public void PlayersTakeFliesACupToThatSeatsAnchor()
         {

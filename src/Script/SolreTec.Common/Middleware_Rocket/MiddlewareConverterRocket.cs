@@ -71,6 +71,18 @@ namespace SolreTec.Common.Internal.Client
          },
       };
 
+      var freestyle = response.Football?.State?.Freestyle;
+      if (rocketResponse.GameState != null && freestyle != null)
+      {
+        rocketResponse.GameState.Freestyle = new SolreTec.Common.Internal.Middleware.MwFreestyle()
+        {
+          StartTime = freestyle.StartTime,
+          CurrentTime = freestyle.CurrentTime,
+          EndTime = freestyle.EndTime,
+          FreestyleFinalValue = (long)freestyle.FinalKf,
+        };
+      }
+
       converted.GameEvent ??= ConvertEvent(response.Pilot.Event, response.Token);
       converted.ResponseRocket = rocketResponse;
       return converted;

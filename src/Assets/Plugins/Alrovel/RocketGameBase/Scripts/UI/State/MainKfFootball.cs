@@ -123,6 +123,23 @@ namespace RocketFootball.UI.State
                 _freestyleTargetValue = state.Freestyle.FreestyleFinalValue;
             }
 
+            // The server's freestyle window is trick time: it starts, goes on and stops (a success unless the crash came first).
+            var trick = state.Status == PEventGameState.Play && state.Freestyle != null
+                && state.Freestyle.CurrentTime >= state.Freestyle.StartTime && state.Freestyle.CurrentTime < state.Freestyle.EndTime;
+            if (trick && _kfAddMode != KfAddMode.Tricks)
+            {
+                Model.Invoke("OnStartTrickTime");
+            }
+            if (trick)
+            {
+                Model.Invoke("OnFootballTrickProgressChanged",
+                    (float)(state.Freestyle.CurrentTime - state.Freestyle.StartTime) / (state.Freestyle.EndTime - state.Freestyle.StartTime));
+            }
+            else if (_kfAddMode == KfAddMode.Tricks)
+            {
+                Model.Invoke("OnStopTrickTime", state.Status == PEventGameState.Play);
+            }
+
             if (state.Status == PEventGameState.Play)
             {
                 TickIntervals(state.KfValue);
