@@ -8,6 +8,8 @@
 // (ClientRequester) are unpacked. Work runs on the engine's frame loop. Options (Program.cs): the client flags, logo
 // URL and HomePlay referrer that the game info carries; PINs for tokens not registered yet (registered when the PIN is
 // typed on the console); every Nth round's community jackpot. Console commands: see Command.
+// Round parts of each answer and push: every GiftEvery rounds (0: never) a gift ball to a seat that bet in that round,
+// listed in `gifts` until the next gift round; to a football client (its requests' auth), the flight's freestyle window.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -47,10 +49,13 @@ namespace GameServer
         public ulong Referrer;
         // After the crash of every Nth round: the community jackpot of the round's losing bets (0: never).
         public int CommunityJackpotEvery;
+        private ulong _giftRound;
+        private uint _giftPlace;
 
         public int Port { get; }
         public int TelepathyPort { get; }
         public LocalServerRocket Rocket => _rocket;
+        public int GiftEvery { get; set; }
 
         // Listens on host (127.0.0.1 unless given) at port (0 = free port) and telepathyPort; call on the engine's thread.
         public GameServer(int port = 0, int telepathyPort = 0, string host = "127.0.0.1")
@@ -166,6 +171,7 @@ namespace GameServer
             }
             response.DeviceId = deviceId;
             ApplyOptions(request, response);
+            connection.Football = request.Auth?.ClientId == PClient.Football;
             if (request.Connection != null)
             {
                 var result = ConnectionResult(connection, request.Token);
@@ -180,6 +186,39 @@ namespace GameServer
                 {
                     response.Names.DeviceIds.Add(new PDeviceId {DeviceId = id.DeviceId, ClientId = id.ClientId, Name = "Player " + id.DeviceId});
                 }
+            }
+            return AddRoundParts(connection, response);
+        }
+
+        private PClientResponse AddRoundParts(Connection connection, PClientResponse response)
+        {
+            if (GiftEvery > 0 && _rocket.State == PEventGameState.Win && _rocket.Id % (ulong)GiftEvery == 0 && _giftRound != _rocket.Id)
+            {
+                _giftRound = _rocket.Id;
+                var places = _rocket.Bets.LoadAllData().Values.Select(b => b.Place).Distinct().OrderBy(p => p).ToList();
+                _giftPlace = places.Count > 0 ? places[(int)(_rocket.Id / (ulong)GiftEvery % (ulong)places.Count)] : 0;
+            }
+            if (GiftEvery > 0)
+            {
+                response.Gifts = new PGifts();
+                if (_giftPlace > 0)
+                {
+                    response.Gifts.Gifts.Add(new PGift {PlaceId = _giftPlace});
+                }
+            }
+
+            // The window: 3 s of the flight, from 3, 5, 7 or 9 s (by round); a crash within it ends the trick.
+            if (connection.Football && response.Pilot?.State?.GameState == PEventGameState.Play)
+            {
+                var start = _rocket.StartTime + 3000 + (long)(_rocket.Id % 4) * 2000;
+                var finalKf = typeof(LocalServerRocket).GetMethod("CalcKf", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(_rocket, new object[] {start + 3000});
+                response.Football = new PFootballGameResponse
+                {
+                    State = new PFootballState
+                    {
+                        Freestyle = new PFootballFreestyle {StartTime = start, EndTime = start + 3000, CurrentTime = _rocket.CurrentTime, FinalKf = (ulong)finalKf}
+                    }
+                };
             }
             return response;
         }
@@ -300,7 +339,7 @@ namespace GameServer
                 {
                     if (connection.Subscribed)
                     {
-                        connection.Send(response);
+                        connection.Send(AddRoundParts(connection, response.Clone()));
                     }
                 }
             }
@@ -316,6 +355,7 @@ namespace GameServer
             private WebSocket _webSocket;
 
             public bool Subscribed;
+            public bool Football;
             public bool Closed;
             public ByteString Token;
 

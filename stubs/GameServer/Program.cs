@@ -1,6 +1,6 @@
 // The game server stand-in's start: `dotnet run --project stubs/GameServer -- --port 9002 [--telepathy-port 9003]
 // [--dns-port 5353] [--dns-name NAME=ADDRESS ...] [--flag KEY=VALUE ...] [--pin] [--logo FILE] [--referrer ID]
-// [--cjp N]`; runs until stopped, reading commands from the console (GameServer.Command). See GameServer.cs.
+// [--cjp N] [--gift-every N]`; runs until stopped, reading commands from the console (GameServer.Command). See GameServer.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -40,6 +40,7 @@ namespace GameServer
             }
             server.Referrer = (ulong)CommandLineArgs.GetFlagInt("referrer");
             server.CommunityJackpotEvery = CommandLineArgs.GetFlagInt("cjp");
+            server.GiftEvery = CommandLineArgs.GetFlagInt("gift-every");
             new Thread(() =>
             {
                 for (var line = Console.ReadLine(); line != null; line = Console.ReadLine())

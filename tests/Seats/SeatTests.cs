@@ -95,7 +95,7 @@ namespace Tests.Seats
         }
 
         // From the start in demo mode: the device selector, the game client with its demo server, the game scene.
-        private static void StartDemo()
+        internal static void StartDemo()
         {
             EngineHost.Reset();
             Settings.Fsm = null;
@@ -115,16 +115,17 @@ namespace Tests.Seats
                 && Model.Get<MwGameState>("State").EndTime - Model.Get<MwGameState>("State").CurrentTime > 3000);
         }
 
-        private static bool RoundIs(PEventGameState status) => Model.Get<MwGameState>("State")?.Status == status;
+        internal static bool RoundIs(PEventGameState status) => Model.Get<MwGameState>("State")?.Status == status;
 
-        // Steps the frames (the game's init counts wall-clock time) until the condition holds.
-        private static void Until(Func<bool> done, double maxSeconds = 30)
+        // Steps the frames (the game's init counts wall-clock time) until the condition holds; sleepMs 100 runs the
+        // rounds in real time (while a scene's init waits).
+        internal static void Until(Func<bool> done, double maxSeconds = 30, int sleepMs = 2)
         {
             var clock = System.Diagnostics.Stopwatch.StartNew();
             while (!done() && clock.Elapsed.TotalSeconds < maxSeconds)
             {
                 EngineHost.Step(0.1f);
-                Thread.Sleep(2);
+                Thread.Sleep(sleepMs);
             }
             Assert.True(done());
         }
@@ -157,6 +158,34 @@ namespace Tests.Seats
             Until(() => RoundIs(PEventGameState.Bet));
             Assert.Equal(start - 2 * bet + won.Win, Model.GetLong("P1Balance"));
             Assert.Equal(MwBetStatus.Lose, Model.Get<MwBet>("P1PilotBet").Status);
+        }
+
+        [Fact]
+        public void DemoBetThatTheServerHoldsComesBackToItsSeatAfterARestartAndIsTaken()
+        {
+            StartDemo();
+            // The server's flags would let the idle UFO fly at once in any flight without bets.
+            Settings.GlobalModel.Set("IdleUfoConfig", "0;0;0;100;100");
+            Settings.GlobalModel.Set("IdleUfoEnable", true);
+            Click(KeyCode.A);
+            Until(() => Fsm.CurrentStateName == "Wait");
+            var bet = Model.Get<MwBet>("P1PilotBet");
+
+            // The game's own answer restarts the game: the scene reloads and the seat starts without a bet.
+            var main = Object.FindObjectOfType<RocketGame.FsmMain.RocketGameMain>();
+            Object.FindObjectOfType<LocalServerRocket>().PilotEvent.Enqueue(new PPilotEvent { Restart = new PPilotEventRestart() });
+            Until(() => Object.FindObjectOfType<RocketGame.FsmMain.RocketGameMain>() != main && Fsm?.CurrentStateName == "Ready", 10, 100);
+            Assert.Null(Model.Get<MwBet>("P1PilotBet"));
+
+            // The flight starts with the server's current bets: the seat has its bet again and takes it; no idle UFO.
+            Until(() => Fsm.CurrentStateName == "Play", 20, 100);
+            Assert.Equal(bet.BetId, Model.Get<MwBet>("P1PilotBet").BetId);
+            Assert.Equal(EPilotPlayerStateType.Play, Model.Get<EPilotPlayerStateType>("P1Status"));
+            Assert.False(Object.FindObjectOfType<UFODrop>(true).IsPlaying);
+            Click(KeyCode.A);
+            Until(() => Fsm.CurrentStateName == "TakeWin");
+            Assert.Equal(bet.BetId, Model.Get<MwBet>("P1PilotBet").BetId);
+            Assert.False(Object.FindObjectOfType<UFODrop>(true).IsPlaying);
         }
 
         [Fact]
