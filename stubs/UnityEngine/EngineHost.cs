@@ -7,7 +7,8 @@
 //                                 -> WaitForEndOfFrame coroutines -> deferred Destroy.
 //   RunRealTime(stop)           - steps in real time (~60 fps) until Application.Quit() or stop() is true.
 //   Reset()                     - for tests: destroys all objects, forgets scenes, time, PlayerPrefs cache, input.
-//   Screen() / PrintScreen()    - the text "screen": texts of active objects, grouped by root.
+//   Screen() / PrintScreen()    - the text "screen": texts of active objects, grouped by root (a text that is
+//                                 clear, scaled to nothing or placed outside its RectMask2D draws nothing).
 //   PressKey/ReleaseKey, StartConsoleInput - input (see Input.cs for the key mapping).
 // Scene builders run with Awake/OnEnable deferred: like a scene file, all objects of the scene exist and their
 // missing serialized references get placeholders (Placeholders.cs) before any Awake runs. Instantiate does the same.
@@ -298,7 +299,7 @@ namespace UnityEngine
                 foreach (Component c in root.GetComponentsInChildren<Component>(false))
                 {
                     string text = c is TMPro.TMP_Text t ? t.text : c is UI.Text u ? u.text : null;
-                    if (!string.IsNullOrWhiteSpace(text) && ((Behaviour)c).enabled)
+                    if (!string.IsNullOrWhiteSpace(text) && ((Behaviour)c).enabled && Drawn((UI.Graphic)c))
                     {
                         lines.Add("  " + c.name + ": " + text.Replace("\n", " | "));
                     }
@@ -313,6 +314,17 @@ namespace UnityEngine
                 }
             }
             return sb.ToString();
+        }
+
+        // A text draws unless it is clear, scaled to nothing or placed outside the rect of a RectMask2D above it.
+        private static bool Drawn(UI.Graphic c)
+        {
+            Vector3 scale = c.transform.lossyScale, p = c.transform.position;
+            var mask = c.GetComponentInParent<UI.RectMask2D>()?.transform as RectTransform;
+            var corners = new Vector3[4];
+            mask?.GetWorldCorners(corners);
+            return c.color.a > 0f && scale.x != 0f && scale.y != 0f
+                && (mask == null || p.x >= corners[0].x && p.x <= corners[2].x && p.y >= corners[0].y && p.y <= corners[2].y);
         }
 
         public static void PrintScreen()

@@ -211,6 +211,30 @@ namespace UnityEngine.UI
         public float flexibleHeight { get; set; } = -1f;
     }
 
+    // Lays the active children out left to right from its left edge, spacing apart, at their own widths.
+    [RequireComponent(typeof(RectTransform))]
+    public class HorizontalLayoutGroup : UIBehaviour
+    {
+        public float spacing { get; set; }
+
+        private void LateUpdate()
+        {
+            float x = ((RectTransform)transform).rect.xMin;
+            foreach (Transform child in transform)
+            {
+                if (child.gameObject.activeSelf && child is RectTransform c)
+                {
+                    c.anchoredPosition = new Vector2(x + c.rect.width * c.pivot.x, c.anchoredPosition.y);
+                    x += c.rect.width + spacing;
+                }
+            }
+        }
+    }
+
+    // Clips what is under it to its rect (the text screen leaves out the texts placed outside it).
+    [RequireComponent(typeof(RectTransform))]
+    public class RectMask2D : UIBehaviour { }
+
     public static class LayoutRebuilder
     {
         public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot) { }
