@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using org.ElvoMex.Tools.Anims;
 using RocketFootball.Drop;
@@ -108,7 +109,7 @@ namespace Host
             BuildFootballTools(root, kf);
         }
 
-        // The scene's camera and tools: the help popup on its button, the kf's shadow text, test toggles.
+        // The scene's camera and tools: the help popup on its button, the kf's shadow text (under the kf text), test toggles.
         private static void BuildFootballTools(Transform root, MainKfFootball kf)
         {
             var camera = Obj("Camera", root, typeof(Camera)).GetComponent<Camera>();
@@ -125,7 +126,7 @@ namespace Host
             Set(Set(popup, "_buttonName", "Help"), "_transformsToClickOutside", new[] { help.GetComponent<RectTransform>() });
             var kfText = Add<TMPro.TextMeshProUGUI>("KfText", kf.transform);
             Set(kf, "_tbKf", kfText);
-            Set(Obj("KfShadow", kf.transform, typeof(TMPro.TextMeshProUGUI), typeof(TMProTextDuplication)).GetComponent<TMProTextDuplication>(), "_originalTMP", kfText);
+            Set(Obj("KfShadow", kfText.transform, typeof(TMPro.TextMeshProUGUI), typeof(TMProTextDuplication)).GetComponent<TMProTextDuplication>(), "_originalTMP", kfText);
             Add<SpineRemoveSlotOnStart>("BannerSpine", root);
             var tests = Obj("TestToggles", root).transform;
             Set(Obj("ShadowsButton", tests, typeof(UnityEngine.UI.Button), typeof(ButtonTestShowHideObjectsModel))
@@ -158,9 +159,7 @@ namespace Host
                 panels.Add(New(typeof(FootballPlayerFilling), "FootballPlayerStatusFillingData", ("types", new List<EPilotPlayerStateType>(types)),
                     ("panel", panel), ("image", panel.AddComponent<UnityEngine.UI.Image>()), ("color", Color.white)));
             }
-            var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(panels[0].GetType()));
-            panels.ForEach(p => list.Add(p));
-            Set(filling, "items", list);
+            Set(filling, "items", Items(panels));
             Add<FootballPlayerBallAnchor>("BallAnchor", widgets);
             Add<WinSumEffectAnim>("WinSum", widgets);
         }
@@ -170,10 +169,11 @@ namespace Host
             return new List<AudioClip>(Array.ConvertAll(names, n => new AudioClip { name = n, length = 1f }));
         }
 
-        // A blend animation of kind T on its own child of owner, played over time along a linear curve.
-        private static T Blend<T>(Component owner, string field, float time) where T : org.ElvoMex.Tools.AxAnimBlend
+        // A blend animation of kind T on its own child of owner (or on the object that it moves), played over time
+        // along a linear curve.
+        private static T Blend<T>(Component owner, string field, float time, GameObject on = null) where T : org.ElvoMex.Tools.AxAnimBlend
         {
-            var anim = Set(Set(Add<T>(field, owner.transform), "blend", AnimationCurve.Linear(0, 0, 1, 1)), "time", time);
+            var anim = Set(Set(on != null ? on.AddComponent<T>() : Add<T>(field, owner.transform), "blend", AnimationCurve.Linear(0, 0, 1, 1)), "time", time);
             Set(owner, field, anim);
             return anim;
         }
@@ -207,6 +207,15 @@ namespace Host
                 info.SetValue(value, info.FieldType.IsEnum ? Enum.ToObject(info.FieldType, v) : v);
             }
             return value;
+        }
+
+        // A scene-held list of the items' own type.
+        private static IList Items(IEnumerable<object> items)
+        {
+            var all = items.ToList();
+            var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(all[0].GetType()));
+            all.ForEach(i => list.Add(i));
+            return list;
         }
 
         private static Array Many(Type owner, string type, params object[] items)

@@ -17,6 +17,7 @@ using RocketGame.UI;
 using RocketGame.UI.State;
 using SolreTec.Common;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Host
 {
@@ -61,9 +62,18 @@ namespace Host
             Set(snow, "_particles", snowParticles);
             Set(Set(Ui<ParticlesContainerWidthAutoSizer>("SnowWidth", snow.transform), "_containerRect", root), "_particles", snowParticles);
             Ui<HyperSpeedEffect>("HyperSpeed", root);
-            Ui<RocketTrajectory>("Trajectory", root);
+            // The flight's direction turns from straight up to the top right over 8 s, then holds there.
+            var trajectory = Ui<RocketTrajectory>("Trajectory", root);
+            var rocket = Ui<RectTransform>("Rocket", trajectory.transform);
+            Set(Set(Set(trajectory, "m_Rocket", rocket), "SpeedX", AnimationCurve.Linear(0, 0, 8, 1)), "SpeedY", AnimationCurve.Linear(0, 0, 8, 1));
+            Set(Set(trajectory, "PingPongX", AnimationCurve.Constant(0, 1, 1)), "PingPongY", AnimationCurve.Constant(0, 1, 1));
             Ui<RocketTrajectoryExplosionController>("Explosion", root);
-            Set(Ui<KfLineController>("KfLine", root), "_proto", Ui<KfLineItem>("KfLineItem", root));
+            // The kf ladder speeds up over its first second; an item is full size and opaque at the rocket's height,
+            // half of both 200 px (the stand-in's canvas is in pixels) away; the items fade in at the bottom and out at the top.
+            var kfLine = Set(Ui<KfLineController>("KfLine", root), "_proto", Ui<KfLineItem>("KfLineItem", root));
+            Set(Set(Set(kfLine, "_targetRocket", rocket), "_maxItemDistance", 200f), "_accelCurve", AnimationCurve.Linear(0, 0, 1, 1));
+            Set(Set(kfLine, "_scaleCurve", AnimationCurve.Linear(0, 0.5f, 1, 1)), "_colorItemsLifetime", Alpha((0, 0.5f), (1, 1)));
+            Set(kfLine, "_extraAlphaGradient", Alpha((0, 0), (0.2f, 1), (0.8f, 1), (1, 0)));
             Blend<AxAnimBlendRect>(Ui<MainKf>("MainKf", root), "_changePosWithStatus", 0.3f);
             Ui<KfStatus>("KfStatus", root);
             Ui<StateViewBinder>("StateView", root);
@@ -80,11 +90,23 @@ namespace Host
             var messages = Ui<GameMessages>("Messages", root);
             Set(messages, "_tMessage", Ui<TextAutoSizer>("MessageText", messages.transform));
 
-            var history = Ui<HistoryListAnim>("History", root);
+            // The history strip: its items in a row under the mask, which hides the one that moves out; the newest
+            // item grows in from nothing as the strip moves on.
+            var mask = Ui<RectMask2D>("HistoryMask", root);
+            var history = Ui<HistoryListAnim>("History", mask.transform);
+            history.gameObject.AddComponent<HorizontalLayoutGroup>().spacing = history.spacing;
             history.proto = Ui<HistoryItemTmp>("HistoryItem", history.transform);
             Set(history.proto, "datas", Stages(typeof(HistoryItemTmp), 4));
-            history.rtMask = Ui<RectTransform>("HistoryMask", root);
+            history.proto.open = Set(Set(Blend<AxAnimBlendScale>(history.proto, "open", 0.1f, history.proto.gameObject), "_from", Vector3.zero), "_to", Vector3.one);
+            history.rtAnim = (RectTransform)history.transform;
+            history.rtMask = (RectTransform)mask.transform;
             history.rtMask.sizeDelta = new Vector2(1000, 50);
+        }
+
+        // White, with the given alpha keys (time, alpha).
+        private static Gradient Alpha(params (float Time, float Alpha)[] keys)
+        {
+            return new Gradient { alphaKeys = Array.ConvertAll(keys, k => new GradientAlphaKey(k.Alpha, k.Time)) };
         }
 
         // The sky's objects that follow the round's progress (IObjectProgress under RocketBackground): the star

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RocketGame.PilotCommon.UI;
 using org.ElvoMex.Core;
+using org.ElvoMex.Tools;
 using RocketFootball.FsmPlayer;
 using RocketFootball.UI.Player;
 using RocketGame;
@@ -10,7 +11,9 @@ using RocketGame.Popup;
 using RocketGame.UI;
 using RocketGame.UI.Players;
 using RocketGame.Tests;
+using RocketGame.Tools;
 using SolreTec.Common.Device;
+using SolreTec.Common.GameComponents.Colors;
 using SolreTec.Common.GameComponents.GameEvent;
 using SolreTec.Common.GameComponents.GameEvent.Popup;
 using SolreTec.Common.GameComponents.Skin;
@@ -29,30 +32,54 @@ namespace Host
         // a device is handed to them.
         public static void BuildSeats(Transform root)
         {
+            // The seats' colours, one a player colour (EPlayerColor's order): the frame's and the name's.
+            var colors = new[] { Color.white, Color.yellow, new Color(1, 0.5f, 0), Color.red, Color.green, Color.blue, new Color(0.5f, 0, 1), Color.cyan, Color.black, Color.white };
+            var frames = ScriptableObject.CreateInstance<PlayerColorCollection>();
+            Set(frames, "_items", colors.Select((c, i) => new PlayerColorData<Color>((EPlayerColor)i, c)).ToList());
+            var names = ScriptableObject.CreateInstance<PlayerColorTextGradientCollection>();
+            Set(names, "_items", colors.Select((c, i) => new PlayerColorData<VertexGradient>((EPlayerColor)i, new VertexGradient(c))).ToList());
             var seats = new PlayerMain[SeatsCount];
             for (var i = 0; i < SeatsCount; i++)
             {
-                seats[i] = BuildSeat($"Seat{i + 1}", root);
+                seats[i] = BuildSeat($"Seat{i + 1}", root, frames, names);
             }
             Add<SeatsDevices>("SeatsDevices", root).Seats = seats;
         }
 
-        private static PlayerMain BuildSeat(string name, Transform root)
+        private static PlayerMain BuildSeat(string name, Transform root, PlayerColorCollection frames, PlayerColorTextGradientCollection names)
         {
             var seat = Obj(name, root, typeof(RectTransform)).transform;
             var view = Ui<FootballPlayer>("View", seat);
             var widgets = view.transform;
             Set(view, "inputAnim", Ui<RocketPlayerInputAnim>("InputAnim", widgets));
-            Ui<RocketPlayerBalance>("Balance", widgets);
+            // The balance and its counting animation write one text.
+            var balance = Ui<RocketPlayerBalance>("Balance", widgets);
+            var balanceText = Obj("_tBalance", balance.transform, typeof(TextMeshProUGUI), typeof(TextMPCacheSetter), typeof(RocketTextAnimCounterMP));
+            Set(Set(balance, "_tBalance", balanceText.GetComponent<TextMPCacheSetter>()), "_tBalanceAnim",
+                Set(balanceText.GetComponent<RocketTextAnimCounterMP>(), "text", balanceText.GetComponent<TextMeshProUGUI>()));
             Ui<RocketPlayerBet>("Bet", widgets);
             var grab = Ui<RocketGrab>("Grab", widgets);
             Set(grab, "_textAutoSizer", Ui<TextAutoSizer>("GrabText", grab.transform));
             Ui<RocketPlayerWinInfo>("WinInfo", widgets);
-            Ui<PlayerError>("Error", widgets);
+            var error = Ui<PlayerError>("Error", widgets);
+            var errorContainer = Obj("ErrorContainer", error.transform);
+            Set(Set(error, "_errorContainer", errorContainer), "_errorText", Add<TextMeshProUGUI>("_errorText", errorContainer.transform));
             Ui<RocketPlayerTopPanel>("TopPanel", widgets);
             Ui<RocketPlayerFilling>("Filling", widgets);
             Ui<PlayerAnchor>("Anchor", widgets);
-            Ui<RocketPlayerTimer>("Timer", widgets);
+            // The seat's countdown to the next round: it opens (grows) in the states that show it, one colour set a state.
+            var timer = Ui<RocketPlayerTimer>("Timer", widgets);
+            var timerPanel = Obj("Panel", timer.transform);
+            var timerText = Add<TextMeshProUGUI>("SeatTimer", timerPanel.transform);
+            var count = Set(Ui<SimpleTimer>("Count", timer.transform), "textTimer", timerText);
+            count.Format = "{0}";
+            Set(Set(timer, "textTimer", timerText), "timer", count);
+            Set(timer, "states", Items(Enum.GetValues<EPilotPlayerStateType>().Select(t => New(typeof(RocketPlayerTimer), "PilotPlayerTimerData",
+                ("types", new List<EPilotPlayerStateType> { t }), ("TextColor", Color.white), ("BgColor", Color.white)))));
+            foreach (var (field, from) in new[] { ("open", 0f), ("close", 1f) })
+            {
+                Set(Set(Set(Blend<AxAnimBlendScale>(timer, field, 0.2f, timerPanel), "_from", Vector3.one * from), "_to", Vector3.one * (1 - from)), "playOnEnable", false);
+            }
             Ui<AutoPlayEnabler>("AutoPlay", widgets);
             var popups = new List<APlayerPopup>();
             foreach (EGameEventType type in Enum.GetValues(typeof(EGameEventType)))
@@ -63,9 +90,9 @@ namespace Host
                 popups.Add(Set(popup, "popupType", type));
             }
             Set(Ui<PlayerPopupController>("Popups", widgets), "popups", popups);
-            Ui<GraphicColorSkinned>("Frame", widgets);
+            Set(Ui<GraphicColorSkinned>("Frame", widgets), "colors", frames);
             Ui<ImageSpriteSkinned>("Icon", widgets);
-            Ui<TextGradientSkinnedPro>("Name", widgets);
+            Set(Ui<TextGradientSkinnedPro>("Name", widgets), "_gradients", names);
             Ui<TextMaterialSkinnedPro>("NameMaterial", widgets);
             Ui<DebugBtns>("DebugBtns", widgets).btns = new[] { Ui<Button>("First", widgets), Ui<Button>("Second", widgets) };
             if (SolreTec.CommonUtils.CurrentSelectedGame == SolreTec.EGameType.Football)
@@ -74,7 +101,9 @@ namespace Host
             }
             var main = seat.gameObject.AddComponent<FootballPlayerMain>();
             Set(main, "_footballPlayer", view);
-            Set(main, "_disconnectMessage", Add<PlayerDisconnectMessage>("Disconnected", seat));
+            var disconnected = Add<PlayerDisconnectMessage>("Disconnected", seat);
+            Add<TextMeshProUGUI>("Text", disconnected.transform).text = "Disconnected";
+            Set(main, "_disconnectMessage", disconnected);
             seat.gameObject.SetActive(false);
             return main;
         }
