@@ -1,9 +1,11 @@
 // The scene's buttons and pointer driven by console keys (the stand-in draws no UI): a key presses a named
-// button (the FSM event "OnBtn"), F2 (the left mouse button) clicks, digits 1..9 press the n-th list item,
-// and in the password state typed text goes to the model's "WifiPassword" (as the input field would).
+// button (the FSM event "OnBtn"), a key moves a list's choice by a step, F2 (the left mouse button, or the given key) clicks,
+// digits 1..9 press the n-th list item, and in the password state typed text goes to the model's
+// "WifiPassword" (as the input field would).
 using System;
 using System.Collections.Generic;
 using org.ElvoMex.Core;
+using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
@@ -12,7 +14,9 @@ namespace Host
     public class KeyButtons : MonoBehaviour
     {
         public Dictionary<KeyCode, string> Buttons = new Dictionary<KeyCode, string>();
+        public Dictionary<KeyCode, (TMP_Dropdown List, int Step)> Steps = new Dictionary<KeyCode, (TMP_Dropdown, int)>();
         public Func<IPointerClickHandler> Click;
+        public KeyCode ClickKey = KeyCode.Mouse0;
         public Func<List<IPointerDownHandler>> Items;
         public string PasswordState;
 
@@ -50,7 +54,14 @@ namespace Host
                     fsm.Invoke("OnBtn", button.Value);
                 }
             }
-            if (Click != null && Input.GetKeyDown(KeyCode.Mouse0))
+            foreach (var step in Steps)
+            {
+                if (Input.GetKeyDown(step.Key))
+                {
+                    step.Value.List.value += step.Value.Step;
+                }
+            }
+            if (Click != null && Input.GetKeyDown(ClickKey))
             {
                 Click().OnPointerClick(null);
             }

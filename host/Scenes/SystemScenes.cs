@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using org.ElvoMex.Core;
+using org.ElvoMex.Tools;
 using org.ElvoMex.Tools.Binders;
 using org.ElvoMex.Tools.Texts;
 using SolreTec.Common.GameComponents.HomePlay;
@@ -45,7 +46,16 @@ namespace Host
                 { KeyCode.D, "DisplaySettings" }, { KeyCode.Return, "Play" }, { KeyCode.Escape, "Close" },
             };
             keys.Click = () => click;
-            Bound("Window", main.transform, "{ResolutionsValue} quality {QualityIndex}", "ResolutionsValue", "QualityIndex");
+            // The window's resolution and quality lists (the state's "{name}Options/Index"; the chosen one is the
+            // model's "ResolutionsValue" and "QualityIndex"), moved in with the arrow keys, and its switches' titles.
+            var resolutions = Dropdown("Resolutions", main.transform);
+            var quality = Dropdown("Quality", main.transform);
+            keys.Steps = new Dictionary<KeyCode, (TMP_Dropdown, int)>
+            {
+                { KeyCode.UpArrow, (resolutions, -1) }, { KeyCode.DownArrow, (resolutions, 1) },
+                { KeyCode.LeftArrow, (quality, -1) }, { KeyCode.RightArrow, (quality, 1) },
+            };
+            Bound("Switches", main.transform, "{WindowModeTitle}, {MusicModeTitle}, {GPUCullingTitle}", "WindowModeTitle", "MusicModeTitle", "GPUCullingTitle");
             DisplaySettingsWindow(main.transform);
             SystemObjects();
         }
@@ -57,11 +67,18 @@ namespace Host
             var window = Add<UIVisibilitySelectBind>("DisplaySettings", parent);
             var content = Obj("Window", window.transform);
             Set(Set(Set(window, "_field", "DisplaySettingsWindow"), "_defaultValue", false), "_objects", new List<GameObject> { content });
-            var lists = new[] { "MainDisplay", "SecondDisplay" }.Select(name => Set(Add<DropdownDataBind>(name, content.transform), "_field", name)).ToList();
-            lists.ForEach(list => list.GetComponent<TMP_Dropdown>().captionText = Add<TextMeshProUGUI>("Caption", list.transform));
+            var lists = new[] { "MainDisplay", "SecondDisplay" }.Select(name => Dropdown(name, content.transform)).ToList();
             var second = Add<UIVisibilitySelectBind>("SecondDisplayEnable", content.transform);
             second.Scope = Scope.Global;
             Set(Set(second, "_field", "SecondDisplayEnable"), "_objects", new List<GameObject> { lists[1].gameObject });
+        }
+
+        // A list bound to the model's "{field}Options/Index", its caption showing the chosen option.
+        private static TMP_Dropdown Dropdown(string field, Transform parent)
+        {
+            var list = Set(Add<DropdownDataBind>(field, parent), "_field", field).GetComponent<TMP_Dropdown>();
+            list.captionText = Add<TextMeshProUGUI>("Caption", list.transform);
+            return list;
         }
 
         private static void BuildWrongLauncher()
@@ -120,7 +137,19 @@ namespace Host
             logos.logoImages.Add(sized);
             Ui<SolreTec.Common.GameComponents.CylarelLogo.CylarelLogo>("CylarelLogo", parent);
             var movies = Add<AdMovieUpdater>("AdMovieUpdater", parent);
-            Set(movies, "_moviePlayers", new List<AMoviePlayer> { Add<AdBannerViewRocket>("AdBanner", parent) });
+            var banner = Add<AdBannerViewRocket>("AdBanner", parent);
+            Set(movies, "_moviePlayers", new List<AMoviePlayer> { banner });
+            // The banner's content fades in at the start and out at the stop; a fader flashes over each replay.
+            var bannerContent = Obj("Content", banner.transform, typeof(CanvasGroup));
+            var fader = Obj("Fader", bannerContent.transform, typeof(CanvasGroup));
+            Set(banner, "_content", bannerContent);
+            var show = Set(Set(Blend<AxAnimBlendCanvasGroup>(banner, "_showAnim", 0.3f, bannerContent), "_reverseOnStop", true), "_timeOnStop", 0.3f);
+            var flash = Set(Blend<AxAnimBlendCanvasGroup>(banner, "_fader", 0.3f, fader), "blend", new AnimationCurve(new Keyframe(0, 0), new Keyframe(0.5f, 1), new Keyframe(1, 0)));
+            foreach (var anim in new[] { show, flash })
+            {
+                anim.GetComponent<CanvasGroup>().alpha = 0;
+                Set(Set(Set(anim, "_canvasGroup", anim.GetComponent<CanvasGroup>()), "_end", 1f), "playOnEnable", false);
+            }
             var homePlay = Add<HomePlayBanner>("HomePlayBanner", parent);
             homePlay.Scope = Scope.Global;
             var content = Obj("HomePlayContent", homePlay.transform);

@@ -2,6 +2,7 @@
 // and the system tools that the scenes hold: music, the audio focus, displays, the cross-scene overlay, quality, test tools.
 using System.Collections.Generic;
 using org.ElvoMex.Core;
+using org.ElvoMex.Tools.Binders;
 using org.ElvoMex.Tools.Sounds;
 using RocketGame.Bg;
 using RocketGame.Systems;
@@ -21,9 +22,10 @@ namespace Host
 {
     public static partial class Scenes
     {
-        // The holder (kept across scenes; a later scene's copy removes itself) and one initializer per prefab type.
-        // The prefabs of the build's game also stand for Unknown, the game before the game client names it.
-        private static void SystemPrefabs(params EGamePrefabType[] types)
+        // The holder (kept across scenes; a later scene's copy removes itself) and the initializer of the prefab type
+        // (its instance goes under container). The prefabs of the build's game also stand for Unknown, the game
+        // before the game client names it.
+        private static void SystemPrefabs(EGamePrefabType type, Transform container = null)
         {
             var holder = Add<GamePrefabsHolder>("GamePrefabsHolder");
             var prefabs = Obj("Prefabs", holder.transform);
@@ -43,16 +45,18 @@ namespace Host
                 data.Add(Set(Set(ScriptableObject.CreateInstance<GamePrefabsData>(), "_gameType", game), "_items", items));
             }
             Set(holder, "_gamePrefabCollections", data);
-            foreach (var type in types)
-            {
-                Set(Add<SystemScenesInitializer>("SystemPrefab" + type), "_prefabType", type);
-            }
+            Set(Set(Add<SystemScenesInitializer>("SystemPrefab" + type), "_prefabType", type), "_container", container);
         }
 
         // The first scene's system objects: music, the audio focus, the displays and the overlay kept across scenes.
         private static void SystemObjects()
         {
-            SystemPrefabs(EGamePrefabType.BgSound);
+            // The music plays while the music setting (ScreenSettingsModel.Music, the global "BgSoundEnable") is on.
+            var music = Add<UIVisibilitySelectBind>("Music");
+            music.Scope = Scope.Global;
+            var musicOn = Obj("MusicOn", music.transform);
+            Set(Set(Set(music, "_field", "BgSoundEnable"), "_defaultValue", false), "_objects", new List<GameObject> { musicOn });
+            SystemPrefabs(EGamePrefabType.BgSound, musicOn.transform);
             Obj("AudioListener", null, typeof(AudioListener), typeof(AudioListenerController));
             Add<DisplayActivating>("DisplayActivating");
             var camera = Obj("Main Camera", null, typeof(Camera)).GetComponent<Camera>();
@@ -88,6 +92,10 @@ namespace Host
             Obj("Label", button.transform, typeof(TextMeshProUGUI));
             button.SetActive(false);
             Set(service, "_protoBtn", button.GetComponent<Button>());
+            // F6 clicks the (first) toggle, as a pointer would.
+            var keys = tests.AddComponent<KeyButtons>();
+            keys.ClickKey = KeyCode.F6;
+            keys.Click = () => tests.GetComponentsInChildren<Button>()[0];
             if (SolreTec.Common.Cfg.TestMode)
             {
                 (root.Find("RoundDisplay") ?? root.Find("FootballDisplay")).gameObject.AddComponent<TestActiveObject>();

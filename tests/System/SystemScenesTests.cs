@@ -82,16 +82,22 @@ namespace Tests.SystemScenes
             Assert.Equal(1280, PlayerPrefs.GetInt("width"));
         }
 
-        // The first scene's system prefab: the music plays into the launcher and follows the audio focus.
+        // The first scene's system prefab: the music (on by --sound 1) plays into the launcher, follows the audio
+        // focus and the music setting.
         [Fact]
-        public void MusicFromTheFirstSceneGoesOnAndFollowsTheFocus()
+        public void MusicFromTheFirstSceneGoesOnAndFollowsTheFocusAndTheSetting()
         {
-            Boot(Scenes.First, "--launch");
+            Boot(Scenes.First, "--launch", "--sound", "1");
             Assert.True(StepUntil(() => Active == "LauncherPin", 2));
             var music = UnityEngine.Object.FindObjectOfType<SolreTec.Common.Tools.BgSound>().GetComponent<AudioSource>();
             Assert.True(StepUntil(() => music.isPlaying, 2));
             Settings.GlobalModel.Set("MuteMusicFocus", true);
             Assert.True(music.mute);
+            Settings.GlobalModel.Set("MuteMusicFocus", false);
+            SolreTec.Common.SystemSrc.CommonScenes.ScreenSettings.ScreenSettingsModel.Music = false;
+            Assert.False(music.isPlaying);
+            SolreTec.Common.SystemSrc.CommonScenes.ScreenSettings.ScreenSettingsModel.Music = true;
+            Assert.True(StepUntil(() => music.isPlaying, 2));
         }
 
         [Fact]
