@@ -23,7 +23,7 @@ namespace Host
 {
     public static partial class Scenes
     {
-        // The game scene (CommonUtils.SceneSelectGameLoad): the round's main FSM and the round display.
+        // The game scene (GameScene, loaded by CommonUtils.SceneSelectGameLoad): the round's main FSM and the round display.
         private static void BuildGame()
         {
             var root = Obj("Game").transform;

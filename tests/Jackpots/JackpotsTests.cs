@@ -212,7 +212,7 @@ namespace Tests.Jackpots
             Settings.Fsm = null;
             GlobalModelFields.MainGameClient = server;
             global::Host.Scenes.RegisterAll();
-            SceneManager.LoadScene(SolreTec.CommonUtils.SceneSelectGameLoad);
+            SceneManager.LoadScene(global::Host.Scenes.GameScene);
             EngineHost.Step(0.05f);
             loaded?.Invoke();
             var rows = Object.FindObjectOfType<RocketGame.UI.BotListPool>().GetListUI;

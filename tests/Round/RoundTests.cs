@@ -177,7 +177,7 @@ namespace Tests.Round
             var reloaded = UnityEngine.Object.FindObjectOfType<RocketGame.FsmMain.RocketGameMain>();
             Assert.NotNull(reloaded);
             Assert.NotSame(main, reloaded);
-            Assert.Equal(CommonUtils.SceneSelectGameLoad, Settings.GlobalModel.GetString("ReturnGameScene"));
+            Assert.Equal(global::Host.Scenes.GameScene, Settings.GlobalModel.GetString("ReturnGameScene"));
 
             EngineHost.RegisterScene("Disconnect", () => { });
             server.Silent = true;
