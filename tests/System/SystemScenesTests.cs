@@ -218,6 +218,34 @@ namespace Tests.SystemScenes
             Assert.Equal(100, sprite.texture.height);
         }
 
+        // The server's banner video (the game info's BannerUrl) is downloaded, plays five times at a win, then stops.
+        [Fact]
+        public void BannerVideoFromTheGameInfoPlaysAtAWinThenStops()
+        {
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            var mp4 = new byte[48];
+            "mvhd"u8.CopyTo(mp4.AsSpan(4));
+            mp4[22] = 1000 >> 8; mp4[23] = 1000 & 255; // timescale 1000, duration 500: 0.5 s
+            mp4[26] = 500 >> 8; mp4[27] = 500 & 255;
+            File.WriteAllBytes(Path.Combine(folder, "ad.mp4"), mp4);
+            using var http = new LocalHttpServer(folder);
+            Boot(null);
+            Settings.Model = new SimpleModel();
+            var root = new GameObject("Branding");
+            Scenes.Branding(root.transform);
+            var banner = root.GetComponentInChildren<SolreTec.Common.GameComponents.MovieBanner.AdBannerViewRocket>();
+            var video = banner.GetComponentInChildren<UnityEngine.Video.VideoPlayer>(true);
+            var content = banner.transform.Find("Content").gameObject;
+            EngineHost.Step(0.1f);
+            org.ElvoMex.Core.Games.Common.RocketUtils.ApplyInfo(Settings.Model, new MwGameInfo { BannerUrl = http.Url + "/ad.mp4" });
+            Assert.True(StepUntil(() => video.isPrepared, 5, realTime: true));
+
+            Settings.Model.Set("State", new MwGameState { Status = PEventGameState.Win });
+            Assert.True(StepUntil(() => content.activeSelf && video.isPlaying, 1));
+            Assert.True(StepUntil(() => !content.activeSelf, 3));
+            Assert.False(video.isPlaying);
+        }
+
         [Fact]
         public void HomePlayQrCodeEncodesTheReferralUrlUnlessBlocked()
         {

@@ -19,6 +19,7 @@ namespace org.ElvoMex.Core.Games.Common
             model.Set("BetDefault", info.DefaultBet);
             model.Set("Messages", info.Messages ?? new List<string>());
             model.Set("LogoUrl", info.LogoUrl);
+            model.Set("VideoUrl", info.BannerUrl);
             model.Set("IsLightBlockHomePlay", info.IsLightBlockHomePlay);
             model.Set("IsHardBlockHomePlay", info.IsHardBlockHomePlay);
             model.Set("Skin", info.Skin);
