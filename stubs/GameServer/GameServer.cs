@@ -6,8 +6,8 @@
 // pings are echoed, a Connection request succeeds and subscribes the connection to the round's pushes (unless another
 // live connection holds its token: duplicate connection), each token gets a device id. gzip-compressed requests
 // (ClientRequester) are unpacked. Work runs on the engine's frame loop. Options (Program.cs): the client flags, logo
-// URL and HomePlay referrer that the game info carries; PINs for tokens not registered yet (registered when the PIN is
-// typed on the console); every Nth round's community jackpot. Console commands: see Command.
+// and banner video URLs and HomePlay referrer that the game info carries; PINs for tokens not registered yet
+// (registered when the PIN is typed on the console); every Nth round's community jackpot. Console commands: see Command.
 // Round parts of each answer and push: every GiftEvery rounds (0: never) a gift ball to a seat that bet in that round,
 // listed in `gifts` until the next gift round; to a football client (its requests' auth), the flight's freestyle window.
 using System;
@@ -46,6 +46,7 @@ namespace GameServer
         // Give each token not registered yet a PIN of the server's making.
         public bool PinMode;
         public string LogoUrl = "";
+        public string BannerUrl = "";
         public ulong Referrer;
         // After the crash of every Nth round: the community jackpot of the round's losing bets (0: never).
         public int CommunityJackpotEvery;
@@ -245,6 +246,7 @@ namespace GameServer
             {
                 response.Pilot.Info.Flags.AddRange(Flags.Select(f => new PClientFlag {Key = f.Key, Value = f.Value}));
                 response.Pilot.Info.LogoUrl = LogoUrl;
+                response.Pilot.Info.BannerUrl = BannerUrl;
                 response.Pilot.Info.Referrer = Referrer;
             }
             if (response.Pilot?.Bet != null && request.Pilot?.Bet != null)

@@ -1,5 +1,5 @@
 // The game server stand-in's start: `dotnet run --project stubs/GameServer -- --port 9002 [--telepathy-port 9003]
-// [--dns-port 5353] [--dns-name NAME=ADDRESS ...] [--flag KEY=VALUE ...] [--pin] [--logo FILE] [--referrer ID]
+// [--dns-port 5353] [--dns-name NAME=ADDRESS ...] [--flag KEY=VALUE ...] [--pin] [--logo FILE] [--banner FILE] [--referrer ID]
 // [--cjp N] [--gift-every N]`; runs until stopped, reading commands from the console (GameServer.Command). See GameServer.cs.
 using System;
 using System.Collections.Generic;
@@ -37,6 +37,12 @@ namespace GameServer
                 var logo = Path.GetFullPath(CommandLineArgs.GetFlagString("logo"));
                 server.LogoUrl = new Servers.LocalHttpServer(Path.GetDirectoryName(logo)).Url + "/" + Path.GetFileName(logo);
                 Console.WriteLine($"Logo at {server.LogoUrl}");
+            }
+            if (CommandLineArgs.GetFlagBool("banner"))
+            {
+                var banner = Path.GetFullPath(CommandLineArgs.GetFlagString("banner"));
+                server.BannerUrl = new Servers.LocalHttpServer(Path.GetDirectoryName(banner)).Url + "/" + Path.GetFileName(banner);
+                Console.WriteLine($"Banner video at {server.BannerUrl}");
             }
             server.Referrer = (ulong)CommandLineArgs.GetFlagInt("referrer");
             server.CommunityJackpotEvery = CommandLineArgs.GetFlagInt("cjp");

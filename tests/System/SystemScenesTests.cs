@@ -82,16 +82,22 @@ namespace Tests.SystemScenes
             Assert.Equal(1280, PlayerPrefs.GetInt("width"));
         }
 
-        // The first scene's system prefab: the music plays into the launcher and follows the audio focus.
+        // The first scene's system prefab: the music (on by --sound 1) plays into the launcher, follows the audio
+        // focus and the music setting.
         [Fact]
-        public void MusicFromTheFirstSceneGoesOnAndFollowsTheFocus()
+        public void MusicFromTheFirstSceneGoesOnAndFollowsTheFocusAndTheSetting()
         {
-            Boot(Scenes.First, "--launch");
+            Boot(Scenes.First, "--launch", "--sound", "1");
             Assert.True(StepUntil(() => Active == "LauncherPin", 2));
             var music = UnityEngine.Object.FindObjectOfType<SolreTec.Common.Tools.BgSound>().GetComponent<AudioSource>();
             Assert.True(StepUntil(() => music.isPlaying, 2));
             Settings.GlobalModel.Set("MuteMusicFocus", true);
             Assert.True(music.mute);
+            Settings.GlobalModel.Set("MuteMusicFocus", false);
+            SolreTec.Common.SystemSrc.CommonScenes.ScreenSettings.ScreenSettingsModel.Music = false;
+            Assert.False(music.isPlaying);
+            SolreTec.Common.SystemSrc.CommonScenes.ScreenSettings.ScreenSettingsModel.Music = true;
+            Assert.True(StepUntil(() => music.isPlaying, 2));
         }
 
         [Fact]
@@ -210,6 +216,34 @@ namespace Tests.SystemScenes
             var sprite = logo.GetComponentInChildren<Image>(true).sprite;
             Assert.Equal(200, sprite.texture.width);
             Assert.Equal(100, sprite.texture.height);
+        }
+
+        // The server's banner video (the game info's BannerUrl) is downloaded, plays five times at a win, then stops.
+        [Fact]
+        public void BannerVideoFromTheGameInfoPlaysAtAWinThenStops()
+        {
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            var mp4 = new byte[48];
+            "mvhd"u8.CopyTo(mp4.AsSpan(4));
+            mp4[22] = 1000 >> 8; mp4[23] = 1000 & 255; // timescale 1000, duration 500: 0.5 s
+            mp4[26] = 500 >> 8; mp4[27] = 500 & 255;
+            File.WriteAllBytes(Path.Combine(folder, "ad.mp4"), mp4);
+            using var http = new LocalHttpServer(folder);
+            Boot(null);
+            Settings.Model = new SimpleModel();
+            var root = new GameObject("Branding");
+            Scenes.Branding(root.transform);
+            var banner = root.GetComponentInChildren<SolreTec.Common.GameComponents.MovieBanner.AdBannerViewRocket>();
+            var video = banner.GetComponentInChildren<UnityEngine.Video.VideoPlayer>(true);
+            var content = banner.transform.Find("Content").gameObject;
+            EngineHost.Step(0.1f);
+            org.ElvoMex.Core.Games.Common.RocketUtils.ApplyInfo(Settings.Model, new MwGameInfo { BannerUrl = http.Url + "/ad.mp4" });
+            Assert.True(StepUntil(() => video.isPrepared, 5, realTime: true));
+
+            Settings.Model.Set("State", new MwGameState { Status = PEventGameState.Win });
+            Assert.True(StepUntil(() => content.activeSelf && video.isPlaying, 1));
+            Assert.True(StepUntil(() => !content.activeSelf, 3));
+            Assert.False(video.isPlaying);
         }
 
         [Fact]
