@@ -113,7 +113,6 @@ namespace TMPro
         public void SetText(string format, float arg0, float arg1) => text = FormatArgs(format, arg0, arg1);
         public void SetText(string format, float arg0, float arg1, float arg2) => text = FormatArgs(format, arg0, arg1, arg2);
         public void SetText(System.Text.StringBuilder sb) => text = sb.ToString();
-        public void ForceMeshUpdate(bool ignoreActiveState = false, bool forceTextReparsing = false) { }
 
         // TMP's SetText format: {0}, {0:2} (two decimals).
         private static string FormatArgs(string format, params float[] args)
@@ -181,8 +180,6 @@ namespace TMPro
             set => Set(value, true);
         }
 
-        public void SetValueWithoutNotify(int v) => Set(v, false);
-
         private void Set(int v, bool notify)
         {
             v = options.Count == 0 ? 0 : Mathf.Clamp(v, 0, options.Count - 1);
@@ -197,10 +194,6 @@ namespace TMPro
                 onValueChanged.Invoke(v);
             }
         }
-
-        public void AddOptions(List<string> list) => list.ForEach(s => options.Add(new OptionData(s)));
-        public void AddOptions(List<OptionData> list) => options.AddRange(list);
-        public void ClearOptions() => options.Clear();
 
         public void RefreshShownValue()
         {

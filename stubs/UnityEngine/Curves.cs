@@ -85,12 +85,6 @@ namespace UnityEngine
             return i;
         }
 
-        public int MoveKey(int index, Keyframe key)
-        {
-            _keys.RemoveAt(index);
-            return AddKey(key);
-        }
-
         public void RemoveKey(int index) => _keys.RemoveAt(index);
 
         public float Evaluate(float time)
@@ -174,12 +168,6 @@ namespace UnityEngine
         {
             get => _alphaKeys;
             set => _alphaKeys = value.OrderBy(k => k.time).ToArray();
-        }
-
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
-        {
-            this.colorKeys = colorKeys;
-            this.alphaKeys = alphaKeys;
         }
 
         public Color Evaluate(float time)

@@ -19,8 +19,6 @@ namespace UnityEngine.Events
             _listeners.Clear();
         }
 
-        public int GetPersistentEventCount() => 0;
-
         protected void AddDelegate(Delegate d)
         {
             _listeners.Add(d);

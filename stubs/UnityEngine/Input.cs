@@ -114,7 +114,6 @@ namespace UnityEngine
         public static bool GetKey(string name) => GetKey(KeyOf(name));
         public static bool GetKeyDown(string name) => GetKeyDown(KeyOf(name));
         public static bool GetKeyUp(string name) => GetKeyUp(KeyOf(name));
-        public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
 
@@ -132,8 +131,6 @@ namespace UnityEngine
                     return 0f;
             }
         }
-
-        public static float GetAxis(string axis) => GetAxisRaw(axis);
 
         // Unity's key names: "a", "1", "space", "return", "left shift", "f1", "[1]" ...
         private static KeyCode KeyOf(string name)

@@ -119,16 +119,6 @@ namespace UnityEngine
             _invokes.RemoveAll(i => i.Name == methodName);
         }
 
-        public bool IsInvoking()
-        {
-            return _invokes.Count > 0;
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return _invokes.Any(i => i.Name == methodName);
-        }
-
         internal void RunInvokes()
         {
             foreach (InvokeEntry e in _invokes.ToArray())

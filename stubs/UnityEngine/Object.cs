@@ -161,16 +161,6 @@ namespace UnityEngine
             return FindObjectsOfType<T>(includeInactive).FirstOrDefault();
         }
 
-        public static T FindAnyObjectByType<T>() where T : Object
-        {
-            return FindObjectOfType<T>();
-        }
-
-        public static T FindFirstObjectByType<T>() where T : Object
-        {
-            return FindObjectOfType<T>();
-        }
-
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             return FindObjectsOfType<T>(false);
@@ -274,7 +264,6 @@ namespace UnityEngine
         public T GetComponent<T>() { return _gameObject.GetComponent<T>(); }
         public Component GetComponent(Type type) { return _gameObject.GetComponent(type); }
         public Component GetComponent(string type) { return _gameObject.GetComponent(type); }
-        public bool TryGetComponent<T>(out T component) { return _gameObject.TryGetComponent(out component); }
         public T[] GetComponents<T>() { return _gameObject.GetComponents<T>(); }
         public void GetComponents<T>(List<T> results) { _gameObject.GetComponents(results); }
         public Component[] GetComponents(Type type) { return _gameObject.GetComponents(type); }
@@ -289,7 +278,6 @@ namespace UnityEngine
         public T GetComponentInParent<T>() { return _gameObject.GetComponentInParent<T>(); }
         public T GetComponentInParent<T>(bool includeInactive) { return _gameObject.GetComponentInParent<T>(includeInactive); }
         public Component GetComponentInParent(Type type) { return _gameObject.GetComponentInParent(type); }
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return _gameObject.GetComponentsInParent<T>(includeInactive); }
 
         internal override void DestroyNow()
         {
@@ -514,12 +502,6 @@ namespace UnityEngine
             return _components.FirstOrDefault(c => c.GetType().Name == type && c.IsLive);
         }
 
-        public bool TryGetComponent<T>(out T component)
-        {
-            component = GetComponent<T>();
-            return component != null;
-        }
-
         public T[] GetComponents<T>()
         {
             return _components.Where(c => c.IsLive).OfType<T>().ToArray();
@@ -612,11 +594,6 @@ namespace UnityEngine
         public Component GetComponentInParent(Type type)
         {
             return Ancestors(false).SelectMany(g => g.GetComponents(type)).FirstOrDefault();
-        }
-
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            return Ancestors(includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray();
         }
 
         internal override void DestroyNow()

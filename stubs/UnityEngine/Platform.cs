@@ -73,11 +73,6 @@ namespace UnityEngine
             QuitRequested = true;
         }
 
-        public static void OpenURL(string url)
-        {
-            Debug.Log("Application.OpenURL: " + url + " (not opened)");
-        }
-
         internal static void RaiseLog(string message, string stack, LogType type)
         {
             logMessageReceived?.Invoke(message, stack, type);

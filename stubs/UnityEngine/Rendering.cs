@@ -61,8 +61,6 @@ namespace UnityEngine
         private T Get<T>(int id, T def) => _props.TryGetValue(id, out object v) && v is T t ? t : def;
         private T Get<T>(string name, T def) => Get(Shader.PropertyToID(name), def);
 
-        public bool HasProperty(string name) => true;
-        public bool HasProperty(int id) => true;
         public void SetFloat(string name, float value) => _props[Shader.PropertyToID(name)] = value;
         public void SetFloat(int id, float value) => _props[id] = value;
         public float GetFloat(string name) => Get(name, 0f);
