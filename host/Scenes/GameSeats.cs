@@ -65,7 +65,12 @@ namespace Host
             var errorContainer = Obj("ErrorContainer", error.transform);
             Set(Set(error, "_errorContainer", errorContainer), "_errorText", Add<TextMeshProUGUI>("_errorText", errorContainer.transform));
             Ui<RocketPlayerTopPanel>("TopPanel", widgets);
-            Ui<RocketPlayerFilling>("Filling", widgets);
+            // The seat's state panels: the take button's text shows in the flight only.
+            var filling = Ui<RocketPlayerFilling>("Filling", widgets);
+            Set(filling, "items", Items(new[] { New(typeof(RocketPlayerFilling), "PilotPlayerStatusFillingData",
+                ("types", new List<EPilotPlayerStateType> { EPilotPlayerStateType.Play }), ("panels", new[] { grab.gameObject }),
+                ("image", Ui<Image>("FillingImage", filling.transform)), ("addImages", new Image[0]), ("color", Color.white)) }));
+            filling.openAnim = filling.closeAnim = AnimationCurve.Constant(0, 1, 1);
             Ui<PlayerAnchor>("Anchor", widgets);
             // The seat's countdown to the next round: it opens (grows) in the states that show it, one colour set a state.
             var timer = Ui<RocketPlayerTimer>("Timer", widgets);
