@@ -32,18 +32,8 @@ namespace GameServer
                 server.Flags[flag[0]] = flag.Length > 1 ? flag[1] : "";
             }
             server.PinMode = CommandLineArgs.GetFlagBool("pin");
-            if (CommandLineArgs.GetFlagBool("logo"))
-            {
-                var logo = Path.GetFullPath(CommandLineArgs.GetFlagString("logo"));
-                server.LogoUrl = new Servers.LocalHttpServer(Path.GetDirectoryName(logo)).Url + "/" + Path.GetFileName(logo);
-                Console.WriteLine($"Logo at {server.LogoUrl}");
-            }
-            if (CommandLineArgs.GetFlagBool("banner"))
-            {
-                var banner = Path.GetFullPath(CommandLineArgs.GetFlagString("banner"));
-                server.BannerUrl = new Servers.LocalHttpServer(Path.GetDirectoryName(banner)).Url + "/" + Path.GetFileName(banner);
-                Console.WriteLine($"Banner video at {server.BannerUrl}");
-            }
+            server.LogoUrl = Serve("logo");
+            server.BannerUrl = Serve("banner");
             server.Referrer = (ulong)CommandLineArgs.GetFlagInt("referrer");
             server.CommunityJackpotEvery = CommandLineArgs.GetFlagInt("cjp");
             server.GiftEvery = CommandLineArgs.GetFlagInt("gift-every");
@@ -55,6 +45,19 @@ namespace GameServer
                 }
             }) {IsBackground = true}.Start();
             EngineHost.RunRealTime(null);
+        }
+
+        // The URL of the file that the flag names, served with its folder on a free port ("" without the flag).
+        private static string Serve(string flag)
+        {
+            if (!CommandLineArgs.GetFlagBool(flag))
+            {
+                return "";
+            }
+            var file = Path.GetFullPath(CommandLineArgs.GetFlagString(flag));
+            var url = new Servers.LocalHttpServer(Path.GetDirectoryName(file)).Url + "/" + Path.GetFileName(file);
+            Console.WriteLine($"{flag} at {url}");
+            return url;
         }
 
         // Each value of a flag that may be given more than once ("--flag a=1 --flag b=2").

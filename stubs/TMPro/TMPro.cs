@@ -177,10 +177,10 @@ namespace TMPro
         public int value
         {
             get => _value;
-            set => Set(value, true);
+            set => Set(value);
         }
 
-        private void Set(int v, bool notify)
+        private void Set(int v)
         {
             v = options.Count == 0 ? 0 : Mathf.Clamp(v, 0, options.Count - 1);
             if (v == _value)
@@ -189,10 +189,7 @@ namespace TMPro
             }
             _value = v;
             RefreshShownValue();
-            if (notify)
-            {
-                onValueChanged.Invoke(v);
-            }
+            onValueChanged.Invoke(v);
         }
 
         public void RefreshShownValue()
