@@ -35,27 +35,29 @@ namespace Host
         {
             CommandLineArgs.SetArgs(args);
             // The build's game (Cfg.GameCfg, baked into a Unity build): --game Football is the football build.
-            var game = Array.IndexOf(args, "--game");
-            if (game >= 0 && game + 1 < args.Length && Enum.TryParse(args[game + 1], true, out SolreTec.EGameType type))
+            if (Enum.TryParse(FlagValue(args, "--game"), true, out SolreTec.EGameType type))
             {
                 SolreTec.Common.Cfg.GameCfg.GameType = type;
             }
             // The build's transport to the game server (Cfg.GameCfg.Transport): --transport native|websocket|telepathy.
-            var transport = Array.IndexOf(args, "--transport");
-            if (transport >= 0 && transport + 1 < args.Length)
+            var transport = FlagValue(args, "--transport");
+            if (transport != null)
             {
-                SolreTec.Common.Cfg.GameCfg.Transport = args[transport + 1];
+                SolreTec.Common.Cfg.GameCfg.Transport = transport;
             }
             Scenes.Args = args;
             Scenes.RegisterAll();
             SceneManager.LoadScene(Flag(args, "--bots") ? Scenes.TestBots : Flag(args, "--wifi") ? Scenes.NetConnector : Scenes.First);
         }
 
-        public static int FlagInt(string[] args, string flag)
+        // The value after a flag (--flag value), null without it.
+        public static string FlagValue(string[] args, string flag)
         {
             var i = Array.IndexOf(args, flag);
-            return i >= 0 && i + 1 < args.Length && int.TryParse(args[i + 1], out var value) ? value : 0;
+            return i >= 0 && i + 1 < args.Length ? args[i + 1] : null;
         }
+
+        public static int FlagInt(string[] args, string flag) => int.TryParse(FlagValue(args, flag), out var value) ? value : 0;
 
         public static bool Flag(string[] args, string flag) => args.Contains(flag);
     }

@@ -2,7 +2,6 @@
 // demo server LocalServerRocket (active only in demo mode). Host flags for the values the prefab would hold:
 // --demo sets GameClient's _enableDebugLogicServer; --dns host:port points IpResolveGetter's resolver (this machine
 // without it: no run asks the code's 8.8.8.8).
-using System;
 using RocketGame;
 using SolreTec.Common.Internal.Client;
 using UnityEngine;
@@ -13,13 +12,12 @@ namespace Host
     {
         public static GameObject AddGameClient(Transform parent = null)
         {
-            var dns = Array.IndexOf(Args, "--dns");
-            var hostPort = (dns >= 0 && dns + 1 < Args.Length ? Args[dns + 1] : "127.0.0.1").Split(':');
+            var hostPort = (Start.FlagValue(Args, "--dns") ?? "127.0.0.1").Split(':');
             IpResolveGetter.DnsServer = hostPort[0];
             IpResolveGetter.DnsPort = hostPort.Length > 1 ? int.Parse(hostPort[1]) : 53;
 
             var go = Obj("GameClient", parent);
-            Set(go.AddComponent<GameClient>(), "_enableDebugLogicServer", Array.IndexOf(Args, "--demo") >= 0);
+            Set(go.AddComponent<GameClient>(), "_enableDebugLogicServer", Start.Flag(Args, "--demo"));
             // The flight starts with the play phase (the field's default, 50 s earlier, would end every flight at once).
             Set(Add<LocalServerRocket>("LocalServerRocket", go.transform), "_timeFromStart", 0UL);
             return go;
