@@ -196,17 +196,24 @@ namespace Tests.SystemScenes
             }
         }
 
+        // Serves the file from a folder of its own, boots and builds the branding prefab under root.
+        private static LocalHttpServer ServeAndBrand(string file, byte[] content, out GameObject root)
+        {
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            File.WriteAllBytes(Path.Combine(folder, file), content);
+            var http = new LocalHttpServer(folder);
+            Boot(null);
+            Settings.Model = new SimpleModel();
+            root = new GameObject("Branding");
+            Scenes.Branding(root.transform);
+            return http;
+        }
+
         [Fact]
         public void LogoUrlEndsAsTheLogoItemsSprite()
         {
-            var folder = Directory.CreateTempSubdirectory().FullName;
             var png = new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R', 0, 0, 0, 200, 0, 0, 0, 100 };
-            File.WriteAllBytes(Path.Combine(folder, "logo.png"), png);
-            using var http = new LocalHttpServer(folder);
-            Boot(null);
-            Settings.Model = new SimpleModel();
-            var root = new GameObject("Branding");
-            Scenes.Branding(root.transform);
+            using var http = ServeAndBrand("logo.png", png, out var root);
             var logo = root.GetComponentInChildren<LogoItem>(true);
             EngineHost.Step(0.1f);
             Assert.False(logo.gameObject.activeSelf);
@@ -222,17 +229,11 @@ namespace Tests.SystemScenes
         [Fact]
         public void BannerVideoFromTheGameInfoPlaysAtAWinThenStops()
         {
-            var folder = Directory.CreateTempSubdirectory().FullName;
             var mp4 = new byte[48];
             "mvhd"u8.CopyTo(mp4.AsSpan(4));
             mp4[22] = 1000 >> 8; mp4[23] = 1000 & 255; // timescale 1000, duration 500: 0.5 s
             mp4[26] = 500 >> 8; mp4[27] = 500 & 255;
-            File.WriteAllBytes(Path.Combine(folder, "ad.mp4"), mp4);
-            using var http = new LocalHttpServer(folder);
-            Boot(null);
-            Settings.Model = new SimpleModel();
-            var root = new GameObject("Branding");
-            Scenes.Branding(root.transform);
+            using var http = ServeAndBrand("ad.mp4", mp4, out var root);
             var banner = root.GetComponentInChildren<SolreTec.Common.GameComponents.MovieBanner.AdBannerViewRocket>();
             var video = banner.GetComponentInChildren<UnityEngine.Video.VideoPlayer>(true);
             var content = banner.transform.Find("Content").gameObject;
