@@ -228,13 +228,22 @@ namespace Tests.Football
             CommonUtils.CurrentSelectedGame = EGameType.Football;
             Tests.Seats.SeatTests.StartSeats(1000, global::Host.Scenes.BuildFootballDisplay);
             Settings.Model.Set("ActivePlayerIndexes", new System.Collections.Generic.List<int> { 1 });
-            Settings.Model.Set("GiftBalls", new System.Collections.Generic.List<int> { 1 });
+            // The server's gift list as the game client hands its answer on: converted, to the game's client.
+            var converter = new SolreTec.Common.Internal.Client.MiddlewareConverterRocket();
+            var client = new SolreTec.RocketGame.InternalRocket.RocketGameClient(Settings.Model, null, converter, PModule.PGamesPilot, null);
+            void Gifts(params uint[] places)
+            {
+                var gifts = new PGifts();
+                gifts.Gifts.AddRange(System.Linq.Enumerable.Select(places, p => new PGift { PlaceId = p }));
+                client.ResponseHandle(converter.ToResponse(new PClientResponse { Gifts = gifts }));
+            }
+            Gifts(1);
             var ball = Object.FindObjectOfType<RocketFootball.Drop.FootballDropBallPlayer>();
             Tests.Seats.SeatTests.Steps(12);
             Assert.Equal(Settings.Model.Get<Transform>("P1Anchor"), ball.transform.parent);
             Assert.True(Settings.Model.GetBool("P1NewBallDropped") && Settings.Model.GetBool("P1NewBallShow"));
 
-            Settings.Model.Set("GiftBalls", new System.Collections.Generic.List<int>());
+            Gifts();
             Tests.Seats.SeatTests.Steps(5);
             Assert.False(ball.gameObject.activeSelf);
             Assert.False(Settings.Model.GetBool("P1NewBallDropped"));

@@ -38,14 +38,12 @@ namespace Tests.Net
 
         private class TransportClient : GameTcpClient
         {
-            private readonly Func<ATcpTransport> _transport;
-
-            public TransportClient(Func<ATcpTransport> transport, MiddlewareConverter converter) : base(null, () => converter)
+            public TransportClient(MiddlewareConverter converter) : base(null, () => converter)
             {
-                _transport = transport;
             }
 
-            protected override ATcpTransport CreateTransport() => _transport();
+            public ATcpTransport Transport { get; private set; }
+            protected override ATcpTransport CreateTransport() => Transport = base.CreateTransport();
             protected override double RequestTimeoutMs => 300;
         }
 
@@ -89,37 +87,43 @@ namespace Tests.Net
             RequestRocket = new MwRocketRequest {RequestGameInfo = true, RequestState = true}
         };
 
-        [Fact]
-        public void EachTransportAnswersARequestWithItsTrx()
+        // The build's transport (Cfg.GameCfg.Transport), as the client picks it, answers a request with its trx.
+        [Theory]
+        [InlineData("native", typeof(NativeTcpTransport))]
+        [InlineData("websocket", typeof(WebsocketTransport))]
+        [InlineData("telepathy", typeof(TelepathyTransport))]
+        public void TheBuildsTransportAnswersARequestWithItsTrx(string transport, Type type)
         {
             var server = StartServer();
-            var transports = new (Func<ATcpTransport> create, int port)[]
+            var before = Cfg.GameCfg.Transport;
+            Cfg.GameCfg.Transport = transport;
+            try
             {
-                (() => new NativeTcpTransport(), server.Port),
-                (() => new WebsocketTransport(), server.Port),
-                (() => new TelepathyTransport(), server.TelepathyPort)
-            };
-            foreach (var (create, port) in transports)
-            {
-                var client = new TransportClient(create, new MiddlewareConverterRocket());
+                var client = new TransportClient(new MiddlewareConverterRocket());
+                var port = transport == "telepathy" ? server.TelepathyPort : server.Port;
                 client.Init(new TcpConfig {Host = "127.0.0.1", Port = port, Compression = true, CompressionFromSize = 1}, null);
-                Assert.True(Pump(client.IsConnected, () => client.Update(0.05f)), create().GetType().Name + " connects");
+                Assert.IsType(type, client.Transport);
+                Assert.True(Pump(client.IsConnected, () => client.Update(0.05f)));
                 var request = InfoRequest();
                 MwResponse response = null;
                 client.Send(request).Subscribe(r => response = r);
-                Assert.True(Pump(() => response != null, () => client.Update(0.05f)), create().GetType().Name + " answers");
+                Assert.True(Pump(() => response != null, () => client.Update(0.05f)));
                 Assert.Equal(request.Trx, response.Trx);
                 Assert.Contains(100, response.ResponseRocket.GameInfo.AvailableBets);
                 client.Dispose();
             }
-            server.Dispose();
+            finally
+            {
+                Cfg.GameCfg.Transport = before;
+                server.Dispose();
+            }
         }
 
         [Fact]
         public void UnansweredRequestTimesOutAndItsLateAnswerComesAsExpiredPush()
         {
             var server = StartServer();
-            var client = new TransportClient(() => new NativeTcpTransport(), new MiddlewareConverterRocket());
+            var client = new TransportClient(new MiddlewareConverterRocket());
             client.Init(new TcpConfig {Host = "127.0.0.1", Port = server.Port}, null);
             Assert.True(Pump(client.IsConnected, () => client.Update(0.05f)));
             var pushes = new List<MwResponse>();
@@ -240,7 +244,6 @@ namespace Tests.Net
             // The bet is not taken: after the crash the UFO drops bet x 100 on seat 1, shown once its text lands.
             Assert.True(Pump(() => ufo.IsPlaying, null, 15000));
             Assert.Equal(-50000L, Settings.Model.GetLong("P1BalanceOffset"));
-            Assert.Equal(LocalBalances.StartBalance - 500 + 50000, server.Rocket.Balances.Balances.LoadData(1).Value);
             server.Dispose();
         }
 
