@@ -7,8 +7,6 @@ namespace Sirenix.Serialization
     [Serializable]
     public struct SerializationData
     {
-        public string SerializedFormat;
-        public byte[] SerializedBytes;
     }
 
     public interface ISupportsPrefabSerialization
@@ -38,11 +36,4 @@ namespace Sirenix.Utilities
             return obj == null || (obj is UnityEngine.Object o && !o);
         }
     }
-}
-
-namespace Sirenix.OdinInspector
-{
-    public class SerializedMonoBehaviour : MonoBehaviour { }
-
-    public class SerializedScriptableObject : ScriptableObject { }
 }

@@ -10,9 +10,7 @@ using UnityEngine.UI;
 namespace TMPro
 {
     public enum TextAlignmentOptions { TopLeft = 257, Top = 258, TopRight = 260, Left = 513, Center = 514, Right = 516, BottomLeft = 1025, Bottom = 1026, BottomRight = 1028, Midline = 4610, Justified = 520 }
-    public enum TextOverflowModes { Overflow, Ellipsis, Masking, Truncate, ScrollRect, Page, Linked }
     [Flags] public enum FontStyles { Normal = 0, Bold = 1, Italic = 2, Underline = 4, LowerCase = 8, UpperCase = 16, SmallCaps = 32, Strikethrough = 64 }
-    public enum TextWrappingModes { NoWrap, Normal, PreserveWhitespace, PreserveWhitespaceNoWrap }
 
     [Serializable]
     public struct VertexGradient
@@ -55,15 +53,7 @@ namespace TMPro
         public bool enableAutoSizing { get; set; }
         public FontStyles fontStyle { get; set; }
         public TextAlignmentOptions alignment { get; set; } = TextAlignmentOptions.TopLeft;
-        public TextOverflowModes overflowMode { get; set; }
-        public bool enableWordWrapping { get; set; } = true;
-        public TextWrappingModes textWrappingMode { get; set; } = TextWrappingModes.Normal;
-        public bool richText { get; set; } = true;
-        public bool enableVertexGradient { get; set; }
         public VertexGradient colorGradient { get; set; } = new VertexGradient(Color.white);
-        public Vector4 margin { get; set; }
-        public Color32 faceColor { get; set; } = new Color32(255, 255, 255, 255);
-        public Color outlineColor { get; set; } = Color.black;
 
         public float alpha
         {
@@ -172,7 +162,6 @@ namespace TMPro
         }
         public DropdownEvent onValueChanged { get; set; } = new DropdownEvent();
         public TMP_Text captionText { get; set; }
-        public TMP_Text itemText { get; set; }
 
         public int value
         {

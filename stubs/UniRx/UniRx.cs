@@ -94,7 +94,6 @@ namespace UniRx
     public static class Scheduler
     {
         public static IScheduler MainThread => MainThreadScheduler.Instance;
-        public static IScheduler MainThreadIgnoreTimeScale => MainThreadScheduler.Instance;
         public static IScheduler ThreadPool => ThreadPoolScheduler.Instance;
         public static IScheduler Immediate => ImmediateScheduler.Instance;
         public static IScheduler CurrentThread => CurrentThreadScheduler.Instance;

@@ -30,11 +30,6 @@ namespace UnityEngine
             _owner._coroutines.Remove(this);
         }
 
-        internal bool WaitsForEndOfFrame
-        {
-            get { return _wait is WaitForEndOfFrame; }
-        }
-
         // Resumes the coroutine when what it waits for is over; endOfFrame selects the WaitForEndOfFrame phase.
         internal void Tick(bool endOfFrame)
         {
@@ -117,31 +112,10 @@ namespace UnityEngine
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
 
-    // Like Unity's: an IEnumerator whose MoveNext returns keepWaiting.
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-
-        public object Current
-        {
-            get { return null; }
-        }
-
-        public bool MoveNext()
-        {
-            return keepWaiting;
-        }
-
-        public virtual void Reset() { }
-    }
-
     public class AsyncOperation : YieldInstruction
     {
-        internal Action Complete;
-
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }
-        public bool allowSceneActivation { get; set; } = true;
 
         public event Action<AsyncOperation> completed;
 

@@ -5,7 +5,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }
     public enum GradientMode { Blend, Fixed, PerceptualBlend }
 
     [Serializable]
@@ -157,12 +156,6 @@ namespace UnityEngine
         private GradientAlphaKey[] _alphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
 
         public GradientMode mode { get; set; }
-
-        public GradientColorKey[] colorKeys
-        {
-            get => _colorKeys;
-            set => _colorKeys = value.OrderBy(k => k.time).ToArray();
-        }
 
         public GradientAlphaKey[] alphaKeys
         {

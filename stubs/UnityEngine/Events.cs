@@ -14,11 +14,6 @@ namespace UnityEngine.Events
     {
         internal readonly List<Delegate> _listeners = new List<Delegate>();
 
-        public void RemoveAllListeners()
-        {
-            _listeners.Clear();
-        }
-
         protected void AddDelegate(Delegate d)
         {
             _listeners.Add(d);

@@ -30,8 +30,6 @@ namespace UnityEngine
         public static Vector3 mousePosition { get; set; } = new Vector3(960f, 540f, 0f);
         public static Vector2 mouseScrollDelta { get; private set; }
         public static string inputString { get; private set; } = "";
-        public static bool anyKey => _held.Count > 0;
-        public static bool anyKeyDown => _down.Count > 0;
 
         internal static void Press(KeyCode key, int frames)
         {

@@ -8,7 +8,6 @@ namespace UnityEngine
     public static class Mathf
     {
         public const float PI = MathF.PI;
-        public const float Infinity = float.PositiveInfinity;
         public const float NegativeInfinity = float.NegativeInfinity;
         public const float Deg2Rad = MathF.PI / 180f;
         public const float Rad2Deg = 180f / MathF.PI;
@@ -67,27 +66,12 @@ namespace UnityEngine
     {
         private static System.Random _rng = new System.Random();
 
-        public static void InitState(int seed)
-        {
-            _rng = new System.Random(seed);
-        }
-
         public static float value => (float)_rng.NextDouble();
 
         public static float Range(float min, float max) => min + (float)_rng.NextDouble() * (max - min);
 
         // Like Unity: max is exclusive; when max <= min, min is returned.
         public static int Range(int min, int max) => max <= min ? min : _rng.Next(min, max);
-
-        public static Vector2 insideUnitCircle
-        {
-            get
-            {
-                float a = Range(0f, MathF.PI * 2f), r = MathF.Sqrt(value);
-                return new Vector2(MathF.Cos(a) * r, MathF.Sin(a) * r);
-            }
-        }
-
     }
 
     [Serializable]
@@ -115,9 +99,6 @@ namespace UnityEngine
         public static Color black => new Color(0f, 0f, 0f);
         public static Color yellow => new Color(1f, 0.92156863f, 0.015686275f);
         public static Color cyan => new Color(0f, 1f, 1f);
-        public static Color magenta => new Color(1f, 0f, 1f);
-        public static Color gray => new Color(0.5f, 0.5f, 0.5f);
-        public static Color grey => gray;
         public static Color clear => new Color(0f, 0f, 0f, 0f);
 
         public float this[int i]
@@ -129,10 +110,7 @@ namespace UnityEngine
             }
         }
 
-        public float grayscale => 0.299f * r + 0.587f * g + 0.114f * b;
-        public float maxColorComponent => MathF.Max(r, MathF.Max(g, b));
         public Color linear => this;
-        public Color gamma => this;
 
         public static Color Lerp(Color x, Color y, float t) => LerpUnclamped(x, y, Mathf.Clamp01(t));
         public static Color LerpUnclamped(Color x, Color y, float t) =>

@@ -15,13 +15,6 @@ namespace UnityEngine
         internal readonly List<Coroutine> _coroutines = new List<Coroutine>();
         internal readonly List<InvokeEntry> _invokes = new List<InvokeEntry>();
 
-        public bool useGUILayout { get; set; }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
-        }
-
         // ---- coroutines ----
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -174,11 +167,6 @@ namespace UnityEngine
                 _methods[(type, name)] = found;
                 return found;
             }
-        }
-
-        public static bool Has(Object o, string name)
-        {
-            return FindMethod(o.GetType(), name) != null;
         }
 
         public static void CallMessage(Object o, string name, object arg = null)

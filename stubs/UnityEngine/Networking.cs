@@ -11,7 +11,6 @@ namespace UnityEngine.Networking
     public class UploadHandler : IDisposable
     {
         public byte[] data { get; protected set; }
-        public string contentType { get; set; }
         public void Dispose() { }
     }
 
@@ -42,8 +41,6 @@ namespace UnityEngine.Networking
         {
             _path = path;
         }
-
-        public bool removeFileOnAbort { get; set; }
 
         internal override void Receive(byte[] bytes)
         {
@@ -109,7 +106,6 @@ namespace UnityEngine.Networking
         public string error { get; private set; }
         public long responseCode { get; private set; }
         public bool isDone => _done;
-        public float downloadProgress => _done ? 1f : 0f;
         public ulong downloadedBytes { get; private set; }
 
         public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, "GET") { downloadHandler = new DownloadHandlerBuffer() };

@@ -16,9 +16,7 @@ namespace UnityEngine
         EmbeddedLinuxArm32 = 40, EmbeddedLinuxX64 = 41, EmbeddedLinuxX86 = 42, LinuxServer = 43, WindowsServer = 44, OSXServer = 45,
     }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
     public enum FullScreenMode { ExclusiveFullScreen, FullScreenWindow, MaximizedWindow, Windowed }
-    public enum ThreadPriority { Low, BelowNormal, Normal, High = 4 }
 
     // Paths: root = $PROGRAM_DATA_DIR, else ~/.local/share/Program. persistentDataPath = <root>/persistent,
     // dataPath = <root>/player/Program_Data (so dataPath/../.. is <root>), streamingAssetsPath = dataPath/StreamingAssets.
@@ -51,16 +49,10 @@ namespace UnityEngine
         public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
 
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
-        public static bool isEditor => false;
         public static bool isPlaying => true;
         public static bool isFocused { get; internal set; } = true;
         public static string version { get; set; } = "1.0";
-        public static string productName { get; set; } = "Program";
-        public static string companyName { get; set; } = "Program";
-        public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; } = true;
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
-        public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
 
         public static void Quit()
         {
@@ -131,7 +123,6 @@ namespace UnityEngine
         public static string GetString(string key, string defaultValue = "") => Get(key, defaultValue);
         public static void SetInt(string key, int value) => Set(key, value);
         public static void SetFloat(string key, float value) => Set(key, value);
-        public static void SetString(string key, string value) => Set(key, value);
         public static bool HasKey(string key) => Values.ContainsKey(key);
 
         public static void DeleteKey(string key)
@@ -208,8 +199,6 @@ namespace UnityEngine
         public static int height { get; private set; } = 1080;
         public static bool fullScreen { get; set; } = true;
         public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.FullScreenWindow;
-        public static Resolution currentResolution => new Resolution { width = width, height = height, refreshRate = 60,
-            refreshRateRatio = new RefreshRate { numerator = 60, denominator = 1 } };
         public static Resolution[] resolutions => new[] { (1280, 720), (1600, 900), (1920, 1080) }
             .Select(r => new Resolution { width = r.Item1, height = r.Item2, refreshRate = 60, refreshRateRatio = new RefreshRate { numerator = 60, denominator = 1 } }).ToArray();
         public static DisplayInfo mainWindowDisplayInfo => _monitor;
@@ -233,8 +222,6 @@ namespace UnityEngine
             displayLayout.Add(_monitor);
         }
     }
-
-    public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
 
     public class Display
     {
@@ -261,7 +248,6 @@ namespace UnityEngine
         private static int _level = 2;
 
         public static string[] names { get; } = { "Low", "Medium", "High", "Ultra" };
-        public static int vSyncCount { get; set; } = 1;
         public static event Action<int, int> activeQualityLevelChanged;
 
         public static int GetQualityLevel() => _level;

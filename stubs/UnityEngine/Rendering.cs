@@ -6,8 +6,6 @@ using UnityEngine.Rendering;
 
 namespace UnityEngine
 {
-    public enum FilterMode { Point, Bilinear, Trilinear }
-    public enum TextureWrapMode { Repeat, Clamp, Mirror, MirrorOnce }
     public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
 
     public class Shader : Object
@@ -27,9 +25,6 @@ namespace UnityEngine
                 return id;
             }
         }
-
-        public static void SetGlobalFloat(string name, float value) { }
-        public static void SetGlobalColor(string name, Color value) { }
     }
 
     // Properties are kept per name id; values written are read back.
@@ -82,8 +77,6 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; }
     }
 
     public class Texture2D : Texture
@@ -106,17 +99,8 @@ namespace UnityEngine
 
         public void SetPixels32(Color32[] colors) => Array.Copy(colors, _pixels, Math.Min(colors.Length, _pixels.Length));
         public Color32[] GetPixels32() => (Color32[])_pixels.Clone();
-        public void SetPixels(Color[] colors) => SetPixels32(colors.Select(c => (Color32)c).ToArray());
         public void Apply() { }
         public void Apply(bool updateMipmaps, bool makeNoLongerReadable = false) { }
-
-        public bool Reinitialize(int w, int h)
-        {
-            width = w;
-            height = h;
-            _pixels = new Color32[w * h];
-            return true;
-        }
     }
 
     public class Sprite : Object
@@ -158,16 +142,11 @@ namespace UnityEngine
     public class TrailRenderer : Renderer
     {
         public float time { get; set; } = 5f;
-        public bool emitting { get; set; } = true;
         public Color startColor { get; set; } = Color.white;
         public Color endColor { get; set; } = Color.white;
-        public float startWidth { get; set; } = 1f;
-        public float endWidth { get; set; } = 1f;
         public Gradient colorGradient { get; set; } = new Gradient();
         public void Clear() { }
     }
-
-    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
 
     public class Camera : Behaviour
     {
@@ -214,11 +193,6 @@ namespace UnityEngine
     }
 
     // ---- animation ----
-    public class RuntimeAnimatorController : Object { }
-    public class AnimationClip : Object
-    {
-        public float length { get; set; }
-    }
 
     // Parameters are held by name hash; Play records the state. Nothing is animated.
     public class Animator : Behaviour
@@ -228,7 +202,6 @@ namespace UnityEngine
         private float _stateTime;
 
         public float speed { get; set; } = 1f;
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
 
         public static int StringToHash(string name) => Shader.PropertyToID("anim:" + name);
 
@@ -258,15 +231,11 @@ namespace UnityEngine
     public class AudioClip : Object
     {
         public float length { get; set; }
-        public int samples { get; set; }
-        public int frequency { get; set; } = 44100;
-        public int channels { get; set; } = 2;
     }
 
     public class AudioListener : Behaviour
     {
         public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
     }
 
     // isPlaying is true from Play (or its delay) until Stop, or until a non-looping clip's length has passed.
@@ -296,7 +265,6 @@ namespace UnityEngine
         public void Play() => _start = Time.time;
         public void Play(ulong delay) => PlayDelayed(delay / 44100f);
         public void PlayDelayed(float delay) => _start = Time.time + delay;
-        public void PlayOneShot(AudioClip c, float volumeScale = 1f) { }
         public void Stop() => _start = float.NaN;
         public void Pause() => _start = float.NaN;
     }
@@ -359,7 +327,6 @@ namespace UnityEngine
         internal void Set(string key, object value) => _values[key] = value;
 
         public bool isPlaying => _playing && !_paused;
-        public bool isPaused => _paused;
         public float time { get; set; }
 
         public MainModule main => new MainModule(this);
@@ -394,7 +361,6 @@ namespace UnityEngine
             private readonly ParticleSystem _ps;
             internal MainModule(ParticleSystem ps) { _ps = ps; }
             public MinMaxCurve startLifetime { get => _ps.Get("main.startLifetime", new MinMaxCurve(5f)); set => _ps.Set("main.startLifetime", value); }
-            public float startLifetimeMultiplier { get => startLifetime.constant; set => startLifetime = value; }
             public MinMaxCurve startSpeed { get => _ps.Get("main.startSpeed", new MinMaxCurve(5f)); set => _ps.Set("main.startSpeed", value); }
             public MinMaxCurve startSize { get => _ps.Get("main.startSize", new MinMaxCurve(1f)); set => _ps.Set("main.startSize", value); }
             public MinMaxGradient startColor { get => _ps.Get("main.startColor", new MinMaxGradient(Color.white)); set => _ps.Set("main.startColor", value); }
@@ -436,11 +402,8 @@ namespace UnityEngine
             public bool enabled { get => _ps.Get("vel.enabled", false); set => _ps.Set("vel.enabled", value); }
             public float xMultiplier { get => _ps.Get("vel.x", 1f); set => _ps.Set("vel.x", value); }
             public float yMultiplier { get => _ps.Get("vel.y", 1f); set => _ps.Set("vel.y", value); }
-            public float zMultiplier { get => _ps.Get("vel.z", 1f); set => _ps.Set("vel.z", value); }
         }
     }
-
-    public class ParticleSystemRenderer : Renderer { }
 }
 
 namespace UnityEngine.Rendering
@@ -461,9 +424,6 @@ namespace UnityEngine.Rendering
     public class Volume : Behaviour
     {
         public VolumeProfile profile { get; set; }
-        public VolumeProfile sharedProfile { get => profile; set => profile = value; }
-        public bool isGlobal { get; set; } = true;
-        public float weight { get; set; } = 1f;
     }
 }
 
@@ -472,8 +432,5 @@ namespace UnityEngine.Rendering.Universal
     public class UniversalRenderPipelineAsset : RenderPipelineAsset
     {
         public bool gpuResidentDrawerEnableOcclusionCullingInCameras { get; set; }
-        public float renderScale { get; set; } = 1f;
-        public int msaaSampleCount { get; set; } = 1;
-        public bool supportsHDR { get; set; } = true;
     }
 }

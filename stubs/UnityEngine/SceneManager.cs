@@ -15,17 +15,7 @@ namespace UnityEngine.SceneManagement
 
         public string name => _name;
         public int handle => _handle;
-        public int buildIndex => EngineHost.SceneNames.IndexOf(_name);
-        public bool isLoaded => _handle != 0;
         public string path => "Assets/Scenes/" + _name + ".unity";
-        public int rootCount => GetRootGameObjects().Length;
-        public bool IsValid() => _handle != 0;
-
-        public GameObject[] GetRootGameObjects()
-        {
-            int h = _handle;
-            return EngineHost.AllGameObjects().Where(g => g.transform.parent == null && g.scene._handle == h).ToArray();
-        }
 
         public static bool operator ==(Scene a, Scene b) => a._handle == b._handle;
         public static bool operator !=(Scene a, Scene b) => a._handle != b._handle;
@@ -47,9 +37,6 @@ namespace UnityEngine.SceneManagement
 
         internal static int ActiveHandle => _active._handle;
 
-        public static int sceneCount => _loaded.Count;
-        public static int sceneCountInBuildSettings => EngineHost.SceneNames.Count;
-
         internal static Scene SceneByHandle(int handle)
         {
             if (handle == -1)
@@ -60,15 +47,6 @@ namespace UnityEngine.SceneManagement
         }
 
         public static Scene GetActiveScene() => _active;
-        public static Scene GetSceneAt(int index) => _loaded[index];
-        public static Scene GetSceneByName(string name) => _loaded.FirstOrDefault(s => s._name == name);
-        public static bool SetActiveScene(Scene scene)
-        {
-            Scene old = _active;
-            _active = scene;
-            activeSceneChanged?.Invoke(old, scene);
-            return true;
-        }
 
         public static void LoadScene(string sceneName) => LoadScene(sceneName, LoadSceneMode.Single);
         public static void LoadScene(int sceneBuildIndex) => LoadScene(NameOf(sceneBuildIndex), LoadSceneMode.Single);

@@ -13,10 +13,8 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
-        public static float timeSinceLevelLoad => time - _levelLoadTime;
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
 
         private static float _levelLoadTime;
 
@@ -68,7 +66,6 @@ namespace UnityEngine
         public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception?.ToString()); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
 
         public static void Assert(bool condition)
         {
@@ -85,10 +82,6 @@ namespace UnityEngine
                 Write(LogType.Assert, message?.ToString());
             }
         }
-
-        public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f) { }
-
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f) { }
 
         public static void Break() { }
     }

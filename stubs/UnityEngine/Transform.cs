@@ -37,11 +37,6 @@ namespace UnityEngine
             }
         }
 
-        public int childCount
-        {
-            get { return _children.Count; }
-        }
-
         public Transform GetChild(int index)
         {
             if (index < 0 || index >= _children.Count)
@@ -116,7 +111,6 @@ namespace UnityEngine
         }
 
         public void SetAsFirstSibling() { SetSiblingIndex(0); }
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
         public int GetSiblingIndex()
         {
@@ -328,7 +322,5 @@ namespace UnityEngine
                 corners[i] = TransformPoint(corners[i]);
             }
         }
-
-        public void ForceUpdateRectTransforms() { }
     }
 }

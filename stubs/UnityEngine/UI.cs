@@ -15,10 +15,7 @@ namespace UnityEngine.EventSystems
 
     public class BaseEventData
     {
-        public EventSystem currentInputModule => EventSystem.current;
-        public GameObject selectedObject { get; set; }
         public bool used { get; private set; }
-        public void Use() => used = true;
     }
 
     public class PointerEventData : BaseEventData
@@ -30,19 +27,11 @@ namespace UnityEngine.EventSystems
         public Vector2 position { get; set; }
         public Vector2 delta { get; set; }
         public InputButton button { get; set; }
-        public int clickCount { get; set; } = 1;
-        public int pointerId { get; set; }
-        public GameObject pointerEnter { get; set; }
-        public GameObject pointerPress { get; set; }
-        public Camera pressEventCamera { get; set; }
     }
 
     public interface IEventSystemHandler { }
     public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
     public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }
-    public interface IPointerUpHandler : IEventSystemHandler { void OnPointerUp(PointerEventData eventData); }
-    public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
-    public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
 
     public class EventSystem : UIBehaviour
     {
@@ -64,16 +53,6 @@ namespace UnityEngine.EventSystems
         public List<Entry> triggers { get; set; } = new List<Entry>();
 
         // Runs the entries of one event type (what Unity's event system would do on a pointer event).
-        public void Raise(EventTriggerType type, BaseEventData data)
-        {
-            foreach (Entry e in triggers.ToArray())
-            {
-                if (e.eventID == type)
-                {
-                    e.callback.Invoke(data);
-                }
-            }
-        }
     }
 }
 
@@ -102,14 +81,11 @@ namespace UnityEngine.UI
 
     public abstract class MaskableGraphic : Graphic
     {
-        public bool maskable { get; set; } = true;
     }
 
     public class Image : MaskableGraphic, ILayoutElement
     {
         public enum Type { Simple, Sliced, Tiled, Filled }
-        public enum FillMethod { Horizontal, Vertical, Radial90, Radial180, Radial360 }
-        public enum OriginHorizontal { Left, Right }
 
         public Sprite sprite { get; set; }
         public Type type { get; set; }
@@ -176,24 +152,17 @@ namespace UnityEngine.UI
         public bool isOn
         {
             get => _isOn;
-            set => Set(value, true);
-        }
-
-        public void SetIsOnWithoutNotify(bool value) => Set(value, false);
-
-        private void Set(bool value, bool notify)
-        {
-            if (_isOn == value)
+            set
             {
-                return;
-            }
-            _isOn = value;
-            if (graphic != null)
-            {
-                graphic.canvasRenderer?.SetAlpha(value ? 1f : 0f);
-            }
-            if (notify)
-            {
+                if (_isOn == value)
+                {
+                    return;
+                }
+                _isOn = value;
+                if (graphic != null)
+                {
+                    graphic.canvasRenderer?.SetAlpha(value ? 1f : 0f);
+                }
                 onValueChanged.Invoke(value);
             }
         }
@@ -202,13 +171,8 @@ namespace UnityEngine.UI
     [RequireComponent(typeof(RectTransform))]
     public class LayoutElement : UIBehaviour, ILayoutElement
     {
-        public bool ignoreLayout { get; set; }
-        public float minWidth { get; set; } = -1f;
-        public float minHeight { get; set; } = -1f;
         public float preferredWidth { get; set; } = -1f;
         public float preferredHeight { get; set; } = -1f;
-        public float flexibleWidth { get; set; } = -1f;
-        public float flexibleHeight { get; set; } = -1f;
     }
 
     // Lays the active children out left to right from its left edge, spacing apart, at their own widths.
@@ -234,52 +198,36 @@ namespace UnityEngine.UI
     // Clips what is under it to its rect (the text screen leaves out the texts placed outside it).
     [RequireComponent(typeof(RectTransform))]
     public class RectMask2D : UIBehaviour { }
-
-    public static class LayoutRebuilder
-    {
-        public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot) { }
-        public static void MarkLayoutForRebuild(RectTransform rect) { }
-    }
 }
 
 namespace UnityEngine
 {
     public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
     public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
 
     public class Font : Object { }
 
     [RequireComponent(typeof(RectTransform))]
     public class Canvas : Behaviour
     {
-        public RenderMode renderMode { get; set; }
         public Camera worldCamera { get; set; }
         public int sortingOrder { get; set; }
-        public bool overrideSorting { get; set; }
-        public float scaleFactor { get; set; } = 1f;
-        public float planeDistance { get; set; } = 100f;
         public int targetDisplay { get; set; }
         public bool isRootCanvas => transform.parent == null || transform.parent.GetComponentInParent<Canvas>() == null;
         public Canvas rootCanvas => isRootCanvas ? this : transform.parent.GetComponentInParent<Canvas>().rootCanvas;
-        public static void ForceUpdateCanvases() { }
     }
 
     public class CanvasGroup : Behaviour
     {
         public float alpha { get; set; } = 1f;
         public bool interactable { get; set; } = true;
-        public bool blocksRaycasts { get; set; } = true;
-        public bool ignoreParentGroups { get; set; }
     }
 
     public class CanvasRenderer : Component
     {
         private float _alpha = 1f;
         public Color color { get; set; } = Color.white;
-        public bool cull { get; set; }
         public void SetAlpha(float alpha) => _alpha = alpha;
-        public float GetAlpha() => _alpha;
         public void SetColor(Color c) => color = c;
     }
 
@@ -299,12 +247,6 @@ namespace UnityEngine
         {
             Vector3 world = cam == null ? (Vector3)screenPoint : cam.ScreenToWorldPoint(screenPoint);
             localPoint = rect.InverseTransformPoint(world);
-            return true;
-        }
-
-        public static bool ScreenPointToWorldPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
-        {
-            worldPoint = cam == null ? (Vector3)screenPoint : cam.ScreenToWorldPoint(screenPoint);
             return true;
         }
     }
