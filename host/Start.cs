@@ -1,7 +1,8 @@
 // The start: does the Unity player's part. It registers one builder per scene (host/Scenes), passes the command
 // line to the program as Unity would, loads the first scene and runs the frame loop in real time until quit.
 // Host-only flags (values that the scenes and prefabs would hold): --frames N stops after N frames; --wifi starts
-// in the Wi-Fi scene; --wifi_agent starts the Wi-Fi agent stand-in on 127.0.0.1:8081; --bots starts the
+// in the Wi-Fi scene; --wifi_agent starts the Wi-Fi agent stand-in on 127.0.0.1:8081
+// (--wired: with its cable plugged in); --bots starts the
 // load-test harness's scene; --game and --transport are the build's game and transport (Cfg.GameCfg).
 using System;
 using System.Linq;
@@ -22,7 +23,7 @@ namespace Host
             var console = new ConsoleAppender { Layout = new PatternLayout("%-5level %logger - %message%newline") };
             console.ActivateOptions();
             BasicConfigurator.Configure(LogManager.GetRepository(typeof(Start).Assembly), console);
-            using var wifiAgent = Flag(args, "--wifi_agent") ? new Servers.WifiAgent(Scenes.AgentNetworks, port: 8081) : null;
+            using var wifiAgent = Flag(args, "--wifi_agent") ? new Servers.WifiAgent(Scenes.AgentNetworks, Flag(args, "--wired"), 8081) : null;
             Boot(args);
             EngineHost.StartConsoleInput();
             var frames = FlagInt(args, "--frames");

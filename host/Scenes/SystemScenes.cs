@@ -64,13 +64,20 @@ namespace Host
         // display lists (the state's "{name}Options/Index"), the second one only while "SecondDisplayEnable" is on.
         private static void DisplaySettingsWindow(Transform parent)
         {
-            var window = Add<UIVisibilitySelectBind>("DisplaySettings", parent);
-            var content = Obj("Window", window.transform);
-            Set(Set(Set(window, "_field", "DisplaySettingsWindow"), "_defaultValue", false), "_objects", new List<GameObject> { content });
-            var lists = new[] { "MainDisplay", "SecondDisplay" }.Select(name => Dropdown(name, content.transform)).ToList();
-            var second = Add<UIVisibilitySelectBind>("SecondDisplayEnable", content.transform);
+            var content = Window("DisplaySettings", parent, "DisplaySettingsWindow");
+            var lists = new[] { "MainDisplay", "SecondDisplay" }.Select(name => Dropdown(name, content)).ToList();
+            var second = Add<UIVisibilitySelectBind>("SecondDisplayEnable", content);
             second.Scope = Scope.Global;
             Set(Set(second, "_field", "SecondDisplayEnable"), "_objects", new List<GameObject> { lists[1].gameObject });
+        }
+
+        // A window whose content is shown while the model's field is set.
+        private static Transform Window(string name, Transform parent, string field)
+        {
+            var window = Add<UIVisibilitySelectBind>(name, parent);
+            var content = Obj("Window", window.transform);
+            Set(Set(Set(window, "_field", field), "_defaultValue", false), "_objects", new List<GameObject> { content });
+            return content.transform;
         }
 
         // A list bound to the model's "{field}Options/Index", its caption showing the chosen option.
@@ -106,18 +113,29 @@ namespace Host
             Bound("SystemMessage", main.transform, "{SystemMessage}", "SystemMessage").Scope = Scope.Global;
         }
 
-        // The Wi-Fi scene: the agent's networks, the password and the state's messages.
+        // The Wi-Fi scene: a window per state (shown while the state's flag, its WindowName, is set) holding the
+        // agent's networks, the password prompt and the state's messages. Started in place of the first scene
+        // (--wifi), it also holds the first scene's device selector and system objects.
         private static void BuildNetConnector()
         {
             var main = Add<NetConnectorMain>("NetConnectorMain");
             Add<WiFiApiClient>("WiFiApiClient");
+            var windows = new[] { "NetInit", "NetConnectChoose", "NetSelectWifi", "NetConnectWifi", "NetCheckWifiConnect", "NetConnectLink" }
+                .ToDictionary(field => field, field => Window(field, main.transform, field));
+            // Every state but Init sets the error message.
+            foreach (var field in windows.Keys.Where(field => field != "NetInit"))
+            {
+                Bound("NetErrorMessage", windows[field], "{NetErrorMessage}", "NetErrorMessage");
+            }
             var item = Add<WifiItem>("WifiItem", main.transform);
             Set(item, "_wifiName", item.gameObject.AddComponent<TextMeshProUGUI>());
             item.gameObject.SetActive(false);
             var list = Add<WifiList>("WifiList", main.transform);
             Set(list, "itemPrefab", item.gameObject);
-            Set(list, "parent", list.transform);
-            Bound("NetMessages", main.transform, "{WifiSelectedName} {NetErrorMessage}", "WifiSelectedName", "NetErrorMessage");
+            Set(list, "parent", windows["NetSelectWifi"]);
+            Bound("WifiSelectedName", windows["NetConnectWifi"], "{WifiSelectedName}", "WifiSelectedName");
+            Add<SolreTec.Common.Device.DevicePlatformSelector>("DevicePlatformSelector");
+            SystemObjects();
             var keys = Add<KeyButtons>("Keys");
             keys.Buttons = new Dictionary<KeyCode, string>
             {

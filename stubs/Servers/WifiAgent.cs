@@ -29,7 +29,7 @@ namespace Servers
             Wired = wired;
         }
 
-        public bool Wired { get; set; }
+        public bool Wired { get; }
         public string ConnectedSsid { get; private set; }
 
         protected override (int, byte[]) Handle(string method, string path, string body)
