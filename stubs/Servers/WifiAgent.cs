@@ -51,8 +51,6 @@ namespace Servers
                         }
                         ConnectedSsid = ssid;
                         return Ok(new { status = "ok", message = "connected to " + ssid });
-                    case "/wifi/wps":
-                        return Ok(new { status = "error", message = "no WPS network" });
                     case "/wifi/disconnect":
                         ConnectedSsid = null;
                         return Ok(new { status = "ok", message = "disconnected" });
