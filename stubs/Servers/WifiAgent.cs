@@ -29,7 +29,7 @@ namespace Servers
             Wired = wired;
         }
 
-        public bool Wired { get; set; }
+        public bool Wired { get; }
         public string ConnectedSsid { get; private set; }
 
         protected override (int, byte[]) Handle(string method, string path, string body)
@@ -51,8 +51,6 @@ namespace Servers
                         }
                         ConnectedSsid = ssid;
                         return Ok(new { status = "ok", message = "connected to " + ssid });
-                    case "/wifi/wps":
-                        return Ok(new { status = "error", message = "no WPS network" });
                     case "/wifi/disconnect":
                         ConnectedSsid = null;
                         return Ok(new { status = "ok", message = "disconnected" });
