@@ -2,14 +2,16 @@
 // of each transport - a 4-byte little-endian length before each message (NativeTcpTransport), the same inside
 // each binary WebSocket message (WebsocketTransport; a connection that starts with "GET " is a WebSocket), and a
 // 4-byte big-endian length (Telepathy, on its own port) - and answers PClientRequest with PClientResponse by
-// running rounds with the project's own LocalServerRocket. The envelope is the stand-in's own: the trx is echoed,
-// pings are echoed, a Connection request succeeds and subscribes the connection to the round's pushes (unless another
+// running rounds with the project's own LocalServerRocket, one game per device token (its places, balances, bets,
+// events and pushes; made on the token's first request). The envelope is the stand-in's own: the trx is echoed,
+// pings are echoed, a Connection request succeeds and subscribes the connection to its token's pushes (unless another
 // live connection holds its token: duplicate connection), each token gets a device id. gzip-compressed requests
-// (ClientRequester) are unpacked. Work runs on the engine's frame loop. Options (Program.cs): the client flags, logo
-// and banner video URLs and HomePlay referrer that the game info carries; PINs for tokens not registered yet
-// (registered when the PIN is typed on the console); every Nth round's community jackpot. Console commands: see Command.
-// Round parts of each answer and push: every GiftEvery rounds (0: never) a gift ball to a seat that bet in that round,
-// listed in `gifts` until the next gift round; to a football client (its requests' auth), the flight's freestyle window.
+// (ClientRequester) are unpacked. Work runs on the engine's frame loop. Options (Program.cs), for every game: the
+// client flags, logo and banner video URLs and HomePlay referrer that the game info carries; PINs for tokens not
+// registered yet (registered when the PIN is typed on the console); every Nth round's community jackpot; the turbo
+// phase. Console commands: see Command. Round parts of each answer and push: every GiftEvery rounds (0: never) a gift
+// ball to a seat that bet in that round, listed in `gifts` until the next gift round; the turbo state; to a football
+// client (its requests' auth), the flight's freestyle window.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -36,10 +38,10 @@ namespace GameServer
         private readonly List<Connection> _connections = new List<Connection>();
         private readonly Dictionary<ByteString, ulong> _devices = new Dictionary<ByteString, ulong>();
         private readonly List<TcpListener> _listeners = new List<TcpListener>();
-        private LocalServerRocket _rocket;
+        private readonly Dictionary<ByteString, LocalServerRocket> _games = new Dictionary<ByteString, LocalServerRocket>();
         private readonly Dictionary<ByteString, string> _pins = new Dictionary<ByteString, string>();
         private readonly HashSet<ByteString> _registered = new HashSet<ByteString>();
-        private readonly Dictionary<ulong, ByteString> _betTokens = new Dictionary<ulong, ByteString>();
+        private readonly Dictionary<ByteString, (ulong Round, uint Place)> _gifts = new Dictionary<ByteString, (ulong, uint)>();
 
         // The client flags (PClientFlag) sent with the game info; changed from the console while running.
         public readonly Dictionary<string, string> Flags = new Dictionary<string, string>();
@@ -50,12 +52,11 @@ namespace GameServer
         public ulong Referrer;
         // After the crash of every Nth round: the community jackpot of the round's losing bets (0: never).
         public int CommunityJackpotEvery;
-        private ulong _giftRound;
-        private uint _giftPlace;
+        // The turbo phase: in a flight where no seat holds a live bet, the state is turbo with the crash's kf and time.
+        public bool Turbo;
 
         public int Port { get; }
         public int TelepathyPort { get; }
-        public LocalServerRocket Rocket => _rocket;
         public int GiftEvery { get; set; }
 
         // Listens on host (127.0.0.1 unless given) at port (0 = free port) and telepathyPort; call on the engine's thread.
@@ -67,12 +68,23 @@ namespace GameServer
             Settings.GlobalModel.Set("LocalServerEnable", true);
             var go = new GameObject("GameServer");
             go.AddComponent<ServerLoop>().Server = this;
-            _rocket = new GameObject("LocalServerRocket").AddComponent<LocalServerRocket>();
-            SetTimeFromStart(_rocket);
             UnityEngine.Object.DontDestroyOnLoad(go);
-            UnityEngine.Object.DontDestroyOnLoad(_rocket.gameObject);
-            _rocket.OnReceiveEvent += Push;
-            _rocket.OnReceiveEvent += SendCommunityJackpot;
+        }
+
+        // The game of a device token (its places, balances, bets, events and pushes), made on the token's first request.
+        public LocalServerRocket Game(ByteString token)
+        {
+            if (!_games.TryGetValue(token, out var game))
+            {
+                _games[token] = game = new GameObject("LocalServerRocket").AddComponent<LocalServerRocket>();
+                SetTimeFromStart(game);
+                UnityEngine.Object.DontDestroyOnLoad(game.gameObject);
+                var crashKf = 0UL;
+                game.OnReceiveEvent += r => crashKf = EndTurbo(game, r, crashKf);
+                game.OnReceiveEvent += r => Push(token, r);
+                game.OnReceiveEvent += r => SendCommunityJackpot(token, r);
+            }
+            return game;
         }
 
         // The flight starts when the play phase does (LocalServerRocket's default, 50 s earlier, would end it at once).
@@ -100,6 +112,12 @@ namespace GameServer
 
         internal void RunWork()
         {
+            // A game runs while the server does, whatever LocalServerEnable its Start read (a test's client shares the
+            // engine, with its own global model where it is off).
+            foreach (var game in _games.Values)
+            {
+                game.gameObject.SetActive(true);
+            }
             while (_work.TryDequeue(out var action))
             {
                 action();
@@ -146,7 +164,7 @@ namespace GameServer
             try
             {
                 response = request.Pilot != null || request.PlayersCount != null || request.Otp != null
-                    ? _rocket.RequestHandle(request)
+                    ? Game(request.Token).RequestHandle(request)
                     : new PClientResponse {Status = PStatus.Ok};
             }
             catch (GameTcpException<PPilotStatus> e)
@@ -188,41 +206,70 @@ namespace GameServer
                     response.Names.DeviceIds.Add(new PDeviceId {DeviceId = id.DeviceId, ClientId = id.ClientId, Name = "Player " + id.DeviceId});
                 }
             }
-            return AddRoundParts(connection, response);
+            return AddRoundParts(connection, request.Token, response);
         }
 
-        private PClientResponse AddRoundParts(Connection connection, PClientResponse response)
+        // The round parts of an answer or push of the token's game.
+        private PClientResponse AddRoundParts(Connection connection, ByteString token, PClientResponse response)
         {
-            if (GiftEvery > 0 && _rocket.State == PEventGameState.Win && _rocket.Id % (ulong)GiftEvery == 0 && _giftRound != _rocket.Id)
+            var game = Game(token);
+            var gift = _gifts.GetValueOrDefault(token);
+            if (GiftEvery > 0 && game.State == PEventGameState.Win && game.Id % (ulong)GiftEvery == 0 && gift.Round != game.Id)
             {
-                _giftRound = _rocket.Id;
-                var places = _rocket.Bets.LoadAllData().Values.Select(b => b.Place).Distinct().OrderBy(p => p).ToList();
-                _giftPlace = places.Count > 0 ? places[(int)(_rocket.Id / (ulong)GiftEvery % (ulong)places.Count)] : 0;
+                var places = game.Bets.LoadAllData().Values.Select(b => b.Place).Distinct().OrderBy(p => p).ToList();
+                _gifts[token] = gift = (game.Id, places.Count > 0 ? places[(int)(game.Id / (ulong)GiftEvery % (ulong)places.Count)] : 0);
             }
             if (GiftEvery > 0)
             {
                 response.Gifts = new PGifts();
-                if (_giftPlace > 0)
+                if (gift.Place > 0)
                 {
-                    response.Gifts.Gifts.Add(new PGift {PlaceId = _giftPlace});
+                    response.Gifts.Gifts.Add(new PGift {PlaceId = gift.Place});
                 }
+            }
+            if (response.Pilot?.State?.GameState == PEventGameState.Play && IsTurbo(game))
+            {
+                response.Pilot.State.IsTurbo = true;
+                response.Pilot.State.Value = Kf(game, game.EndTime);
             }
 
             // The window: 3 s of the flight, from 3, 5, 7 or 9 s (by round); a crash within it ends the trick.
             if (connection.Football && response.Pilot?.State?.GameState == PEventGameState.Play)
             {
-                var start = _rocket.StartTime + 3000 + (long)(_rocket.Id % 4) * 2000;
-                var finalKf = typeof(LocalServerRocket).GetMethod("CalcKf", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(_rocket, new object[] {start + 3000});
+                var start = game.StartTime + 3000 + (long)(game.Id % 4) * 2000;
                 response.Football = new PFootballGameResponse
                 {
                     State = new PFootballState
                     {
-                        Freestyle = new PFootballFreestyle {StartTime = start, EndTime = start + 3000, CurrentTime = _rocket.CurrentTime, FinalKf = (ulong)finalKf}
+                        Freestyle = new PFootballFreestyle {StartTime = start, EndTime = start + 3000, CurrentTime = game.CurrentTime, FinalKf = Kf(game, start + 3000)}
                     }
                 };
             }
             return response;
         }
+
+        // The turbo phase's rule: no seat of the game holds a live bet (none placed, or all taken).
+        private bool IsTurbo(LocalServerRocket game) => Turbo && game.Bets.LoadAllData().Values.All(b => b.Win > 0);
+
+        // Keeps the kf of the flight's end (at EndTime, as the turbo state names it) from each flight push; at the crash of
+        // a turbo flight that kf is the crash's (LocalServerRocket crashes at its first 0.2 s tick past EndTime, a little higher).
+        private ulong EndTurbo(LocalServerRocket game, PClientResponse response, ulong crashKf)
+        {
+            if (game.State == PEventGameState.Play)
+            {
+                return Kf(game, game.EndTime);
+            }
+            if (IsTurbo(game))
+            {
+                game.Value = response.Pilot.State.Value = crashKf;
+                game.History[0] = response.Pilot.History[0] = (long)crashKf;
+            }
+            return 0;
+        }
+
+        // The game's kf at a time of its flight (LocalServerRocket.CalcKf).
+        private static ulong Kf(LocalServerRocket game, long time) =>
+            (ulong)typeof(LocalServerRocket).GetMethod("CalcKf", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(game, new object[] {time});
 
         // A Connection request fails while another live connection holds the same token; else the connection holds it.
         private PResult ConnectionResult(Connection connection, ByteString token)
@@ -238,8 +285,7 @@ namespace GameServer
             }
         }
 
-        // The options' part of an answer: flags, logo and referrer in the game info, the PIN of a token not registered,
-        // and the token of each accepted bet (for its community jackpot).
+        // The options' part of an answer: flags, logo and referrer in the game info, the PIN of a token not registered.
         private void ApplyOptions(PClientRequest request, PClientResponse response)
         {
             if (response.Pilot?.Info != null)
@@ -248,10 +294,6 @@ namespace GameServer
                 response.Pilot.Info.LogoUrl = LogoUrl;
                 response.Pilot.Info.BannerUrl = BannerUrl;
                 response.Pilot.Info.Referrer = Referrer;
-            }
-            if (response.Pilot?.Bet != null && request.Pilot?.Bet != null)
-            {
-                _betTokens[response.Pilot.Bet.Id] = request.Token;
             }
             if (PinMode && !_registered.Contains(request.Token))
             {
@@ -270,9 +312,9 @@ namespace GameServer
         }
 
         // After a crash (every Nth round), by LocalServerRocket.SpawnCjp's rule (which needs the cabinet's own token and
-        // sends nothing): each losing bet of the round wins bet x 100, credited to its place and sent as the community
-        // jackpot with the token that placed the bet.
-        private void SendCommunityJackpot(PClientResponse response)
+        // sends nothing): each losing bet of the token's game wins bet x 100, credited to its place and sent as the
+        // community jackpot with the token.
+        private void SendCommunityJackpot(ByteString token, PClientResponse response)
         {
             var state = response.Pilot?.State;
             if (CommunityJackpotEvery <= 0 || state?.GameState != PEventGameState.Win || state.Id % (ulong)CommunityJackpotEvery != 0)
@@ -280,21 +322,20 @@ namespace GameServer
                 return;
             }
             var jackpots = new PGameEventCommunityJackpots();
-            foreach (var bet in _rocket.Bets.LoadAllData().Values.Where(b => b.Win == 0))
+            foreach (var bet in Game(token).Bets.LoadAllData().Values.Where(b => b.Win == 0))
             {
-                var token = _betTokens.GetValueOrDefault(bet.Id, ByteString.Empty);
                 jackpots.Jackpots.Add(new PEventCommunityJackpot
                 {
                     Token = token, Place = bet.Place, Amount = (long)bet.Bet * 100, DeviceId = _devices.GetValueOrDefault(token)
                 });
-                _rocket.Balances.ChangeBalance(bet.Place, (long)bet.Bet * 100);
+                Game(token).Balances.ChangeBalance(bet.Place, (long)bet.Bet * 100);
             }
             if (jackpots.Jackpots.Count == 0)
             {
                 return;
             }
             jackpots.TotalWin = jackpots.Jackpots.Sum(j => j.Amount);
-            Push(new PClientResponse {Status = PStatus.Ok, Event = new PGameEvent {CommunityJackpots = jackpots}});
+            Push(token, new PClientResponse {Status = PStatus.Ok, Event = new PGameEvent {CommunityJackpots = jackpots}});
         }
 
         // A console line, run on the frame loop: "flag KEY=VALUE" sets a client flag, "unflag KEY" drops it, "restart"
@@ -315,7 +356,7 @@ namespace GameServer
                 }
                 else if (words[0] == "restart")
                 {
-                    Push(new PClientResponse {Status = PStatus.Ok, Event = new PGameEvent {Restart = new PGameEventRestart()}});
+                    Push(null, new PClientResponse {Status = PStatus.Ok, Event = new PGameEvent {Restart = new PGameEventRestart()}});
                 }
                 else if (_pins.ContainsValue(words[0]))
                 {
@@ -332,16 +373,17 @@ namespace GameServer
             });
         }
 
-        private void Push(PClientResponse response)
+        // To the subscribed connections of the token (null: of every token).
+        private void Push(ByteString token, PClientResponse response)
         {
             lock (_connections)
             {
                 _connections.RemoveAll(c => c.Closed);
                 foreach (var connection in _connections)
                 {
-                    if (connection.Subscribed)
+                    if (connection.Subscribed && (token == null || token.Equals(connection.Token)))
                     {
-                        connection.Send(AddRoundParts(connection, response.Clone()));
+                        connection.Send(AddRoundParts(connection, connection.Token, response.Clone()));
                     }
                 }
             }

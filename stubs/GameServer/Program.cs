@@ -1,6 +1,6 @@
 // The game server stand-in's start: `dotnet run --project stubs/GameServer -- --port 9002 [--telepathy-port 9003]
 // [--dns-port 5353] [--dns-name NAME=ADDRESS ...] [--flag KEY=VALUE ...] [--pin] [--logo FILE] [--banner FILE] [--referrer ID]
-// [--cjp N] [--gift-every N]`; runs until stopped, reading commands from the console (GameServer.Command). See GameServer.cs.
+// [--cjp N] [--gift-every N] [--turbo]`; runs until stopped, reading commands from the console (GameServer.Command). See GameServer.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,6 +37,7 @@ namespace GameServer
             server.Referrer = (ulong)CommandLineArgs.GetFlagInt("referrer");
             server.CommunityJackpotEvery = CommandLineArgs.GetFlagInt("cjp");
             server.GiftEvery = CommandLineArgs.GetFlagInt("gift-every");
+            server.Turbo = CommandLineArgs.GetFlagBool("turbo");
             new Thread(() =>
             {
                 for (var line = Console.ReadLine(); line != null; line = Console.ReadLine())

@@ -231,7 +231,7 @@ namespace Tests.Net
             Settings.Model.Set("P1Anchor", new GameObject("P1Anchor").transform);
             var ufo = UnityEngine.Object.FindObjectOfType<RocketGame.UFODrop>(true);
 
-            Assert.True(Pump(() => client.Connected && server.Rocket.State == PEventGameState.Bet));
+            Assert.True(Pump(() => client.Connected && server.Game(client.Token).State == PEventGameState.Bet));
             MwResponse bet = null;
             rocketClient.Request(new MwRocketRequest {PlaceBet = new MwBet {Place = 1, Bet = 500}}).Subscribe(r => bet = r);
             Assert.True(Pump(() => bet != null));
@@ -240,7 +240,7 @@ namespace Tests.Net
             // The bet is not taken: after the crash the UFO drops bet x 100 on seat 1, shown once its text lands.
             Assert.True(Pump(() => ufo.IsPlaying, null, 15000));
             Assert.Equal(-50000L, Settings.Model.GetLong("P1BalanceOffset"));
-            Assert.Equal(LocalBalances.StartBalance - 500 + 50000, server.Rocket.Balances.Balances.LoadData(1).Value);
+            Assert.Equal(LocalBalances.StartBalance - 500 + 50000, server.Game(client.Token).Balances.Balances.LoadData(1).Value);
             server.Dispose();
         }
 

@@ -33,10 +33,14 @@ namespace Tests.TestBots
             EngineHost.Step(0.05f);
             // The server starts after the scene load (which would drop its objects); the bots connect after 2 s.
             var server = new GameServer.GameServer(port);
-            // Short rounds, as a scene could set them: 1.5 s of bets, 3-4 s of flight from kf 1.
-            global::Host.Scenes.Set(server.Rocket, "_betStateTimeSec", 1.5f);
-            global::Host.Scenes.Set(server.Rocket, "_timeFromStart", 0UL);
-            global::Host.Scenes.Set(server.Rocket, "_randomTimeFly", new Vector2(3, 1));
+            // Short rounds in each device's game, as a scene could set them: 1.5 s of bets, 3-4 s of flight from kf 1.
+            foreach (var device in UnityEngine.Object.FindObjectOfType<TestBotMain>().DevicesLoaded)
+            {
+                var game = server.Game(Google.Protobuf.ByteString.CopyFrom(org.ElvoMex.Tools.KeyGenUtils.StringToByteArray(device.Token)));
+                global::Host.Scenes.Set(game, "_betStateTimeSec", 1.5f);
+                global::Host.Scenes.Set(game, "_timeFromStart", 0UL);
+                global::Host.Scenes.Set(game, "_randomTimeFly", new Vector2(3, 1));
+            }
             var end = DateTime.Now.AddSeconds(40);
             string screen = "";
             while (DateTime.Now < end && !screen.Contains("TakeBetSuccess: 2"))
