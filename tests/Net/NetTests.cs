@@ -235,7 +235,7 @@ namespace Tests.Net
             Settings.Model.Set("P1Anchor", new GameObject("P1Anchor").transform);
             var ufo = UnityEngine.Object.FindObjectOfType<RocketGame.UFODrop>(true);
 
-            Assert.True(Pump(() => client.Connected && server.Rocket.State == PEventGameState.Bet));
+            Assert.True(Pump(() => client.Connected && server.Game(client.Token).State == PEventGameState.Bet));
             MwResponse bet = null;
             rocketClient.Request(new MwRocketRequest {PlaceBet = new MwBet {Place = 1, Bet = 500}}).Subscribe(r => bet = r);
             Assert.True(Pump(() => bet != null));
