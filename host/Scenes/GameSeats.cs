@@ -60,16 +60,18 @@ namespace Host
             Ui<RocketPlayerBet>("Bet", widgets);
             var grab = Ui<RocketGrab>("Grab", widgets);
             Set(grab, "_textAutoSizer", Ui<TextAutoSizer>("GrabText", grab.transform));
-            Ui<RocketPlayerWinInfo>("WinInfo", widgets);
+            var winInfo = Ui<RocketPlayerWinInfo>("WinInfo", widgets);
             var error = Ui<PlayerError>("Error", widgets);
             var errorContainer = Obj("ErrorContainer", error.transform);
             Set(Set(error, "_errorContainer", errorContainer), "_errorText", Add<TextMeshProUGUI>("_errorText", errorContainer.transform));
             Ui<RocketPlayerTopPanel>("TopPanel", widgets);
-            // The seat's state panels: the take button's text shows in the flight only.
+            // The seat's state panels: the take button's text shows in the flight only, the win info in the win's states.
             var filling = Ui<RocketPlayerFilling>("Filling", widgets);
-            Set(filling, "items", Items(new[] { New(typeof(RocketPlayerFilling), "PilotPlayerStatusFillingData",
-                ("types", new List<EPilotPlayerStateType> { EPilotPlayerStateType.Play }), ("panels", new[] { grab.gameObject }),
-                ("image", Ui<Image>("FillingImage", filling.transform)), ("addImages", new Image[0]), ("color", Color.white)) }));
+            var image = Ui<Image>("FillingImage", filling.transform);
+            Set(filling, "items", Items(new[] { (Types: new[] { EPilotPlayerStateType.Play }, Panel: grab.gameObject),
+                (Types: new[] { EPilotPlayerStateType.Win, EPilotPlayerStateType.WinInfo }, Panel: winInfo.gameObject) }.Select(p => New(typeof(RocketPlayerFilling),
+                "PilotPlayerStatusFillingData", ("types", new List<EPilotPlayerStateType>(p.Types)), ("panels", new[] { p.Panel }),
+                ("image", image), ("addImages", new Image[0]), ("color", Color.white)))));
             filling.openAnim = filling.closeAnim = AnimationCurve.Constant(0, 1, 1);
             Ui<PlayerAnchor>("Anchor", widgets);
             // The seat's countdown to the next round: it opens (grows) in the states that show it, one colour set a state.
@@ -92,6 +94,8 @@ namespace Host
                 var popup = type == EGameEventType.Jackpot ? Ui<PlayerScriptableAnimPopup>($"Popup{type}", widgets)
                     : type is EGameEventType.GlobalJackpot or EGameEventType.FinalBonus ? Ui<PlayerPopupSpine>($"Popup{type}", widgets)
                     : (APlayerPopup)Ui<PlayerPopupAnimator>($"Popup{type}", widgets);
+                // Each popup stays up 3 s, then closes over half a second.
+                Set(Set(popup, "timeAnim", 3f), popup is PlayerPopupSpine ? "addToCloseTime" : "timeDisable", 0.5f);
                 popups.Add(Set(popup, "popupType", type));
             }
             Set(Ui<PlayerPopupController>("Popups", widgets), "popups", popups);
