@@ -83,9 +83,16 @@ namespace Host
 
             var bet = Ui<RectTransform>("BetState", root).transform;
             Ui<RocketBetState>("RocketOnPad", bet);
-            var timer = Ui<SimpleTimer>("BetTimer", bet);
+            // The countdown's fade group holds its timer text, which grows in as the bet phase opens and shrinks away
+            // as it closes (before the flight).
+            var countdown = Ui<RocketBetStateTimer>("BetCountdown", bet);
+            var timer = Ui<SimpleTimer>("BetTimer", countdown.transform);
             timer.Format = "{0}";
-            Set(Ui<RocketBetStateTimer>("BetCountdown", bet), "timer", timer);
+            Set(Set(countdown, "timer", timer), "alpha", countdown.gameObject.AddComponent<CanvasGroup>());
+            foreach (var (field, from) in new[] { ("open", 0f), ("close", 1f) })
+            {
+                Set(Set(Set(Blend<AxAnimBlendScale>(countdown, field, 0.5f, timer.gameObject), "_from", Vector3.one * from), "_to", Vector3.one * (1 - from)), "playOnEnable", false);
+            }
 
             var messages = Ui<GameMessages>("Messages", root);
             Set(messages, "_tMessage", Ui<TextAutoSizer>("MessageText", messages.transform));

@@ -8,7 +8,8 @@
 //   RunRealTime(stop)           - steps in real time (~60 fps) until Application.Quit() or stop() is true.
 //   Reset()                     - for tests: destroys all objects, forgets scenes, time, PlayerPrefs cache, input.
 //   Screen() / PrintScreen()    - the text "screen": texts of active objects, grouped by root (a text that is
-//                                 clear, scaled to nothing or placed outside its RectMask2D draws nothing).
+//                                 clear, under a CanvasGroup of alpha 0, scaled to nothing or placed outside its
+//                                 RectMask2D draws nothing).
 //   PressKey/ReleaseKey, StartConsoleInput - input (see Input.cs for the key mapping); F5 toggles the window's focus.
 // Scene builders run with Awake/OnEnable deferred: like a scene file, all objects of the scene exist and their
 // missing serialized references get placeholders (Placeholders.cs) before any Awake runs. Instantiate does the same.
@@ -340,9 +341,17 @@ namespace UnityEngine
             return sb.ToString();
         }
 
-        // A text draws unless it is clear, scaled to nothing or placed outside the rect of a RectMask2D above it.
+        // A text draws unless it is clear, under a CanvasGroup whose alpha is 0, scaled to nothing or placed outside
+        // the rect of a RectMask2D above it.
         private static bool Drawn(UI.Graphic c)
         {
+            for (var t = c.transform; t != null; t = t.parent)
+            {
+                if (t.GetComponent<CanvasGroup>()?.alpha == 0f)
+                {
+                    return false;
+                }
+            }
             Vector3 scale = c.transform.lossyScale, p = c.transform.position;
             var mask = c.GetComponentInParent<UI.RectMask2D>()?.transform as RectTransform;
             var corners = new Vector3[4];
