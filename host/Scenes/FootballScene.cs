@@ -23,10 +23,13 @@ namespace Host
 {
     public static partial class Scenes
     {
+        // The clips that the football runner, drops, jackpots, seats, popups, UFO and the shared round states ask for.
         private static readonly string[] FootballSounds =
         {
             "ball_1", "ball_2", "ball_3", "ball_4", "ball_5", "ball_6", "cup_gold", "cup_gold_coins", "cup_silver",
-            "you_win", "jackpot_global", "visit_cashier_ball_appears", "visit_cashier_ball_lands"
+            "you_win", "jackpot_global", "jackpot", "final_bonus_out", "visit_cashier_ball_appears", "visit_cashier_ball_lands",
+            "xmas_bg_bet", "start", "stop", "rocket_idle", "rocket_turbo",
+            "ufo_in", "ufo_out", "ufo_idle", "ufo_ready", "ufo_shot", "ufo_no_bets", "ufo_balance"
         };
 
         // The football skin of the game scene (CommonUtils.CurrentSelectedGame == Football): the runner on the
