@@ -42,6 +42,7 @@ namespace Host
             }
             BuildJackpots(root);
             Branding(root);
+            Disclaimer(root);
             BuildSeats(root);
             GameTools(root);
         }

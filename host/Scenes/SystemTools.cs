@@ -72,6 +72,15 @@ namespace Host
             Set(tcp.AddComponent<TcpTestWindow>(), "_text", tcp.GetComponent<TextMeshProUGUI>());
         }
 
+        // The age disclaimer (blank art), shown while the server's flag turns it on (the global "DisclaimerOn").
+        private static void Disclaimer(Transform root)
+        {
+            var disclaimer = Add<UIVisibilitySelectBind>("Disclaimer", root);
+            disclaimer.Scope = Scope.Global;
+            var shown = Obj("DisclaimerShown", disclaimer.transform, typeof(RectTransform), typeof(Image));
+            Set(Set(Set(disclaimer, "_field", "DisclaimerOn"), "_defaultValue", false), "_objects", new List<GameObject> { shown });
+        }
+
         // The game scene's tools: quality switching (the snow only above low quality) and the test-mode object toggles (--test).
         private static void GameTools(Transform root)
         {
