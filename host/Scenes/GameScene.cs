@@ -51,8 +51,8 @@ namespace Host
         private static readonly string[] RocketSounds =
         {
             "start", "stop", "rocket_start", "rocket_active", "rocket_end", "rocket_idle", "rocket_turbo", "xmas_bg_bet",
-            "countdown_final", "popup_good", "popup_awesome", "popup_outstanding", "you_win", "jackpot_global", "jp",
-            "ufo_in", "ufo_out", "ufo_idle", "ufo_ready", "ufo_shot", "ufo_no_bets", "ufo_balance"
+            "countdown_final", "popup_good", "popup_awesome", "popup_outstanding", "you_win", "jackpot_global", "jackpot", "jp",
+            "final_bonus_out", "ufo_in", "ufo_out", "ufo_idle", "ufo_ready", "ufo_shot", "ufo_no_bets", "ufo_balance"
         };
 
         private static void BuildRoundDisplay(Transform root)
