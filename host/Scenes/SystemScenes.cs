@@ -71,10 +71,11 @@ namespace Host
             Set(Set(second, "_field", "SecondDisplayEnable"), "_objects", new List<GameObject> { lists[1].gameObject });
         }
 
-        // A window whose content is shown while the model's field is set.
-        private static Transform Window(string name, Transform parent, string field)
+        // A window whose content is shown while the field of the model (of the scope's) is set.
+        private static Transform Window(string name, Transform parent, string field, Scope scope = Scope.Model)
         {
             var window = Add<UIVisibilitySelectBind>(name, parent);
+            window.Scope = scope;
             var content = Obj("Window", window.transform);
             Set(Set(Set(window, "_field", field), "_defaultValue", false), "_objects", new List<GameObject> { content });
             return content.transform;

@@ -52,11 +52,7 @@ namespace Host
         private static void SystemObjects()
         {
             // The music plays while the music setting (ScreenSettingsModel.Music, the global "BgSoundEnable") is on.
-            var music = Add<UIVisibilitySelectBind>("Music");
-            music.Scope = Scope.Global;
-            var musicOn = Obj("MusicOn", music.transform);
-            Set(Set(Set(music, "_field", "BgSoundEnable"), "_defaultValue", false), "_objects", new List<GameObject> { musicOn });
-            SystemPrefabs(EGamePrefabType.BgSound, musicOn.transform);
+            SystemPrefabs(EGamePrefabType.BgSound, Window("Music", null, "BgSoundEnable", Scope.Global));
             Obj("AudioListener", null, typeof(AudioListener), typeof(AudioListenerController));
             Add<DisplayActivating>("DisplayActivating");
             var camera = Obj("Main Camera", null, typeof(Camera)).GetComponent<Camera>();
@@ -75,10 +71,7 @@ namespace Host
         // The age disclaimer (blank art), shown while the server's flag turns it on (the global "DisclaimerOn").
         private static void Disclaimer(Transform root)
         {
-            var disclaimer = Add<UIVisibilitySelectBind>("Disclaimer", root);
-            disclaimer.Scope = Scope.Global;
-            var shown = Obj("DisclaimerShown", disclaimer.transform, typeof(RectTransform), typeof(Image));
-            Set(Set(Set(disclaimer, "_field", "DisclaimerOn"), "_defaultValue", false), "_objects", new List<GameObject> { shown });
+            Window("Disclaimer", root, "DisclaimerOn", Scope.Global).gameObject.AddComponent<Image>();
         }
 
         // The game scene's tools: quality switching (the snow only above low quality) and the test-mode object toggles (--test).
