@@ -321,14 +321,15 @@ namespace GameServer
             {
                 return;
             }
+            var game = Game(token);
             var jackpots = new PGameEventCommunityJackpots();
-            foreach (var bet in Game(token).Bets.LoadAllData().Values.Where(b => b.Win == 0))
+            foreach (var bet in game.Bets.LoadAllData().Values.Where(b => b.Win == 0))
             {
                 jackpots.Jackpots.Add(new PEventCommunityJackpot
                 {
                     Token = token, Place = bet.Place, Amount = (long)bet.Bet * 100, DeviceId = _devices.GetValueOrDefault(token)
                 });
-                Game(token).Balances.ChangeBalance(bet.Place, (long)bet.Bet * 100);
+                game.Balances.ChangeBalance(bet.Place, (long)bet.Bet * 100);
             }
             if (jackpots.Jackpots.Count == 0)
             {
