@@ -90,10 +90,7 @@ namespace Host
             var timer = Ui<SimpleTimer>("BetTimer", countdown.transform);
             timer.Format = "{0}";
             Set(Set(countdown, "timer", timer), "alpha", countdown.gameObject.AddComponent<CanvasGroup>());
-            foreach (var (field, from) in new[] { ("open", 0f), ("close", 1f) })
-            {
-                Set(Set(Set(Blend<AxAnimBlendScale>(countdown, field, 0.5f, timer.gameObject), "_from", Vector3.one * from), "_to", Vector3.one * (1 - from)), "playOnEnable", false);
-            }
+            OpenClose(countdown, 0.5f, timer.gameObject);
 
             var messages = Ui<GameMessages>("Messages", root);
             Set(messages, "_tMessage", Ui<TextAutoSizer>("MessageText", messages.transform));
@@ -109,6 +106,15 @@ namespace Host
             history.rtAnim = (RectTransform)history.transform;
             history.rtMask = (RectTransform)mask.transform;
             history.rtMask.sizeDelta = new Vector2(1000, 50);
+        }
+
+        // The owner's "open" and "close" animations, played by the owner only: the object grows in from nothing and shrinks away.
+        private static void OpenClose(Component owner, float time, GameObject on)
+        {
+            foreach (var (field, from) in new[] { ("open", 0f), ("close", 1f) })
+            {
+                Set(Set(Set(Blend<AxAnimBlendScale>(owner, field, time, on), "_from", Vector3.one * from), "_to", Vector3.one * (1 - from)), "playOnEnable", false);
+            }
         }
 
         // White, with the given alpha keys (time, alpha).

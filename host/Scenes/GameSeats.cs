@@ -83,15 +83,13 @@ namespace Host
             Set(Set(timer, "textTimer", timerText), "timer", count);
             Set(timer, "states", Items(Enum.GetValues<EPilotPlayerStateType>().Select(t => New(typeof(RocketPlayerTimer), "PilotPlayerTimerData",
                 ("types", new List<EPilotPlayerStateType> { t }), ("TextColor", Color.white), ("BgColor", Color.white)))));
-            foreach (var (field, from) in new[] { ("open", 0f), ("close", 1f) })
-            {
-                Set(Set(Set(Blend<AxAnimBlendScale>(timer, field, 0.2f, timerPanel), "_from", Vector3.one * from), "_to", Vector3.one * (1 - from)), "playOnEnable", false);
-            }
+            OpenClose(timer, 0.2f, timerPanel);
             Ui<AutoPlayEnabler>("AutoPlay", widgets);
             var popups = new List<APlayerPopup>();
             foreach (EGameEventType type in Enum.GetValues(typeof(EGameEventType)))
             {
-                var popup = type == EGameEventType.Jackpot ? Ui<PlayerScriptableAnimPopup>($"Popup{type}", widgets)
+                // The jackpot's popup plays the jackpot sound as it shows.
+                var popup = type == EGameEventType.Jackpot ? Set(Ui<PlayerScriptableAnimPopup>($"Popup{type}", widgets), "_soundOnStart", "jackpot")
                     : type is EGameEventType.GlobalJackpot or EGameEventType.FinalBonus ? Ui<PlayerPopupSpine>($"Popup{type}", widgets)
                     : (APlayerPopup)Ui<PlayerPopupAnimator>($"Popup{type}", widgets);
                 // Each popup stays up 3 s, then closes over half a second.

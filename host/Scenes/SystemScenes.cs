@@ -135,6 +135,8 @@ namespace Host
             Set(list, "itemPrefab", item.gameObject);
             Set(list, "parent", windows["NetSelectWifi"]);
             Bound("WifiSelectedName", windows["NetConnectWifi"], "{WifiSelectedName}", "WifiSelectedName");
+            // The loading sign (blank art), shown while the agent answers a scan or a connect.
+            Window("NetLoading", main.transform, "NetLoading").gameObject.AddComponent<UnityEngine.UI.Image>();
             Add<SolreTec.Common.Device.DevicePlatformSelector>("DevicePlatformSelector");
             SystemObjects();
             var keys = Add<KeyButtons>("Keys");
