@@ -126,38 +126,19 @@ namespace UniRx
         public static IDisposable Create(Action dispose) => System.Reactive.Disposables.Disposable.Create(dispose);
     }
 
-    public sealed class CompositeDisposable : IDisposable, ICollection<IDisposable>
+    public sealed class CompositeDisposable : IDisposable
     {
         private readonly System.Reactive.Disposables.CompositeDisposable _inner = new System.Reactive.Disposables.CompositeDisposable();
 
         public CompositeDisposable() { }
 
-        public CompositeDisposable(params IDisposable[] disposables)
-        {
-            foreach (IDisposable d in disposables)
-            {
-                _inner.Add(d);
-            }
-        }
-
-        public bool IsDisposed => _inner.IsDisposed;
-        public int Count => _inner.Count;
-        public bool IsReadOnly => false;
-        public void Add(IDisposable item) => _inner.Add(item);
-        public bool Remove(IDisposable item) => _inner.Remove(item);
-        public void Clear() => _inner.Clear();
-        public bool Contains(IDisposable item) => _inner.Contains(item);
-        public void CopyTo(IDisposable[] array, int arrayIndex) => _inner.CopyTo(array, arrayIndex);
         public void Dispose() => _inner.Dispose();
-        public IEnumerator<IDisposable> GetEnumerator() => _inner.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public sealed class Subject<T> : IObserver<T>, IObservable<T>, IDisposable
     {
         private readonly System.Reactive.Subjects.Subject<T> _inner = new System.Reactive.Subjects.Subject<T>();
 
-        public bool HasObservers => _inner.HasObservers;
         public void OnNext(T value) => _inner.OnNext(value);
         public void OnError(Exception error) => _inner.OnError(error);
         public void OnCompleted() => _inner.OnCompleted();
@@ -334,12 +315,6 @@ namespace UniRx
 
     public static class DisposableExtensions
     {
-        public static T AddTo<T>(this T disposable, ICollection<IDisposable> container) where T : IDisposable
-        {
-            container.Add(disposable);
-            return disposable;
-        }
-
         // Disposed when the object is destroyed.
         public static T AddTo<T>(this T disposable, Component component) where T : IDisposable => AddTo(disposable, component.gameObject);
 

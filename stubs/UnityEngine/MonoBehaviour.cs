@@ -42,39 +42,7 @@ namespace UnityEngine
         {
             MethodInfo m = Lifecycle.FindMethod(GetType(), methodName);
             var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
-            Coroutine co = StartCoroutine(routine);
-            if (co != null)
-            {
-                co.MethodName = methodName;
-            }
-            return co;
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            routine?.Stop();
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine co in _coroutines.ToArray())
-            {
-                if (co.Root == routine)
-                {
-                    co.Stop();
-                }
-            }
-        }
-
-        public void StopCoroutine(string methodName)
-        {
-            foreach (Coroutine co in _coroutines.ToArray())
-            {
-                if (co.MethodName == methodName)
-                {
-                    co.Stop();
-                }
-            }
+            return StartCoroutine(routine);
         }
 
         public void StopAllCoroutines()
@@ -99,17 +67,12 @@ namespace UnityEngine
                 Debug.LogError("Trying to Invoke method: " + GetType().Name + "." + methodName + " couldn't be called.");
                 return;
             }
-            _invokes.Add(new InvokeEntry { Name = methodName, Method = m, Due = Time.time + time, Rate = repeatRate });
+            _invokes.Add(new InvokeEntry { Method = m, Due = Time.time + time, Rate = repeatRate });
         }
 
         public void CancelInvoke()
         {
             _invokes.Clear();
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            _invokes.RemoveAll(i => i.Name == methodName);
         }
 
         internal void RunInvokes()
@@ -134,7 +97,6 @@ namespace UnityEngine
 
         internal class InvokeEntry
         {
-            public string Name;
             public MethodInfo Method;
             public float Due;
             public float Rate;

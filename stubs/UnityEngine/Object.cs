@@ -123,19 +123,6 @@ namespace UnityEngine
             EngineHost.ScheduleDestroy(obj, t);
         }
 
-        public static void DestroyImmediate(Object obj)
-        {
-            DestroyImmediate(obj, false);
-        }
-
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
-        {
-            if (obj)
-            {
-                obj.DestroyNow();
-            }
-        }
-
         internal virtual void DestroyNow()
         {
             _destroyed = true;

@@ -266,7 +266,6 @@ namespace UnityEngine
         public void Play(ulong delay) => PlayDelayed(delay / 44100f);
         public void PlayDelayed(float delay) => _start = Time.time + delay;
         public void Stop() => _start = float.NaN;
-        public void Pause() => _start = float.NaN;
     }
 
     // ---- particles ----
@@ -342,7 +341,6 @@ namespace UnityEngine
         public void Play(bool withChildren) { foreach (ParticleSystem p in Systems(withChildren)) { p._playing = true; p._paused = false; } }
         public void Stop() => Stop(true);
         public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior = ParticleSystemStopBehavior.StopEmitting) { foreach (ParticleSystem p in Systems(withChildren)) { p._playing = false; } }
-        public void Pause(bool withChildren = true) { foreach (ParticleSystem p in Systems(withChildren)) { p._paused = true; } }
         public void Clear(bool withChildren = true) { foreach (ParticleSystem p in Systems(withChildren)) { p.time = 0f; } }
         public bool IsAlive(bool withChildren = true) => Systems(withChildren).Any(p => p._playing);
 

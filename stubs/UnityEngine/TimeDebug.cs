@@ -60,8 +60,6 @@ namespace UnityEngine
 
         public static void Log(object message) { Write(LogType.Log, message?.ToString() ?? "Null"); }
         public static void Log(object message, Object context) { Log(message); }
-        public static void LogWarning(object message) { Write(LogType.Warning, message?.ToString() ?? "Null"); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Write(LogType.Error, message?.ToString() ?? "Null"); }
         public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception?.ToString()); }
@@ -82,7 +80,5 @@ namespace UnityEngine
                 Write(LogType.Assert, message?.ToString());
             }
         }
-
-        public static void Break() { }
     }
 }

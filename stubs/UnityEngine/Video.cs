@@ -8,10 +8,8 @@ namespace UnityEngine.Video
     public class VideoPlayer : Behaviour
     {
         public delegate void EventHandler(VideoPlayer source);
-        public delegate void ErrorEventHandler(VideoPlayer source, string message);
 
         public event EventHandler prepareCompleted;
-        public event ErrorEventHandler errorReceived;
 
         public string url { get; set; }
         public bool isPrepared { get; private set; }
@@ -24,7 +22,6 @@ namespace UnityEngine.Video
             isPrepared = false;
             if (string.IsNullOrEmpty(url) || !File.Exists(url))
             {
-                errorReceived?.Invoke(this, "Cannot read file " + url);
                 return;
             }
             length = Mp4Length(File.ReadAllBytes(url));
@@ -42,8 +39,6 @@ namespace UnityEngine.Video
         }
 
         public void Stop() => isPlaying = false;
-
-        public void Pause() => isPlaying = false;
 
         private static double Mp4Length(byte[] d)
         {
