@@ -176,9 +176,15 @@ namespace Host
         // along a linear curve.
         private static T Blend<T>(Component owner, string field, float time, GameObject on = null) where T : org.ElvoMex.Tools.AxAnimBlend
         {
-            var anim = Set(Set(on != null ? on.AddComponent<T>() : Add<T>(field, owner.transform), "blend", AnimationCurve.Linear(0, 0, 1, 1)), "time", time);
+            var anim = Blend<T>(on != null ? on : Obj(field, owner.transform), time);
             Set(owner, field, anim);
             return anim;
+        }
+
+        // A blend animation of kind T on the object, played over time along a linear curve.
+        private static T Blend<T>(GameObject on, float time) where T : org.ElvoMex.Tools.AxAnimBlend
+        {
+            return Set(Set(on.AddComponent<T>(), "blend", AnimationCurve.Linear(0, 0, 1, 1)), "time", time);
         }
 
         private static Transform[] Children(Transform parent, string name, int count)

@@ -86,8 +86,8 @@ namespace Host
             {
                 Set(panel, field, Add<UnityEngine.UI.Image>(field, content.transform));
             }
-            AxAnim Fade(float from) => Set(Set(Set(Set(Set(Set(content.AddComponent<AxAnimBlendCanvasGroup>(), "blend", AnimationCurve.Linear(0, 0, 1, 1)),
-                "time", 0.3f), "_canvasGroup", content.GetComponent<CanvasGroup>()), "_start", from), "_end", 1 - from), "playOnEnable", false);
+            AxAnim Fade(float from) => Set(Set(Set(Set(Blend<AxAnimBlendCanvasGroup>(content, 0.3f), "_canvasGroup", content.GetComponent<CanvasGroup>()),
+                "_start", from), "_end", 1 - from), "playOnEnable", false);
             AxScriptableAnim Scale(float from, float to) => Set(Set(popup.AddComponent<AxScriptableAnim>(), "cfg",
                 new AnimConfig { TimeAnim = 0.3f, ScaleAnim = true, Scale = AnimationCurve.Linear(0, from, 1, to) }), "playOnEnable", false);
             var open = Scale(0, 1);
