@@ -168,7 +168,8 @@ namespace Host
         {
             var go = new GameObject(name, typeof(RectTransform));
             go.transform.SetParent(parent, false);
-            var component = go.GetComponent<T>() ?? go.AddComponent<T>();
+            var component = go.GetComponent<T>();
+            if (component == null) component = go.AddComponent<T>();
             for (var type = component.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
             {
                 foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
