@@ -139,6 +139,13 @@ namespace Host
         {
             var devices = GlobalModel.Get<List<APlayerDevice>>("PlayersDevices", new List<APlayerDevice>())
                 .Where(d => d.PlayerIndex >= 1 && d.PlayerIndex <= Seats.Length).ToList();
+            for (var i = 0; i < Seats.Length; i++)
+            {
+                if (devices.All(d => d.PlayerIndex != i + 1))
+                {
+                    Seats[i].gameObject.SetActive(false);
+                }
+            }
             foreach (var device in devices)
             {
                 var seat = Seats[device.PlayerIndex - 1];
