@@ -73,6 +73,7 @@ namespace RocketGame.UI
             }
             
             Path = null;
+            _isPlaying = false;
         }
 
         private void Restart()
