@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UniRx;
 using Object = UnityEngine.Object;
 
 namespace RocketGame.ObjectPool
@@ -60,7 +61,7 @@ namespace RocketGame.ObjectPool
                 pool.Init(_prefabGetter(key), _parent);
             }
 
-            pool.PreloadAsync(preloadCount, maxPerFrame);
+            pool.PreloadAsync(preloadCount, maxPerFrame).Subscribe();
         }
 
         public void Preload(TKey[] keys, int preloadCount, int maxPerFrame)
@@ -73,7 +74,7 @@ namespace RocketGame.ObjectPool
                     pool.Init(_prefabGetter(key), _parent);
                 }
 
-                pool.PreloadAsync(preloadCount, maxPerFrame);
+                pool.PreloadAsync(preloadCount, maxPerFrame).Subscribe();
             }
         }
 
