@@ -77,7 +77,7 @@ namespace RocketGame.PilotCommon.UI
         public void SetMaxSize(float maxSize)
         {
             _maxSize = maxSize;
-            SetSize(Text.fontSize);
+            SetSize(Text.text.RemoveTags().Length * SymbolSize);
         }
 
         private void SetSize(float size)
