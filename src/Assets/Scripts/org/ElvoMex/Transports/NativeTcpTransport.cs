@@ -87,7 +87,6 @@ namespace org.ElvoMex.Internal.Transports
         {
             _userDisconnected = true;
             _shouldBeConnected = false;
-            _isReconnecting = false;
             _cancellationTokenSource?.Cancel();
             CloseConnection();
         }
@@ -366,6 +365,7 @@ namespace org.ElvoMex.Internal.Transports
 
         private void CloseConnection()
         {
+            Thread reader = null;
             lock (_clientLock)
             {
                 try
@@ -378,15 +378,16 @@ namespace org.ElvoMex.Internal.Transports
                     _client?.Dispose();
                     _client = null;
 
-                    if (_readerThread != null && _readerThread.IsAlive && _readerThread != Thread.CurrentThread)
-                    {
-                        _readerThread.Join(THREAD_JOIN_TIMEOUT_MS);
-                    }
+                    reader = _readerThread;
                     _readerThread = null;
                 }
                 catch (Exception)
                 {
                 }
+            }
+            if (reader != null && reader.IsAlive && reader != Thread.CurrentThread)
+            {
+                reader.Join(THREAD_JOIN_TIMEOUT_MS);
             }
         }
 
