@@ -20,8 +20,8 @@ namespace org.ElvoMex.Internal.Transports
         {
             base.Init(config, connect, disconnect, receive);
             if (IsConnected())
-                Disconnect();
-            if (_webSocketClient.State == WebSocketState.Invalid || _webSocketClient.State == WebSocketState.Disconnected)
+                Reconnect();
+            else if (_webSocketClient.State == WebSocketState.Invalid || _webSocketClient.State == WebSocketState.Disconnected)
                 Connect();
         }
         public override void Connect()
