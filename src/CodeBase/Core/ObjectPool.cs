@@ -13,6 +13,8 @@ public abstract class ObjectPool<T> : MonoBehaviourTool where T : MonoBehaviour
 
     List<T> _items = new List<T>();
 
+    bool _started;
+
     public ObjectPool()
     {
         AddAwake(AwakeThis);
@@ -37,6 +39,8 @@ public abstract class ObjectPool<T> : MonoBehaviourTool where T : MonoBehaviour
 
     protected void StartThis()
     {
+        if (_started) return;
+        _started = true;
         _items.ForEach(t => t.gameObject.SetActive(false));
     }
 
@@ -52,6 +56,7 @@ public abstract class ObjectPool<T> : MonoBehaviourTool where T : MonoBehaviour
 
     public T GetItem()
     {
+        if (!_started) StartThis();
         T item = _items.FirstOrDefault(i => !i.gameObject.activeSelf);
 
         if (ReferenceEquals(item, null)) item = CreateNewItem();
