@@ -92,6 +92,7 @@ namespace SolreTec.Common.SystemSrc
 
         public void ResetFlags()
         {
+            CylarelConfigData ??= new CylarelConfigData();
             CylarelConfigData.SetDictionary(new Dictionary<string, string>());
             ApplyFlagsToModel();
             Save();
