@@ -77,7 +77,7 @@ namespace SolreTec.Common.Displays
 
                     _usedDisplays[index] = Instantiate(_blackCamera);
                     _usedDisplays[index].gameObject.SetActive(true);
-                    _blackCamera.targetDisplay = index;
+                    _usedDisplays[index].targetDisplay = index;
                 }
             }
         }
