@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using UniRx;
 using UnityEngine;
 
 namespace RocketFootball.ObjectPool
@@ -54,7 +55,7 @@ namespace RocketFootball.ObjectPool
                 pool = _pools[key] = new GameObjectPool<TPoolable>();
                 pool.Init(_prefabGetter(key), _parent);
             }
-            pool.PreloadAsync(preloadCount, maxPerFrame);
+            pool.PreloadAsync(preloadCount, maxPerFrame).Subscribe();
         }
         
         public void Preload(TKey[] keys, int preloadCount, int maxPerFrame)
@@ -66,7 +67,7 @@ namespace RocketFootball.ObjectPool
                     pool = _pools[key] = new GameObjectPool<TPoolable>();
                     pool.Init(_prefabGetter(key), _parent);
                 }
-                pool.PreloadAsync(preloadCount, maxPerFrame);
+                pool.PreloadAsync(preloadCount, maxPerFrame).Subscribe();
             }
         }
 
