@@ -23,7 +23,7 @@ namespace org.ElvoMex.Core.Games.Common
         public IEnumerable<RoundBetInfo> GetRandomRocketBetInfo()
         {
             var names = new HashSet<string>();
-            while (names.Count < Math.Max(Max, DefaultMax))
+            while (names.Count < Math.Min(Math.Max(Max, DefaultMax), 100000 - 10000))
             {
                 names.Add("ID" + UnityEngine.Random.Range(10000, 100000));
             }
