@@ -107,6 +107,7 @@ namespace org.ElvoMex.Core.Path
             _steps.Clear();
             _resets.Clear();
             _index = 0;
+            _stopped = false;
             _version++;
         }
 
