@@ -237,8 +237,8 @@ namespace RocketFootball.Gameplay.Crabs
                             //Animation 
                             float acceleration = totalTime >= 0.2f ? ACCELERATION_TIME : totalTime * 0.5f;
 
-                            if (animator.GetFloat(WALK_VALUE) <= 0.9f)
-                                animationPath.EasingLinear(acceleration, animator.GetFloat(WALK_VALUE), 1f, (float progress) =>
+                            if (animator.GetFloat(WALK_VALUE) * walkSpeedMax <= 0.9f)
+                                animationPath.EasingLinear(acceleration, animator.GetFloat(WALK_VALUE) * walkSpeedMax, 1f, (float progress) =>
                                 {
                                     animator.SetFloat(WALK_VALUE, progress * walkSpeedMax);
                                 });
