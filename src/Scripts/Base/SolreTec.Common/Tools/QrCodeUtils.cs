@@ -35,7 +35,7 @@ namespace SolreTec.Common.Tools
     {
       float imageWidth = 0;
       float imageHeight = 0;
-      RectTransform rTransformParent = image.GetComponentInParent<RectTransform>();
+      RectTransform rTransformParent = image.transform.parent as RectTransform;
       RectTransform rTransformImage = image.GetComponent<RectTransform>();
       if (image.texture != null)
       {
