@@ -38,6 +38,7 @@ namespace Tests.Framework
             model.Set("BetArray", new[] { 10, 20, 30 });
             Assert.Equal(2, model.GetInt("P1BetIndex"));
             Assert.Equal(30, model.GetInt("P1Bet"));
+            Assert.Equal(30, model.GetInt("P2Bet"));
             Assert.Equal(30, model.GetInt("MaxCurrentPlayerBet"));
         }
     }

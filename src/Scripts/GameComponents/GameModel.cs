@@ -38,6 +38,10 @@ namespace SolreTec.Common.GameComponents
                 {
                     Set(string.Format("P{0}BetIndex", i), array.Length - 1);
                 }
+                else if (ContainsKey(string.Format("P{0}BetIndex", i)))
+                {
+                    OnBetIndexChanged(i);
+                }
             }
         }
 
