@@ -5,6 +5,7 @@ using org.ElvoMex.Core.Utils;
 using RocketFootball.ObjectPool;
 using RocketGame.UI.State;
 using SolreTec;
+using UniRx;
 using UnityEngine;
 
 namespace RocketFootball.Drop
@@ -65,13 +66,13 @@ namespace RocketFootball.Drop
         private void AwakeThis()
         {
             _botDropPool = new GameObjectPool<FootballDrop>(_botSkin, _manContainer);
-            _botDropPool.PreloadAsync(4, 4);
+            _botDropPool.PreloadAsync(4, 4).Subscribe();
 
             _playerDropPool = new GameObjectPool<FootballDropPlayer>(_playerSkin, _manPlayerContainer);
-            _playerDropPool.PreloadAsync(4, 4);
+            _playerDropPool.PreloadAsync(4, 4).Subscribe();
 
             _playerBallsPool = new GameObjectPool<FootballDropBallPlayer>(_playerBallDrop, _manPlayerContainer);
-            _playerBallsPool.PreloadAsync(2, 2);
+            _playerBallsPool.PreloadAsync(2, 2).Subscribe();
         }
 
         protected override void BindOnStart()
