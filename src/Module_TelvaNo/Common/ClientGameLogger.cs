@@ -38,9 +38,9 @@ namespace SolreTec.Common
             IsNeedLog = IsNeedLog
                         || _balances == null
                         || _balances.Count != balances.Count
-                        || _balances.Any(betOld => balances.Any(betNew => betOld.Place == betNew.Place && betOld.Value != betNew.Value))
-                        || _balances.Any(betOld => balances.All(betNew => betOld.Place != betNew.Place))
-                        || balances.Any(betNew => _balances.All(betOld => betNew.Place != betOld.Place));
+                        || _balances.Any(oldBalance => balances.Any(newBalance => oldBalance.Place == newBalance.Place && oldBalance.Value != newBalance.Value))
+                        || _balances.Any(oldBalance => balances.All(newBalance => oldBalance.Place != newBalance.Place))
+                        || balances.Any(newBalance => _balances.All(oldBalance => newBalance.Place != oldBalance.Place));
 
             _balances = new List<PBalance>(balances);
         }
@@ -64,9 +64,9 @@ namespace SolreTec.Common
             IsNeedLog = IsNeedLog
                         || _jackpots == null
                         || _jackpots.Count != jackpots.Count
-                        || _jackpots.Any(betOld => jackpots.Any(betNew => betOld.JackpotId == betNew.JackpotId && betOld.Accumulate != betNew.Accumulate))
-                        || _jackpots.Any(betOld => jackpots.All(betNew => betOld.JackpotId != betNew.JackpotId))
-                        || jackpots.Any(betNew => _jackpots.All(betOld => betNew.JackpotId != betOld.JackpotId));
+                        || _jackpots.Any(oldJackpot => jackpots.Any(newJackpot => oldJackpot.JackpotId == newJackpot.JackpotId && oldJackpot.Accumulate != newJackpot.Accumulate))
+                        || _jackpots.Any(oldJackpot => jackpots.All(newJackpot => oldJackpot.JackpotId != newJackpot.JackpotId))
+                        || jackpots.Any(newJackpot => _jackpots.All(oldJackpot => newJackpot.JackpotId != oldJackpot.JackpotId));
 
             _jackpots = new List<PEventJackpot>(jackpots);
         }

@@ -54,7 +54,7 @@ namespace SolreTec.Common.Device
             {
                 playerDevices.ForEach(dev =>
                 {
-                    if (dev.Location != "" && devices.All(id => id.Location != dev.Location))
+                    if (dev.Location != "" && devices.All(d => d.Location != dev.Location))
                     {
                         dev.DeviceId = -1;
                         dev.Location = "";
@@ -74,12 +74,12 @@ namespace SolreTec.Common.Device
                     }
                 });
 
-                var removedDevices = devices.Where(id => playerDevices.All(ud => ud.Location != id.Location)).ToList();
+                var newDevices = devices.Where(d => playerDevices.All(ud => ud.Location != d.Location)).ToList();
                 var queueDisabledDevice = new Queue<APlayerDevice>(playerDevices
                     .Where(ud => ud.Location == "")
                     .OrderBy(ud => ud.DisableOrder));
 
-                foreach (var device in removedDevices)
+                foreach (var device in newDevices)
                 {
                     if (queueDisabledDevice.Count > 0)
                     {
@@ -104,7 +104,7 @@ namespace SolreTec.Common.Device
 
                 if (playerDevices.Count > 8) playerDevices = playerDevices.Take(8).ToList();
 
-                foreach (var device in removedDevices)
+                foreach (var device in newDevices)
                 {
                     device.PlayerDevice =
                         playerDevices.FirstOrDefault(player => player.Location == device.Location);

@@ -165,10 +165,10 @@ namespace RocketGame.UI.State
 
         private void SetTextKf(string text)
         {
-            bool isEmpty = !string.IsNullOrEmpty(text);
-            _tbKf.gameObject.SetActive(isEmpty);
+            bool hasText = !string.IsNullOrEmpty(text);
+            _tbKf.gameObject.SetActive(hasText);
             
-            if (isEmpty)
+            if (hasText)
             {
                 //Fix "." position Mspace
                 string preProcessing = text.Replace(".",

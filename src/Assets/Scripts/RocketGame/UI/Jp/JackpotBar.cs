@@ -66,13 +66,13 @@ namespace RocketGame.UI.Jp
 
             if (_setGlobalToCenter)
             {
-                var ladelGloabe = data.Where(j => j.JpType == PEventJackpotType.Global).ToList();
+                var globals = data.Where(j => j.JpType == PEventJackpotType.Global).ToList();
                 data = data.Where(j => !(j.JpType == PEventJackpotType.Global)).ToList();
 
                 var center = data.Count / 2;
-                for (int i = 0; i < ladelGloabe.Count; i++)
+                for (int i = 0; i < globals.Count; i++)
                 {
-                    data.Insert(center + i, ladelGloabe[i]);
+                    data.Insert(center + i, globals[i]);
                 }
             }
 

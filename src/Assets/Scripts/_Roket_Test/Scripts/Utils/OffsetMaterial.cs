@@ -40,9 +40,9 @@ namespace RocketGame.Tools
         }
 
         
-        private void OffsetAxis(int floatName, float offset, Vector2 range)
+        private void OffsetAxis(int propertyId, float offset, Vector2 range)
         {
-            var val = material.GetFloat(floatName) + offset * speed * Time.deltaTime;
+            var val = material.GetFloat(propertyId) + offset * speed * Time.deltaTime;
             if (val > range.y)
             {
                 val = val - range.y + range.x;
@@ -51,7 +51,7 @@ namespace RocketGame.Tools
             {
                 val = val -range.x + range.y;
             }
-            material.SetFloat(floatName, val);
+            material.SetFloat(propertyId, val);
         }
         
         

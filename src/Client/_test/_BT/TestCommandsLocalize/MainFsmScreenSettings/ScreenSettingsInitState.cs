@@ -111,13 +111,13 @@ namespace SolreTec.Common.SystemSrc.CommonScenes.ScreenSettings
 				})
 				.ToList();
 
-			var resCount = finalResolutions
+			var resolutionOptions = finalResolutions
 				.Select(r => $"{r.width}x{r.height}")
 				.ToList();
 
 			var resIndex = 0; // Первый (самый приоритетный)
 
-			Model.Set("ResolutionsOptions", resCount);
+			Model.Set("ResolutionsOptions", resolutionOptions);
 			Model.Set("ResolutionsIndex", resIndex);
 			Model.EventManager.Invoke("OnResolutionsRefresh");
 		}
