@@ -13,11 +13,11 @@ namespace SolreTec.Common.GameComponents
         
         public LocalTime()
         {
-            AddStart(AwakeThis);
+            AddStart(StartThis);
             AddLoop(RefreshThis, 1f);
         }
         
-        private void AwakeThis()
+        private void StartThis()
         {
             _text = GetComponent<TMP_Text>();
         }

@@ -129,7 +129,7 @@ namespace SolreTec.Common.Device
             OnSaveDevices();
         }
 
-        private bool CheckSingleBtn(KeyCode btn, int player, int key)
+        private bool CheckSingleBtn(KeyCode key, int player, int btn)
         {
             for (int i = 0; i < playerDevices.Count; i++)
             {
@@ -140,9 +140,9 @@ namespace SolreTec.Common.Device
                     if (playerDevices[i].DeviceKeyboardData.Keys != null &&
                         playerDevices[i].DeviceKeyboardData.Keys.ContainsKey(btnType))
                     {
-                        if (i != player || key != j)
+                        if (i != player || btn != j)
                         {
-                            if (playerDevices[i].DeviceKeyboardData.Keys[btnType] == btn)
+                            if (playerDevices[i].DeviceKeyboardData.Keys[btnType] == key)
                             {
                                 return true;
                             }

@@ -26,12 +26,12 @@ namespace RocketGame.UI.State
         protected override void BindOnStart()
         {
             base.BindOnStart();
-            AutoBind<int>(Event.OnMainKfStatusAdditionalSoundLevel, SetBackground);
+            AutoBind<int>(Event.OnMainKfStatusAdditionalSoundLevel, PlayLevelSound);
             GlobalModel.EventManager.Bind<bool>("On" + _modelField + "Changed", OnModeChanged);
             OnModeChanged(GlobalModel.GetBool(_modelField));
         }
 
-        private void SetBackground(int level)
+        private void PlayLevelSound(int level)
         {
             if (!_isActive || !_sounds.Any(x => x.Level == level))
             {

@@ -19,10 +19,10 @@ namespace RocketGame.UI.Players
 
         public WinSumEffectAnim()
         {
-            AddEnable(This);
+            AddEnable(OnEnableThis);
         }
 
-        private void This()
+        private void OnEnableThis()
         {
             _effectContainer.SetActive(false);
         }
