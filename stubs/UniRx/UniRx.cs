@@ -164,11 +164,7 @@ namespace UniRx
         // One value per frame (the frame count), from the main-thread queue.
         public static IObservable<long> EveryUpdate()
         {
-            return Rx.Create<long>(observer =>
-            {
-                var host = new EveryFrame(observer);
-                return host;
-            });
+            return Rx.Create<long>(observer => new EveryFrame(observer));
         }
 
         private sealed class EveryFrame : IDisposable

@@ -161,8 +161,7 @@ namespace SolreTec.Common.SystemSrc
         }
 
         public override string ToString() {
-            string l = $"{nameof(_disableLogoFlag)}: {_disableLogoFlag}, [{Flags.Count}]:\n{string.Join("\n", Flags.Select(f => f.Key+":"+f.Value))}";
-            return $"{l}";
+            return $"{nameof(_disableLogoFlag)}: {_disableLogoFlag}, [{Flags.Count}]:\n{string.Join("\n", Flags.Select(f => f.Key+":"+f.Value))}";
         }
     }
 }

@@ -36,8 +36,7 @@ namespace RocketGame.HyperSpeed
 
         private void CheckParentSize()
         {
-            var parentRectRect = _parentRect.rect;
-            var newWidth = parentRectRect.width;
+            var newWidth = _parentRect.rect.width;
             if (_lastParentWidth == newWidth) return;
             _lastParentWidth = newWidth;
 

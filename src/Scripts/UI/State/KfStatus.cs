@@ -63,7 +63,7 @@ namespace RocketGame.UI.State
             for (int i = 0; i < _statusDatas.Count; i++)
             {
                 _statusDatas[i].MaxKf =
-                    (ulong)(i + 1 < _statusDatas.Count ? _statusDatas[i + 1].Kf : 9999999);
+                    i + 1 < _statusDatas.Count ? _statusDatas[i + 1].Kf : 9999999;
             }
         }
 

@@ -51,14 +51,14 @@ namespace RocketGame
 				SkipFormats = true
 			};
 			this.InsertMetric(mware);
-			return (IObservable<MwResponse>) this.Client.Request(mwRocketRequest, mware, true, 0, false);
+			return this.Client.Request(mwRocketRequest, mware, true, 0, false);
 		}
 
 		protected override void ApplyResponse(MwResponse res)
 		{
 			if (res.ResponseRocket == null)
 			{
-				GameUpdater.Log.Warn((object) string.Format("res.Pilot IS NULL {0}", (object) res));
+				GameUpdater.Log.Warn(string.Format("res.Pilot IS NULL {0}", res));
 			}
 			else
 			{
