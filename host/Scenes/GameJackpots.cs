@@ -33,7 +33,7 @@ namespace Host
                 // Each view holds the min-bet marks of the eight seats.
                 var view = Add<JackpotItemView>(viewField, item.transform);
                 var marks = Add<JpMinBetPlayerPanel>("MinBetMarks", view.transform);
-                Set(marks, "_indicators", Enumerable.Range(1, 8).Select(i => Obj("Seat" + i, marks.transform)).ToList());
+                Set(marks, "_indicators", Enumerable.Range(1, SeatsCount).Select(i => Obj("Seat" + i, marks.transform)).ToList());
                 Set(item, viewField, Set(view, "_jpMinBetPlayerPanel", marks));
             }
             Set(bar, "itemPrefab", item.gameObject);

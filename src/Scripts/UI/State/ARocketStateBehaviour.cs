@@ -58,7 +58,7 @@ namespace RocketGame.UI.State
         {
             _stateCurrent = state;
             ApplyState(state);
-            if (_status == state.Status || state.Status == 0)
+            if (_status == state.Status || state.Status == PEventGameState.Unknown)
             {
                 return;
             }
