@@ -92,6 +92,7 @@ namespace SolreTec.Common.SystemSrc
 
         public void ResetFlags()
         {
+            CylarelConfigData ??= new CylarelConfigData();
             CylarelConfigData.SetDictionary(new Dictionary<string, string>());
             ApplyFlagsToModel();
             Save();
@@ -160,8 +161,7 @@ namespace SolreTec.Common.SystemSrc
         }
 
         public override string ToString() {
-            string l = $"{nameof(_disableLogoFlag)}: {_disableLogoFlag}, [{Flags.Count}]:\n{string.Join("\n", Flags.Select(f => f.Key+":"+f.Value))}";
-            return $"{l}";
+            return $"{nameof(_disableLogoFlag)}: {_disableLogoFlag}, [{Flags.Count}]:\n{string.Join("\n", Flags.Select(f => f.Key+":"+f.Value))}";
         }
     }
 }
