@@ -56,7 +56,7 @@ public abstract class ObjectPool<T> : MonoBehaviourTool where T : MonoBehaviour
 
     public T GetItem()
     {
-        if (!_started) StartThis();
+        StartThis();
         T item = _items.FirstOrDefault(i => !i.gameObject.activeSelf);
 
         if (ReferenceEquals(item, null)) item = CreateNewItem();
